@@ -1,0 +1,39 @@
+namespace com.dalrilia.openfoundationextension
+{
+    using System;
+    using System.Threading;
+    using System.Web;
+    
+    /// <summary> This utility class is used to synchronize the environment
+    /// to the request currently being processed.  It is almost identical
+    /// to a ThreadLocal in Java.  Once set on a particular thread, the value
+    /// will always be returned when Get() is called.
+    ///
+    /// </summary>
+    public class XPThreadLocal
+    {
+        /// <summary>
+        /// ThreadStatic applies only to static fields; on this instance field the attribute has no
+        /// effect, so the value is shared by all threads that use the same object.
+        /// </summary>
+        [ThreadStatic]
+        private Object var;
+
+        public XPThreadLocal()
+        {
+        }
+
+        // Sets the current context.
+        public void Set(Object o)
+        {
+            var = o;
+        }
+
+        // Gets the current context. Implements the get method of the
+        // ThreadLocal class.
+        public Object Get()
+        {
+            return var;
+        }
+    }
+}

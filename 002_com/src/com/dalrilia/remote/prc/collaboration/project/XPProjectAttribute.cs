@@ -1,0 +1,57 @@
+//
+// MessageFactoryGenerator version 9.3.5.0
+
+namespace com.dalrilia.remote.prc.collaboration.project
+{ 
+   public class XPProjectAttribute
+   {
+      private string name;
+      private int code;
+
+      private XPProjectAttribute(string name, int code)
+      {
+         this.name = name;
+         this.code = code;
+         properties[classCount] = this;
+         classCount++;
+      }
+
+      static XPProjectAttribute[] properties = new XPProjectAttribute[MAX_CLASS_INSTANCES];
+      static int classCount = 0;
+
+      static com.dalrilia.openfoundation.util.XPHashtable xp2nativeMap = new com.dalrilia.openfoundation.util.XPHashtable();
+
+      public static XPProjectAttribute parse(int propID)
+      {
+         for (int i = 0; i < properties.Length; i++)
+            if (properties[i].code == propID)
+               return properties[i];
+
+         return (XPProjectAttribute )null;
+      }
+
+      public static void mapXPToNative(XPProjectAttribute xpEnum, object nativeEnum)
+      {
+         xp2nativeMap.PutElement(xpEnum, nativeEnum);
+      }
+
+      public virtual object getNativeObject()
+      {
+         return xp2nativeMap.GetElement(this);
+      }
+
+      public override string ToString()
+      {
+         return name;
+      }
+      public virtual int intValue()
+      {
+         return code;
+      }
+
+      // Do not edit below this point //
+      private const int MAX_CLASS_INSTANCES = 2;
+      public static XPProjectAttribute LAST_MODIFIED_DATE = new XPProjectAttribute("LAST_MODIFIED_DATE", 1);
+      public static XPProjectAttribute NAME = new XPProjectAttribute("NAME", 0);
+   }
+}

@@ -1,0 +1,186 @@
+namespace com.dalrilia.remote.prc.collaboration.transport.client
+{
+	using com.dalrilia.openfoundation;
+	using com.dalrilia.openfoundation.util;
+
+	/// <summary>
+	/// Discussion holder. The three access levels start at -1 rather than 0, and the moderator list
+	/// starts empty rather than null.
+	/// </summary>
+	public class XPDiscussion
+	{
+		private int id;
+		private string name;
+		private string description;
+		private object lastModifiedDate;
+		private object createdDate;
+		private int ownerUserId;
+		private string url;
+		private int containingProjectId;
+		private bool defaultSecurity;
+		private string emailAddress;
+		/// <summary>
+		/// Starts as an empty array so a fresh instance never returns null here, though
+		/// setModeratorIds can still store null.
+		/// </summary>
+		private int[] moderatorIds = new int[0];
+
+		/// <summary>
+		/// -1 is the starting value; any code that reads this should treat it as distinct from a
+		/// level of 0.
+		/// </summary>
+		private int leaderAccessLevel = -1;
+
+		private int memberAccessLevel = -1;
+
+		private int guestAccessLevel = -1;
+
+		public XPDiscussion()
+		{
+		}
+
+		public virtual int getId()
+		{
+			return id;
+		}
+
+		public virtual void setId(int id)
+		{
+			this.id = id;
+		}
+
+		public virtual string getName()
+		{
+			return name;
+		}
+
+		public virtual void setName(string name)
+		{
+			this.name = name;
+		}
+
+		public virtual string getDescription()
+		{
+			return description;
+		}
+
+		public virtual void setDescription(string description)
+		{
+			this.description = description;
+		}
+
+		public virtual object getLastModifiedDate()
+		{
+			return lastModifiedDate;
+		}
+
+		public virtual void setLastModifiedDate(object lastModifiedDate)
+		{
+			this.lastModifiedDate = lastModifiedDate;
+		}
+
+		public virtual object getCreatedDate()
+		{
+			return createdDate;
+		}
+
+		public virtual void setCreatedDate(object createdDate)
+		{
+			this.createdDate = createdDate;
+		}
+
+		public virtual int getOwnerUserId()
+		{
+			return ownerUserId;
+		}
+
+		public virtual void setOwnerUserId(int ownerUserID)
+		{
+			ownerUserId = ownerUserID;
+		}
+
+		public virtual string getUrl()
+		{
+			return url;
+		}
+
+		public virtual void setUrl(string url)
+		{
+			this.url = url;
+		}
+
+		public virtual int getContainingProjectId()
+		{
+			return containingProjectId;
+		}
+
+		public virtual void setContainingProjectId(int projectID)
+		{
+			containingProjectId = projectID;
+		}
+
+		public virtual bool isDefaultSecurity()
+		{
+			return defaultSecurity;
+		}
+
+		public virtual void setDefaultSecurity(bool defaultSecurity)
+		{
+			this.defaultSecurity = defaultSecurity;
+		}
+
+		public virtual int[] getModeratorIds()
+		{
+			return moderatorIds;
+		}
+
+		/// <summary>
+		/// The array is stored by reference, so later changes by the caller show through this
+		/// object.
+		/// </summary>
+		public virtual void setModeratorIds(int[] moderatorIDs)
+		{
+			moderatorIds = moderatorIDs;
+		}
+
+		public virtual int getLeaderAccessLevel()
+		{
+			return leaderAccessLevel;
+		}
+
+		public virtual void setLeaderAccessLevel(int id)
+		{
+			leaderAccessLevel = id;
+		}
+
+		public virtual int getMemberAccessLevel()
+		{
+			return memberAccessLevel;
+		}
+
+		public virtual void setMemberAccessLevel(int id)
+		{
+			memberAccessLevel = id;
+		}
+
+		public virtual int getGuestAccessLevel()
+		{
+			return guestAccessLevel;
+		}
+
+		public virtual void setGuestAccessLevel(int id)
+		{
+			guestAccessLevel = id;
+		}
+
+		public virtual string getEmailAddress()
+		{
+			return emailAddress;
+		}
+
+		public virtual void setEmailAddress(string emailAddress)
+		{
+			this.emailAddress = emailAddress;
+		}
+	}
+}

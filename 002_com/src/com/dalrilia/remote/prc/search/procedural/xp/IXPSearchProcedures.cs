@@ -1,0 +1,11 @@
+namespace com.dalrilia.remote.prc.search.procedural.xp
+{
+	public interface IXPSearchProcedures
+	{
+		/// <summary>
+		/// Takes the concrete XPPortalSearchRequest rather than the IXPPortalSearchRequest
+		/// interface.
+		/// </summary>
+		com.dalrilia.remote.prc.search.xp.XPSearchResults portalSearch(string loginToken, com.dalrilia.remote.prc.search.xp.XPPortalSearchRequest request);
+	}
+}

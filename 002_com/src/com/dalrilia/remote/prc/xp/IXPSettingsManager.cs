@@ -1,0 +1,7 @@
+namespace com.dalrilia.remote.prc.xp
+{
+	public interface IXPSettingsManager : IXPObjectManager
+	{
+		XPSettingsStore getSettingsStore();
+	}
+}
