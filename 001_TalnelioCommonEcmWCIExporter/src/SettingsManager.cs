@@ -3,7 +3,6 @@ using System.Xml;
 using com.dalrilia.xpshared.config;
 using System.IO;
 using System.Data.OracleClient;
-using com.dalrilia.userservice.om;
 using Talnelio.Common.EcmAquaLogic;
 using Talnelio.Common.ExecutionReport;
 

@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds everything and runs every test. Prints "N passed, N failed" at the end.
+set -uo pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build Backend.slnx || exit 1
+out=$(mktemp)
+dotnet test tests/Backend.Tests.csproj --no-build 2>&1 | tee "$out"
+rc=${PIPESTATUS[0]}
+passed=$(grep -oE 'Passed: +[0-9]+' "$out" | grep -oE '[0-9]+' | tail -1)
+failed=$(grep -oE 'Failed: +[0-9]+' "$out" | grep -oE '[0-9]+' | tail -1)
+echo "${passed:-0} passed, ${failed:-0} failed"
+rm -f "$out"
+exit $rc
