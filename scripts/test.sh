@@ -1,9 +1,14 @@
 #!/usr/bin/env bash
-# Builds everything and runs every test. Prints "N passed, N failed" at the end.
+# Builds everything, starts the web host (scripts/start-host.sh, URL in HOST_URL) for the tests
+# that call it, runs every test and stops the host. Prints "N passed, N failed" at the end.
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build Backend.slnx || exit 1
+export HOST_PORT=${HOST_PORT:-8380}
+export HOST_URL=http://127.0.0.1:$HOST_PORT/
+trap 'bash scripts/stop-host.sh' EXIT
+bash scripts/start-host.sh || exit 1
 out=$(mktemp)
 dotnet test tests/Backend.Tests.csproj --no-build 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}

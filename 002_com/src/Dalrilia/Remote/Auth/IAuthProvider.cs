@@ -1,5 +1,4 @@
 using System;
-using Dalrilia.Remote.Portlet;
 
 namespace Dalrilia.Remote.Auth
 {

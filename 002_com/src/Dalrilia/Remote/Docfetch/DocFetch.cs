@@ -71,7 +71,7 @@ namespace Dalrilia.Remote.Docfetch
 			string fileName = XPHttpUtility.UrlDecode(Request.Params["IEFile"], "UTF-8");
 			string echo = XPHttpUtility.UrlDecode(Request.Params["echo"], "UTF-8");
 
-			if (echo.Equals("true"))
+			if ("true".Equals(echo))
 			{
 				Response.ContentType = "text/plain";
 				Response.CacheControl = "";

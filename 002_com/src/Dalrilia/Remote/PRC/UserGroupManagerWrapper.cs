@@ -1,6 +1,5 @@
 using System;
 using System.Web.Services.Protocols;
-using Dalrilia.Remote.PRC.Info;
 using com.dalrilia.remote.prc;
 using com.dalrilia.remote.prc.xp;
 using com.dalrilia.openfoundation.util;

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Web.Services.Protocols;
-using Dalrilia.Remote.PRC.Info;
 using com.dalrilia.remote.prc;
 using com.dalrilia.remote.prc.xp;
 using com.dalrilia.openfoundation.util;

@@ -1,6 +1,5 @@
 using System;
 using com.dalrilia.remote.prc.xp;
-using Dalrilia.Remote.PRC.Info;
 
 namespace Dalrilia.Remote.PRC
 {

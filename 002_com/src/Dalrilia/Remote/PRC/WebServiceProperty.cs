@@ -1,4 +1,3 @@
-using Dalrilia.Remote.PRC.Info;
 using com.dalrilia.remote.prc.procedural.xp;
 
 namespace Dalrilia.Remote.PRC

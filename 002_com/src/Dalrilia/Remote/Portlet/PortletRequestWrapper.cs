@@ -8,9 +8,7 @@ using System.Text;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using com.dalrilia.openfoundation.util;
-using com.dalrilia.openfoundation.@internal.cache;
 using com.dalrilia.openfoundation.internationalization;
-using com.dalrilia.remote.portlet.attributes;
 namespace Dalrilia.Remote.Portlet
 {
 	/// <summary>

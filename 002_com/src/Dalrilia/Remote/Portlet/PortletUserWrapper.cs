@@ -6,8 +6,6 @@ using com.dalrilia.openfoundation.extension;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using com.dalrilia.openfoundation.util;
-using com.dalrilia.openfoundation.@internal.cache;
-using com.dalrilia.remote.portlet.attributes;
 namespace Dalrilia.Remote.Portlet
 {
 	/// <summary>

@@ -63,7 +63,7 @@ namespace Dalrilia.Remote.Search
 			{
 				result = impl.BasicSearch(isearchQuery, isearchUser, isearchContext);
 			}
-			catch (Dalrilia.Remote.Search.ServiceException se)
+			catch (Dalrilia.Remote.ServiceException se)
 			{
 
 				SearchException se2 = se as SearchException;

@@ -3,8 +3,6 @@ using com.dalrilia.openfoundation.extension;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using com.dalrilia.openfoundation.util;
-using com.dalrilia.openfoundation.@internal.cache;
-using com.dalrilia.remote.portlet.attributes;
 namespace Quavovik.Dratenix.Proxy
 {
 	/// <summary>

@@ -86,14 +86,14 @@ namespace Dalrilia.Remote.PRC.Collaboration
 		/// Returns the service object for document manager.
 		/// For details, view the documentation for the corresponding java service.
 		/// </summary>
-		public IDocumentManager GetDocumentManager()
+		public Document.IDocumentManager GetDocumentManager()
 		{
-			IDocumentManager returnValue  = null;
+			Document.IDocumentManager returnValue  = null;
 			com.dalrilia.remote.prc.collaboration.document.IXPDocumentManager nativeReturn0 = wrappedInterface.getDocumentManager();
 			// Null means the back end offers no document manager.
 			if(nativeReturn0 != null) 
 			{
-				returnValue = new DocumentManagerWrapper(nativeReturn0);
+				returnValue = new Document.DocumentManagerWrapper(nativeReturn0);
 			}
 			else { returnValue = null; }
 			return returnValue;

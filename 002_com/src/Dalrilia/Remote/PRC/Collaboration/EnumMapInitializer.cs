@@ -7,10 +7,7 @@ using System.Security.Principal;
 using com.dalrilia.openfoundation;
 using com.dalrilia.openfoundation.util;
 using com.dalrilia.remote.prc;
-using com.dalrilia.remote.prc.util;
-using com.dalrilia.remote.prc.dispatch;
 using com.dalrilia.remote.prc.collaboration;
-using com.dalrilia.remote.prc.collaboration.assetlet;
 using com.dalrilia.remote.prc.collaboration.calendar;
 using com.dalrilia.remote.prc.collaboration.discussion;
 using com.dalrilia.remote.prc.collaboration.document;
@@ -26,7 +23,6 @@ using Dalrilia.Remote.PRC.Collaboration.Project;
 using Dalrilia.Remote.PRC.Collaboration.Security;
 using Dalrilia.Remote.PRC.Collaboration.Tasklist;
 
-using com.dalrilia.remote.prc.lffoundation;
 
 namespace Dalrilia.Remote.PRC.Collaboration
 {

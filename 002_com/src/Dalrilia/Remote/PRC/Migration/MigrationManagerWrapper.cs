@@ -90,7 +90,7 @@ namespace Dalrilia.Remote.PRC.Migration
                 // Only a remote error flagged as coming from the portal becomes PortalException;
                 // any other remote error is rethrown as its own inner exception.
                 if (re.isPortalException())
-                    throw new Dalrilia.Remote.PRC.Migration.PortalException(re.GetInnerException());
+                    throw new Dalrilia.Remote.PRC.PortalException(re.GetInnerException());
                 // Rethrowing the inner exception drops the XPRemoteException wrapper, so the
                 // caller sees the original error type.
                 throw re.GetInnerException(); // Uses implicit operator on XPException
@@ -141,7 +141,7 @@ namespace Dalrilia.Remote.PRC.Migration
                 // Only a remote error flagged as coming from the portal becomes PortalException;
                 // any other remote error is rethrown as its own inner exception.
                 if (re.isPortalException())
-                    throw new Dalrilia.Remote.PRC.Migration.PortalException(re.GetInnerException());
+                    throw new Dalrilia.Remote.PRC.PortalException(re.GetInnerException());
                 throw re.GetInnerException(); // Uses implicit operator on XPException
             }
         }
@@ -193,7 +193,7 @@ namespace Dalrilia.Remote.PRC.Migration
                 // Only a remote error flagged as coming from the portal becomes PortalException;
                 // any other remote error is rethrown as its own inner exception.
                 if (re.isPortalException())
-                    throw new Dalrilia.Remote.PRC.Migration.PortalException(re.GetInnerException());
+                    throw new Dalrilia.Remote.PRC.PortalException(re.GetInnerException());
                 throw re.GetInnerException(); // Uses implicit operator on XPException
             }
         }
@@ -242,7 +242,7 @@ namespace Dalrilia.Remote.PRC.Migration
                 // Only a remote error flagged as coming from the portal becomes PortalException;
                 // any other remote error is rethrown as its own inner exception.
                 if (re.isPortalException())
-                    throw new Dalrilia.Remote.PRC.Migration.PortalException(re.GetInnerException());
+                    throw new Dalrilia.Remote.PRC.PortalException(re.GetInnerException());
                 throw re.GetInnerException(); // Uses implicit operator on XPException
             }
         }
@@ -292,7 +292,7 @@ namespace Dalrilia.Remote.PRC.Migration
                 // Only a remote error flagged as coming from the portal becomes PortalException;
                 // any other remote error is rethrown as its own inner exception.
                 if (re.isPortalException())
-                    throw new Dalrilia.Remote.PRC.Migration.PortalException(re.GetInnerException());
+                    throw new Dalrilia.Remote.PRC.PortalException(re.GetInnerException());
                 throw re.GetInnerException(); // Uses implicit operator on XPException
             }
         }
@@ -345,7 +345,7 @@ namespace Dalrilia.Remote.PRC.Migration
                 // Only a remote error flagged as coming from the portal becomes PortalException;
                 // any other remote error is rethrown as its own inner exception.
                 if (re.isPortalException())
-                    throw new Dalrilia.Remote.PRC.Migration.PortalException(re.GetInnerException());
+                    throw new Dalrilia.Remote.PRC.PortalException(re.GetInnerException());
                 throw re.GetInnerException(); // Uses implicit operator on XPException
             }
         }

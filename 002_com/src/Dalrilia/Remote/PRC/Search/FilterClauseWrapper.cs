@@ -5,6 +5,7 @@ using com.dalrilia.remote.prc.procedural.xp;
 using com.dalrilia.remote.prc.search.procedural.xp;
 using com.dalrilia.remote.prc.search.xp;
 
+using XPField = com.dalrilia.remote.prc.search.xp.XPField;
 using Result = Dalrilia.Remote.PRC.Search;
 
 namespace Dalrilia.Remote.PRC.Search {
@@ -29,7 +30,7 @@ namespace Dalrilia.Remote.PRC.Search {
     internal object getUnderlyingObject() {
       return wrappedInterface;      
     }
-    public void AddStatement(Result.Field field, Result.Operator op, String value) {
+    public void AddStatement(Result.Field field, PRC.Operator op, String value) {
       try {
         XPField xpField = field.getUnderlyingObject();
         // The operator enum is converted through its integer value, so a value with no underlying
@@ -45,7 +46,7 @@ namespace Dalrilia.Remote.PRC.Search {
     /// <summary>
     /// Add the statement to the filter clause object
     /// </summary>
-    public void AddStatement(Result.Field field, Result.Operator op, int value) {
+    public void AddStatement(Result.Field field, PRC.Operator op, int value) {
       try {
         XPField xpField = field.getUnderlyingObject();
         XPOperator xpOp = XPOperator.parse((int)op);
@@ -60,7 +61,7 @@ namespace Dalrilia.Remote.PRC.Search {
     /// <summary>
     /// Add the statement to the filter clause object
     /// </summary>
-    public void AddStatement(Result.Field field, Result.Operator op, float value) {
+    public void AddStatement(Result.Field field, PRC.Operator op, float value) {
       try {
         XPField xpField = field.getUnderlyingObject();
         XPOperator xpOp = XPOperator.parse((int)op);
@@ -75,7 +76,7 @@ namespace Dalrilia.Remote.PRC.Search {
     /// <summary>
     /// Add the statement to the filter clause object
     /// </summary>
-    public void AddStatement(Result.Field field, Result.Operator op, DateTime value) {
+    public void AddStatement(Result.Field field, PRC.Operator op, DateTime value) {
       try {
         XPField xpField = field.getUnderlyingObject();
         XPOperator xpOp = XPOperator.parse((int)op);
@@ -91,7 +92,7 @@ namespace Dalrilia.Remote.PRC.Search {
     /// <summary>
     /// Add the statement to the filter clause object
     /// </summary>
-    public void AddStatement(Result.Field field, Result.Operator op, Boolean value) {
+    public void AddStatement(Result.Field field, PRC.Operator op, Boolean value) {
       try {
         XPField xpField = field.getUnderlyingObject();
         XPOperator xpOp = XPOperator.parse((int)op);

@@ -6,6 +6,7 @@ using com.dalrilia.remote.prc.xp;
 using com.dalrilia.remote.prc.search.procedural.xp;
 using com.dalrilia.remote.prc.procedural.xp;
 
+using XPField = com.dalrilia.remote.prc.search.xp.XPField;
 using Result = Dalrilia.Remote.PRC.Search;
 
 namespace Dalrilia.Remote.PRC.Search {
@@ -124,7 +125,7 @@ namespace Dalrilia.Remote.PRC.Search {
     /// ensure that the <c>ObjectClass</c> used is correct.
     /// </summary>
     /// <param name="classes">An array of <c>ObjectClass</c></param>
-    public void SetObjectTypesToSearch(Result.ObjectClass[] classes) {
+    public void SetObjectTypesToSearch(PRC.ObjectClass[] classes) {
       try {
         // Each enum value is converted through its integer, so an ObjectClass value with no
         // underlying match throws before anything is set.

@@ -2,15 +2,10 @@ using System;
 using System.Web.Services.Protocols;
 using com.dalrilia.openfoundation;
 using com.dalrilia.openfoundation.util;
-using com.dalrilia.openfoundation.manifest;
 using Dalrilia.Remote.PRC.Collaboration.Discussion;
 using Dalrilia.Remote.PRC.Collaboration.Query;
 using Dalrilia.Remote.PRC.Collaboration;
 using Dalrilia.Remote.PRC.Collaboration.Project;
-using Dalrilia.Remote.PRC.Type.Security;
-using Dalrilia.Remote.PRC.Factory;
-using Dalrilia.Remote.PRC.Util;
-using com.dalrilia.server;
 using com.dalrilia.openfoundation.extension;
 
 namespace Dalrilia.Remote.PRC.Collaboration.Discussion

@@ -1,7 +1,6 @@
 using System;
 using Dalrilia.Remote.PRC.Collaboration;
 using Dalrilia.Remote.PRC.Collaboration.Query;
-using Dalrilia.Remote.PRC.Util;
 
 namespace Dalrilia.Remote.PRC.Collaboration.Discussion
 {

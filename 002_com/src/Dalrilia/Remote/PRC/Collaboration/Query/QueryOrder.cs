@@ -1,6 +1,5 @@
 using System;
 using Dalrilia.Remote.PRC.Collaboration;
-using Dalrilia.Remote.PRC.Util;
 
 namespace Dalrilia.Remote.PRC.Collaboration.Query
 {

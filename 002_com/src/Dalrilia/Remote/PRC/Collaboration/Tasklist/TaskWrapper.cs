@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using Dalrilia.Remote.PRC.Collaboration.Calendar;
 using Dalrilia.Remote.PRC.Collaboration.Project;
-using XP.Core.SoapCommon;
 using SWS = System.Web.Services.Protocols;
 using com.dalrilia.openfoundation.util;
 using com.dalrilia.openfoundation.@extension;

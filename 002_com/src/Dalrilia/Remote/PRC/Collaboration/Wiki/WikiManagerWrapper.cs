@@ -1,5 +1,4 @@
 using System;
-using XP.Core.SoapCommon;
 using SWS = System.Web.Services.Protocols;
 using com.dalrilia.openfoundation.util;
 using com.dalrilia.openfoundation.@extension;

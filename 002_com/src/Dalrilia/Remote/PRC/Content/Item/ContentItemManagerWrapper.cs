@@ -9,7 +9,6 @@ using com.dalrilia.remote.prc.content.item;
 using Dalrilia.Remote.PRC.Content.Item;
 using System.Xml.Serialization;
 using com.dalrilia.remote.prc.soap;
-using com.dalrilia.remote.prc.util;
 using com.dalrilia.remote.prc;
 using com.dalrilia.openfoundation.util;
 namespace Dalrilia.Remote.PRC.Content.Item

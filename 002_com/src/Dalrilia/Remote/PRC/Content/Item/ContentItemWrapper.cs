@@ -506,11 +506,11 @@ namespace Dalrilia.Remote.PRC.Content.Item
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentSecurityException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentSecurityException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentSecurityException(ex.GetMessage());
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentException(ex.GetMessage());
 			}
 			catch (com.dalrilia.openfoundation.@extension.XPRemoteException ex)
 			{
@@ -542,11 +542,11 @@ namespace Dalrilia.Remote.PRC.Content.Item
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentSecurityException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentSecurityException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentSecurityException(ex.GetMessage());
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentException(ex.GetMessage());
 			}
 			catch (com.dalrilia.openfoundation.@extension.XPRemoteException ex)
 			{
@@ -682,11 +682,11 @@ namespace Dalrilia.Remote.PRC.Content.Item
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentSecurityException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentSecurityException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentSecurityException(ex.GetMessage());
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentException(ex.GetMessage());
 			}
 			catch (com.dalrilia.openfoundation.@extension.XPRemoteException ex)
 			{
@@ -790,11 +790,11 @@ namespace Dalrilia.Remote.PRC.Content.Item
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentSecurityException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentSecurityException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentSecurityException(ex.GetMessage());
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentException(ex.GetMessage());
 			}
 			catch (com.dalrilia.openfoundation.@extension.XPRemoteException ex)
 			{
@@ -897,11 +897,11 @@ namespace Dalrilia.Remote.PRC.Content.Item
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentSecurityException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentSecurityException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentSecurityException(ex.GetMessage());
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentException(ex.GetMessage());
 			}
 			catch (com.dalrilia.openfoundation.@extension.XPRemoteException ex)
 			{
@@ -939,11 +939,11 @@ namespace Dalrilia.Remote.PRC.Content.Item
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentSecurityException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentSecurityException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentSecurityException(ex.GetMessage());
 			}
 			catch (com.dalrilia.remote.prc.content.XPContentException ex)
 			{
-				throw new Dalrilia.Remote.PRC.ContentException(ex.GetMessage());
+				throw new Dalrilia.Remote.PRC.Content.ContentException(ex.GetMessage());
 			}
 			catch (com.dalrilia.openfoundation.@extension.XPRemoteException ex)
 			{

@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 
 using com.dalrilia.remote.xp;
-using com.dalrilia.remote.crawler.util;
 
 using com.dalrilia.openfoundation.io;
 using com.dalrilia.openfoundation.util;
@@ -11,7 +10,6 @@ using com.dalrilia.openfoundation.web;
 using com.dalrilia.openkernel.log;
 
 using com.dalrilia.remote.util.xp;
-using com.dalrilia.remote.util.xp.logging;
 
 namespace com.dalrilia.remote.crawler.xp
 {

@@ -11,11 +11,11 @@ namespace com.dalrilia.remote.portlet.xp
 	using System.Runtime.CompilerServices;
 	using IOKLogger = com.dalrilia.openkernel.log.IOKLogger;
 	using XPConfigurationHelper = com.dalrilia.openfoundation.extension.ConfigurationHelper;
-	using XPByteArrayFormat = com.dalrilia.openfoundation.util.XPByteArrayFormat;
 	using XPBase64Coder = com.dalrilia.openfoundation.util.XPBase64Coder;
 	using XPException = com.dalrilia.openfoundation.util.XPException;
 	using XPStringUtility = com.dalrilia.openfoundation.util.XPStringUtility;
 	using XPLogHelper = com.dalrilia.remote.util.xp.OpenLogHelper;
+	using IXPCrypto = com.dalrilia.openfoundation.security.IXPCrypto;
 
     public class XPCredentialSetter : IXPCredentialSetter
 	{

@@ -2,6 +2,8 @@ using com.dalrilia.remote.rat;
 using com.dalrilia.remote.prc;
 using com.dalrilia.openfoundation.util;
 using com.dalrilia.remote.prc.xp;
+using IXPDocumentManager = com.dalrilia.remote.prc.collaboration.document.IXPDocumentManager;
+using XPDocumentManager = com.dalrilia.remote.prc.collaboration.document.XPDocumentManager;
 using com.dalrilia.remote.prc.collaboration.document;
 using com.dalrilia.remote.prc.collaboration.discussion;
 using com.dalrilia.remote.prc.collaboration.tasklist;

@@ -6,7 +6,6 @@ using com.dalrilia.openfoundation.extension;
 using com.dalrilia.remote.prc.collaboration;
 using com.dalrilia.remote.prc.collaboration.util;
 using com.dalrilia.remote.prc;
-using com.dalrilia.remote.prc.collaboration.exception;
 using com.dalrilia.remote.prc.collaboration.transport.client;
 using com.dalrilia.remote.prc.collaboration.transport.client.soap;
 

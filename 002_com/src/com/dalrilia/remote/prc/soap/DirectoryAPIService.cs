@@ -491,7 +491,7 @@ namespace com.dalrilia.remote.prc.soap {
         }
         
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("urn:dalrilia-com:DirectoryAPI.setExpirationDate", RequestNamespace="urn:dalrilia-com:DirectoryAPI", ResponseNamespace="urn:dalrilia-com:DirectoryAPI")]
-        public void setExpirationDate(string sLoginToken, int nCardID, System.DateTime expires) {
+        public void setExpirationDate(string sLoginToken, int nCardID, object expires) {
             // The single DateTime is serialized as expires. Its position after nCardID must match
             // the signature.
             this.Invoke("setExpirationDate", new object[] {

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using com.dalrilia.remote.prc.procedural;
 using com.dalrilia.remote.prc.procedural.xp;
 using com.dalrilia.remote.prc.instrumentation;
-using com.dalrilia.remote.prc.util;
 using com.dalrilia.openfoundation.extension;
 using com.dalrilia.openfoundation.util;
 

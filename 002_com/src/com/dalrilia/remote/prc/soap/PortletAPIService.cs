@@ -1,11 +1,9 @@
 using System;
 using System.Web.Services;
-using System.Web.Services.Descriptions;
 using System.Web.Services.Protocols;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using Microsoft.Web.Services2;
 namespace com.dalrilia.remote.prc.soap  {
 	
 	

@@ -1,6 +1,5 @@
 using System;
 
-using com.dalrilia.openfoundation.context;
 using com.dalrilia.remote.prc.procedural.xp;
 using com.dalrilia.remote.prc.instrumentation;
 using com.dalrilia.openfoundation.extension;

@@ -13,6 +13,6 @@ namespace com.dalrilia.remote.prc.xp
 		/// <summary>
 		/// Returns an enumerator, where the procedural call returns a string array.
 		/// </summary>
-		util.IXPEnumerator getCurrentUserActivityRights();
+		com.dalrilia.openfoundation.util.IXPEnumerator getCurrentUserActivityRights();
 	}
 }

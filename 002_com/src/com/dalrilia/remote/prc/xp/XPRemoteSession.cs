@@ -12,6 +12,8 @@ using com.dalrilia.remote.prc.collaboration.transport.client;
 using com.dalrilia.remote.prc.content;
 using com.dalrilia.remote.prc.content.transport.client;
 using com.dalrilia.remote.util.xp;
+using XPNullPointerException = com.dalrilia.openfoundation.util.XPNullPointerException;
+using XPIllegalArgumentException = com.dalrilia.openfoundation.util.XPIllegalArgumentException;
 
 namespace com.dalrilia.remote.prc.xp
 {

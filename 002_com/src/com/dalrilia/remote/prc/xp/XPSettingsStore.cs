@@ -2,6 +2,7 @@ using com.dalrilia.openfoundation.util;
 
 using com.dalrilia.remote.prc.procedural.xp;
 using com.dalrilia.remote.util.xp;
+using XPNamedValue = com.dalrilia.remote.prc.procedural.xp.XPNamedValue;
 
 
 namespace com.dalrilia.remote.prc.xp {

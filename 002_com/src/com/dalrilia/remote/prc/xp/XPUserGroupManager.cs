@@ -171,7 +171,7 @@ namespace com.dalrilia.remote.prc.xp
 				return null;
 			XPQueryResult queryResult = HelperClassConverter.QueryResultToXPQueryResult(procResult);
 			// No query object is passed, so the result is tied only to the UserGroup class.
-			XPObjectQuery oq = new XPObjectQuery(queryResult, XPObjectClass.UserGroup, (XPQuery) null);
+			XPObjectQuery oq = new XPObjectQuery(queryResult, XPObjectClass.UserGroup, null);
 			return oq;
 			}
 		catch(Exception ex)
@@ -221,7 +221,7 @@ namespace com.dalrilia.remote.prc.xp
 			if (procResult == null)
 				return null;			
 			XPQueryResult queryResult = HelperClassConverter.QueryResultToXPQueryResult(procResult);			
-			XPObjectQuery oq = new XPObjectQuery(queryResult, XPObjectClass.User, (XPQuery) null);
+			XPObjectQuery oq = new XPObjectQuery(queryResult, XPObjectClass.User, null);
 			return oq;
 			}
 		catch(Exception ex)

@@ -1,6 +1,7 @@
 using System;
 using com.dalrilia.openfoundation.util;
 using com.dalrilia.remote.util.xp;
+using com.dalrilia.remote.xp;
 
 namespace com.dalrilia.remote.sci.xp
 {

@@ -1,5 +1,4 @@
 using System; 
-using com.dalrilia.remote.xp.util; 
  
 
 /// <summary> 

@@ -1,10 +1,10 @@
 using System;
  
 using extension = com.dalrilia.openfoundation.extension;
-using util      = com.dalrilia.openfoundation.util;
 
 namespace com.dalrilia.remote.util.xp
 {
+	using util      = com.dalrilia.openfoundation.util;
 	/// <summary>
 	/// Encodes each char that is not an ASCII letter or digit as "%uXXXX" with 4 hex digits, and
 	/// decodes that form plus "%XY" and '+'.

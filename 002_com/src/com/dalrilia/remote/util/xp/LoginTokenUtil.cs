@@ -1,9 +1,9 @@
 using System;
-using util = com.dalrilia.openfoundation.util;
 
 
 namespace com.dalrilia.remote.util.xp
 {
+	using util = com.dalrilia.openfoundation.util;
 	/// <summary>
 	/// Description of the token log-in framework.  The message of the token login is sent as an http header to all WSDL calls
 	/// made to the EDK in the portal.  It either contains an auth challange response from the portal or an AuthenticationToken from the

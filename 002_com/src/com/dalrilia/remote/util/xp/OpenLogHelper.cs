@@ -1,11 +1,11 @@
 using System;
 using extension = com.dalrilia.openfoundation.extension;
-using util      = com.dalrilia.openfoundation.util;
 using log		= com.dalrilia.openkernel.log;
 using factory	= com.dalrilia.openkernel.factory;
 
 namespace com.dalrilia.remote.util.xp
 {
+	using util      = com.dalrilia.openfoundation.util;
 	public class OpenLogHelper
 	{
 		/// <summary>

@@ -1,7 +1,7 @@
 using System;
-using util = com.dalrilia.openfoundation.util;
 namespace com.dalrilia.remote.util.xp
 {
+	using util = com.dalrilia.openfoundation.util;
 	public class XPCryptoException : util.XPException
 	{
 		/// <summary>

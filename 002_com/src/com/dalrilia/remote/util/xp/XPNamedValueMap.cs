@@ -1,9 +1,9 @@
 using System;
 
-using util = com.dalrilia.openfoundation.util;
 
 namespace com.dalrilia.remote.util.xp
 {
+	using util = com.dalrilia.openfoundation.util;
 	public class XPNamedValueMap : util.XPHashtable
 	{
 		public XPNamedValueMap()

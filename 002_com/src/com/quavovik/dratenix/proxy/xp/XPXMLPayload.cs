@@ -1,10 +1,7 @@
 using System;
 using System.Web;
 using System.Web.Services;
-using Microsoft.Web.Services2.Attachments;
-using Microsoft.Web.Services2;
 
-using com.dalrilia.openfoundation.data;
 using com.dalrilia.openfoundation.io;
 using com.dalrilia.openfoundation.util;
 using com.dalrilia.openfoundation.web;

@@ -1,5 +1,7 @@
 using System;
 using com.dalrilia.openfoundation.util;
+using XPIllegalArgumentException = com.dalrilia.openfoundation.util.XPIllegalArgumentException;
+using XPNullPointerException = com.dalrilia.openfoundation.util.XPNullPointerException;
 using com.dalrilia.remote.prc.xp;
 using com.dalrilia.remote.prc.collaboration.project;
 using com.dalrilia.remote.prc.collaboration.transport.client;

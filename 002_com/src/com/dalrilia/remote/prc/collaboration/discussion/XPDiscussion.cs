@@ -7,6 +7,7 @@ namespace com.dalrilia.remote.prc.collaboration.discussion
 	using com.dalrilia.remote.prc.collaboration.security;
 	using com.dalrilia.remote.prc.collaboration.project;
 	using com.dalrilia.remote.prc.xp;
+	using XPAccessLevel = com.dalrilia.remote.prc.collaboration.security.XPAccessLevel;
 	
 	/// <summary>	
 	/// The XPDiscussion class represents a discussion within Collaboration.  The class provides various

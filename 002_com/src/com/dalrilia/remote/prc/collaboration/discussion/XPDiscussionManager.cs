@@ -1,4 +1,7 @@
 using com.dalrilia.openfoundation.util;
+using XPIllegalArgumentException = com.dalrilia.openfoundation.util.XPIllegalArgumentException;
+using XPIllegalStateException = com.dalrilia.openfoundation.util.XPIllegalStateException;
+using XPNullPointerException = com.dalrilia.openfoundation.util.XPNullPointerException;
 using com.dalrilia.remote.prc.collaboration.project;
 using com.dalrilia.remote.prc.collaboration.security;
 using com.dalrilia.remote.prc.collaboration.transport.client;

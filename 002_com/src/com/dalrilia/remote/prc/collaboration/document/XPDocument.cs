@@ -1,6 +1,8 @@
 using System;
 using com.dalrilia.openfoundation.io;
 using com.dalrilia.openfoundation.util;
+using XPIllegalArgumentException = com.dalrilia.openfoundation.util.XPIllegalArgumentException;
+using XPIllegalStateException = com.dalrilia.openfoundation.util.XPIllegalStateException;
 using com.dalrilia.remote.prc.collaboration.query;
 using com.dalrilia.remote.prc.collaboration.security;
 using com.dalrilia.remote.prc.collaboration.transport.client;

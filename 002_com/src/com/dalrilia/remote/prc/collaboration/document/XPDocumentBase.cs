@@ -3,7 +3,10 @@ using com.dalrilia.remote.prc.collaboration.project;
 using com.dalrilia.remote.prc.collaboration.security;
 using com.dalrilia.remote.prc.collaboration.transport.client;
 using com.dalrilia.remote.prc.xp;
+using XPAccessLevel = com.dalrilia.remote.prc.collaboration.security.XPAccessLevel;
 using com.dalrilia.openfoundation.util;
+using XPIllegalArgumentException = com.dalrilia.openfoundation.util.XPIllegalArgumentException;
+using XPIllegalStateException = com.dalrilia.openfoundation.util.XPIllegalStateException;
 
 namespace com.dalrilia.remote.prc.collaboration.document
 {

@@ -1,4 +1,5 @@
 using com.dalrilia.openfoundation.util;
+using XPIllegalArgumentException = com.dalrilia.openfoundation.util.XPIllegalArgumentException;
 using com.dalrilia.remote.prc.collaboration.query;
 using com.dalrilia.remote.prc.collaboration.transport.client;
 

@@ -1,7 +1,5 @@
 //
 // MessageFactoryGenerator version 9.3.5.0
-using com.dalrilia.openfoundation.converter;
-using com.dalrilia.openfoundation.util.datetime;
 namespace com.dalrilia.remote.prc.collaboration.document
 { 
     using com.dalrilia.remote.prc.collaboration.query;

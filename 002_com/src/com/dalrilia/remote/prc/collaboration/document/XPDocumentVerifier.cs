@@ -3,6 +3,7 @@ using System;
 using com.dalrilia.remote.prc.collaboration.project;
 using com.dalrilia.remote.prc.collaboration.security;
 using com.dalrilia.remote.prc.xp;
+using XPAccessLevel = com.dalrilia.remote.prc.collaboration.security.XPAccessLevel;
 
 using com.dalrilia.openfoundation.extension;
 using com.dalrilia.openfoundation.io;

@@ -1,9 +1,7 @@
 //
 // MessageFactoryGenerator version 9.3.5.0
 using System;
-using com.dalrilia.openfoundation.converter;
 using com.dalrilia.openfoundation.util;
-using com.dalrilia.openfoundation.util.datetime;
 namespace com.dalrilia.remote.prc.collaboration.document
 { 
    /// <summary>

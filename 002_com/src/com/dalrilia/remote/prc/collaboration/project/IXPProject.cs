@@ -4,7 +4,7 @@ namespace com.dalrilia.remote.prc.collaboration.project
 	/// <summary>
 	/// Name, description, status, start date and folder changes take effect only after store.
 	/// </summary>
-	public interface IXPProject
+	public interface IXPProject : IXPPersistent
 	{
 		void store();
 		bool isActionAllowed(XPProjectPermission permission);

@@ -3,6 +3,7 @@ using com.dalrilia.remote.prc.collaboration.transport.client;
 using com.dalrilia.remote.prc.collaboration.security;
 using com.dalrilia.remote.prc.xp;
 using com.dalrilia.openfoundation.util;
+using XPIllegalStateException = com.dalrilia.openfoundation.util.XPIllegalStateException;
 
 namespace com.dalrilia.remote.prc.collaboration.project
 {

@@ -1,6 +1,5 @@
 //
 // MessageFactoryGenerator version 9.3.5.0
-using com.dalrilia.openfoundation.converter;
 namespace com.dalrilia.remote.prc.collaboration.query
 { 
    /// <summary>

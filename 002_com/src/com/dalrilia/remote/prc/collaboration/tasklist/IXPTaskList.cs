@@ -11,7 +11,7 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist
 	/// You should never cache objects implementing this interface. Instead, obtain a new instance
 	/// every time you need one - IXPTaskListManager performs its own caching of objects internally.
 	/// </summary>
-	public interface IXPTaskList
+	public interface IXPTaskList : IXPPersistent
 	{
 		/// <summary> Save changes made to this task list in the database.</summary>
 		void  store();

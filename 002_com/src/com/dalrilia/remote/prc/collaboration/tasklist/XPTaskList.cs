@@ -1,9 +1,13 @@
 using System;
 using com.dalrilia.openfoundation.util;
+using XPIllegalArgumentException = com.dalrilia.openfoundation.util.XPIllegalArgumentException;
+using XPIllegalStateException = com.dalrilia.openfoundation.util.XPIllegalStateException;
+using XPNullPointerException = com.dalrilia.openfoundation.util.XPNullPointerException;
 using com.dalrilia.remote.prc.collaboration.document;
 using com.dalrilia.remote.prc.collaboration.project;
 using com.dalrilia.remote.prc.collaboration.security;
 using com.dalrilia.remote.prc.xp;
+using XPAccessLevel = com.dalrilia.remote.prc.collaboration.security.XPAccessLevel;
 using com.dalrilia.remote.prc.collaboration.transport.client;
 
 namespace com.dalrilia.remote.prc.collaboration.tasklist
@@ -136,11 +140,11 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist
 		/// </summary>
 		private static void assignFromProcedural(XPTaskList taskList, com.dalrilia.remote.prc.collaboration.transport.client.XPTaskList proceduralTaskList)
 		{
-			taskList.createdDate = proceduralTaskList.getCreatedDate();
+			taskList.createdDate = (XPDateTime) proceduralTaskList.getCreatedDate();
 			taskList.description = proceduralTaskList.getDescription();
 			taskList.defaultSecurity = proceduralTaskList.isDefaultSecurity();
 			taskList.id = proceduralTaskList.getId();
-			taskList.lastModifiedDate = proceduralTaskList.getLastModifiedDate();
+			taskList.lastModifiedDate = (XPDateTime) proceduralTaskList.getLastModifiedDate();
 			taskList.name = proceduralTaskList.getName();
 			taskList.ownerUserID = proceduralTaskList.getOwnerUserId();
 			taskList.url = proceduralTaskList.getUrl();

@@ -1,10 +1,11 @@
 using System;
 
 using com.dalrilia.openfoundation.util;
+using XPIllegalArgumentException = com.dalrilia.openfoundation.util.XPIllegalArgumentException;
+using XPNullPointerException = com.dalrilia.openfoundation.util.XPNullPointerException;
 using com.dalrilia.openfoundation;
 
 using com.dalrilia.remote.prc.collaboration.project;
-using com.dalrilia.remote.prc.transportpool;
 using com.dalrilia.remote.prc.xp;
 using com.dalrilia.remote.prc.collaboration.transport.client;
 using com.dalrilia.remote.prc.collaboration;

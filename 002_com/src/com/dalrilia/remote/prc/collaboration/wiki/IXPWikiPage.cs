@@ -10,7 +10,7 @@ namespace com.dalrilia.remote.prc.collaboration.wiki
 	/// You should never cache objects implementing this interface. Instead, obtain a new instance
 	/// every time you need one - IXPWikiManager performs its own caching of objects internally.
 	/// </summary>
-	public interface IXPWikiPage
+	public interface IXPWikiPage : IXPPersistent
 	{
 		/// <summary>Get the author</summary>
 		System.String getAuthor();

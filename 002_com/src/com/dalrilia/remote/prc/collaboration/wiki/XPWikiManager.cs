@@ -1,12 +1,12 @@
 using System;
 
 using com.dalrilia.openfoundation.util;
+using XPIllegalArgumentException = com.dalrilia.openfoundation.util.XPIllegalArgumentException;
+using XPNullPointerException = com.dalrilia.openfoundation.util.XPNullPointerException;
 using com.dalrilia.openfoundation;
 
-using com.dalrilia.remote.prc.transportpool;
 using com.dalrilia.remote.prc.xp;
 using com.dalrilia.remote.prc.collaboration.transport.client;
-using com.dalrilia.openfoundation.util.sets;
 
 namespace com.dalrilia.remote.prc.collaboration.wiki
 {

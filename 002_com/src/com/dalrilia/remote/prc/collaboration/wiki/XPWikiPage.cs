@@ -1,6 +1,5 @@
 using System;
 using com.dalrilia.openfoundation;
-using com.dalrilia.openfoundation.collections;
 using com.dalrilia.openfoundation.security;
 using com.dalrilia.openfoundation.util;
 using com.dalrilia.remote.prc;

@@ -6,16 +6,13 @@ using System.Web.Services;
 
 using com.dalrilia.openfoundation.@extension;
 using com.dalrilia.remote.prc;
-using com.dalrilia.remote.prc.util;
 
 using com.dalrilia.remote.prc.content.util;
 using com.dalrilia.remote.prc.content.transport.client;
 using com.dalrilia.remote.prc.content.property;
 using com.dalrilia.remote.prc.content.folder;
-using com.dalrilia.remote.prc.content.publication;
 using com.dalrilia.remote.prc.content.presentationtemplate;
 using com.dalrilia.remote.prc.content.security;
-using com.dalrilia.remote.prc.resource;
 
 namespace com.dalrilia.remote.prc.content.dataentrytemplate
 {
@@ -83,7 +80,7 @@ namespace com.dalrilia.remote.prc.content.dataentrytemplate
 			// Re-attaching the same template is a no-op. A different one requires
 			// detachPresentationTemplate first. The change stays local until store.
 			if (!XPArgumentValidator.isNull(attachedPresentationTemplateUUID) && !targetUUID.Equals(attachedPresentationTemplateUUID))
-				throw new XPIllegalStateException("Cannot attach more than one presentation template.");
+				throw new com.dalrilia.openfoundation.util.XPIllegalStateException("Cannot attach more than one presentation template.");
 			else
 				attachedPresentationTemplateUUID = targetUUID;
 		}
@@ -149,7 +146,7 @@ namespace com.dalrilia.remote.prc.content.dataentrytemplate
 			if (foundIndex > - 1)
 				properties.RemoveAt(foundIndex);
 			else
-				throw new XPIllegalArgumentException("Property " + property.getName() + "  not found in the data entry template.");
+				throw new com.dalrilia.openfoundation.util.XPIllegalArgumentException("Property " + property.getName() + "  not found in the data entry template.");
 		}
 
         virtual public string getUUID()
@@ -271,7 +268,7 @@ namespace com.dalrilia.remote.prc.content.dataentrytemplate
 		private void  checkDuplicatedName(string newPropName)
 		{
 			if (getFirstMatchingProperty(newPropName) != null)
-				throw new XPNameAlreadyInUseException("Duplicated name for property.");
+				throw new com.dalrilia.remote.prc.content.XPNameAlreadyInUseException("Duplicated name for property.");
 		}
 
         private IXPBaseProperty getFirstMatchingProperty(string propName)

@@ -5,17 +5,15 @@ using System.Web.SessionState;
 using System.Web.Services;
 
 using com.dalrilia.remote.prc;
-using com.dalrilia.remote.prc.util;
 using com.dalrilia.openfoundation.@extension;
 
+using com.dalrilia.openfoundation.util;
 using com.dalrilia.remote.prc.content.util;
 using com.dalrilia.remote.prc.content.transport.client;
 using com.dalrilia.remote.prc.content.dataentrytemplate;
 using com.dalrilia.remote.prc.content.folder;
 using com.dalrilia.remote.prc.content.security;
-using com.dalrilia.remote.prc.resource;
 using com.dalrilia.remote.prc.content.property;
-using com.dalrilia.remote.prc.content.publication;
 using com.dalrilia.remote.prc.xp;
 using com.dalrilia.remote.prc.content;
 

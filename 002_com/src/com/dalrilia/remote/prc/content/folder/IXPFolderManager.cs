@@ -1,5 +1,4 @@
 using System;
-using com.dalrilia.remote.prc.common;
 using com.dalrilia.remote.prc.content.folder;
 
 namespace com.dalrilia.remote.prc.content.folder

@@ -5,19 +5,15 @@ using System.Web.SessionState;
 
 
 using com.dalrilia.remote.prc;
-using com.dalrilia.remote.prc.util;
 using com.dalrilia.openfoundation.@extension;
 
 using com.dalrilia.remote.prc.content;
 using com.dalrilia.remote.prc.content.folder;
 using com.dalrilia.remote.prc.content.property;
-using com.dalrilia.remote.prc.content.publication;
 using com.dalrilia.remote.prc.content.security;
 using com.dalrilia.remote.prc.content.transport.client;
 using com.dalrilia.remote.prc.content.util;
 using com.dalrilia.remote.prc.xp;
-using com.dalrilia.remote.prc.xp.types;
-using com.dalrilia.remote.prc.resource;
 
 namespace com.dalrilia.remote.prc.content.folder
 {
@@ -225,7 +221,7 @@ namespace com.dalrilia.remote.prc.content.folder
 		{
 			// Unlike the single-item overload, a null array is an error here, not a null result.
 			if (XPArgumentValidator.isNull(transportFolders))
-				throw new XPNullPointerException("The returning folders from Content Server is null.");
+				throw new com.dalrilia.openfoundation.util.XPNullPointerException("The returning folders from Content Server is null.");
 			
 			XPFolder[] folders = new XPFolder[transportFolders.Length];
 			for (int i = 0; i < transportFolders.Length; i++)

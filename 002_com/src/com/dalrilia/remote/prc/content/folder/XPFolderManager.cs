@@ -142,7 +142,7 @@ namespace com.dalrilia.remote.prc.content.folder
    // Copying a folder onto itself is refused on the client, before any remote call is made.
    if (sourceFolder.getUUID().Equals(destinationFolder.getUUID()))
    {
-    throw new XPIllegalStateException("Attempted to copy a folder to itself (Name = \"" + sourceFolder.getName() + "\"  UUID = \"" + sourceFolder.getUUID() + "\")");
+    throw new com.dalrilia.openfoundation.util.XPIllegalStateException("Attempted to copy a folder to itself (Name = \"" + sourceFolder.getName() + "\"  UUID = \"" + sourceFolder.getUUID() + "\")");
    }
 
    IXPContentFolderProcedures xPContentFolderProcedures = this.session.getContentFolderProcedures();

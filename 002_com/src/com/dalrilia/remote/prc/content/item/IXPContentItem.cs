@@ -1,4 +1,5 @@
 using System;
+using com.dalrilia.openfoundation.util;
 using com.dalrilia.openfoundation.io;
 using com.dalrilia.remote.prc.content.dataentrytemplate;
 using com.dalrilia.remote.prc.content.folder;

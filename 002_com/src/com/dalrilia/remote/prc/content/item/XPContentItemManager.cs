@@ -23,7 +23,7 @@ public class XPContentItemManager : IXPContentItemManager
 		// state, so items from any other implementation are rejected here rather than failing
 		// later in a cast.
 		if (!(contentItem is XPContentItem))
-			throw new XPIllegalStateException("The contentItem was not of the expected type: XPContentItem. " + "This is an internal EDK error.");
+			throw new com.dalrilia.openfoundation.util.XPIllegalStateException("The contentItem was not of the expected type: XPContentItem. " + "This is an internal EDK error.");
 	}
 
 	public XPContentItemManager(XPRemoteSession session)
@@ -135,7 +135,7 @@ public class XPContentItemManager : IXPContentItemManager
 					IXPDictionaryEntry entry = enumerator.GetCurrentDictionaryEntry();
 					// Map keys are the property definitions and values the file or image values;
 					// entries of any other value type are skipped.
-					XPBaseProperty property = (XPBaseProperty) entry.GetKey();
+					com.dalrilia.remote.prc.content.property.XPBaseProperty property = (com.dalrilia.remote.prc.content.property.XPBaseProperty) entry.GetKey();
 					System.String propertyName = property.getName();
 					
 					System.Object valueObj = entry.GetValue();

@@ -272,14 +272,14 @@ public class XPPresentationTemplate : XPAbstractPersistent, IXPPresentationTempl
 	private void  checkItemHasBeenPublished()
 	{
 		if (lastPublishedDate == null)
-			throw new XPIllegalStateException("Presentation Template has not been published.");
+			throw new com.dalrilia.openfoundation.util.XPIllegalStateException("Presentation Template has not been published.");
 	}
 
 	private void  checkIsPublished()
 	{
 		if (!currentlyPublished)
 			throw
-				new XPIllegalStateException("Presentation Template is not currently published.  IPublishablePresentationTemplate.publishPresentationTemplate() has to be called prior to this method.");
+				new com.dalrilia.openfoundation.util.XPIllegalStateException("Presentation Template is not currently published.  IPublishablePresentationTemplate.publishPresentationTemplate() has to be called prior to this method.");
 	}
 
 	public virtual System.String getPreviewURL()

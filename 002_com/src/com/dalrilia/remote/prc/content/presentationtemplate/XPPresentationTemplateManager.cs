@@ -45,7 +45,7 @@ namespace com.dalrilia.remote.prc.content.presentationtemplate
 			XPArgumentValidator.checkNotNull(presentationTemplate, "presentationTemplate");
 			checkInstanceOfXPPresentationTemplate(presentationTemplate);
 			
-			if (presentationTemplate.isStateLive())
+			if (((IXPPersistent) presentationTemplate).isStateLive())
 			{
 				IXPContentPresentationTemplateProcedures contentPresentationTemplateProcedures = session.getContentPresentationTemplateProcedures();
 				try
@@ -59,7 +59,7 @@ namespace com.dalrilia.remote.prc.content.presentationtemplate
 			}
 			// Reached only if the server removal succeeded or was not needed; a failed call throws
 			// before this line.
-			presentationTemplate.markStateDeleted();
+			((IXPPersistent) presentationTemplate).markStateDeleted();
 		}
 		
 		/// <summary>
@@ -147,7 +147,7 @@ namespace com.dalrilia.remote.prc.content.presentationtemplate
 		protected virtual void  checkInstanceOfXPPresentationTemplate(IXPPresentationTemplate contentItem)
 		{
 			if (!(contentItem is XPPresentationTemplate))
-				throw new XPIllegalStateException("The presentationTemplate was not of the expected type: XPPresentationTemplate. This is an internal EDK error.");
+				throw new com.dalrilia.openfoundation.util.XPIllegalStateException("The presentationTemplate was not of the expected type: XPPresentationTemplate. This is an internal EDK error.");
 		}
 	}
 }

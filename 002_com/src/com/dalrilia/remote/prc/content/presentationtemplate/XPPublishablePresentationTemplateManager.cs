@@ -27,7 +27,7 @@ namespace com.dalrilia.remote.prc.content.presentationtemplate
 			XPPresentationTemplate pt = (XPPresentationTemplate) presentationTemplate;
 			IXPDataEntryTemplate det = pt.getAttachedDataEntryTemplate();
 			if (det != null)
-				throw new XPIllegalStateException("When publishing a Presentation Template it cannot be attached to a Data Entry Template. This Presentation Template is attached to Data Entry Template: " + det.getName());
+				throw new com.dalrilia.openfoundation.util.XPIllegalStateException("When publishing a Presentation Template it cannot be attached to a Data Entry Template. This Presentation Template is attached to Data Entry Template: " + det.getName());
 		}
 		/// <summary>
 		/// Shared body for preview and publish. The checks run in order: not null, UUID valid,
@@ -41,7 +41,7 @@ namespace com.dalrilia.remote.prc.content.presentationtemplate
 			checkInstanceOfXPPresentationTemplate(presentationTemplate);
 			// A template that is new or deleted has no server copy to act on, so it has to be
 			// live.
-			presentationTemplate.checkStateLive();
+			((IXPPersistent) presentationTemplate).checkStateLive();
 			checkNoAttachedDET(presentationTemplate);
 			IXPContentPresentationTemplateProcedures contentPresentationTemplateProcedures = session.getContentPresentationTemplateProcedures();
 			try
@@ -80,7 +80,7 @@ namespace com.dalrilia.remote.prc.content.presentationtemplate
 			XPArgumentValidator.checkNotNull(presentationTemplate, "presentationTemplate");
 			XPArgumentValidator.checkValidStringParam(presentationTemplate.getUUID(), "presentationTemplate UUID");
 			checkInstanceOfXPPresentationTemplate(presentationTemplate);
-			presentationTemplate.checkStateLive();
+			((IXPPersistent) presentationTemplate).checkStateLive();
 			checkNoAttachedDET(presentationTemplate);
 			IXPContentPresentationTemplateProcedures contentPresentationTemplateProcedures = session.getContentPresentationTemplateProcedures();
 			try

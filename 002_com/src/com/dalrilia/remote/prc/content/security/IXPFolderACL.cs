@@ -1,5 +1,4 @@
 using com.dalrilia.remote.prc.content.folder;
-using com.dalrilia.remote.prc.common;
 
 namespace com.dalrilia.remote.prc.content.security
 {

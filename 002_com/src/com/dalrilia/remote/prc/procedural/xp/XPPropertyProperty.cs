@@ -20,7 +20,7 @@ namespace com.dalrilia.remote.prc.procedural.xp
     /// for the enumerated card specific properties and index one for
     /// the generic object properties.
     /// </summary>
-    public class XPPropertyProperty : XPObjectProperty
+    public partial class XPPropertyProperty : XPObjectProperty
     {
 
         /** PropID Holder */

@@ -1,5 +1,4 @@
 using System;
-using com.dalrilia.openfoundation.net;
 using com.dalrilia.remote.prc.collaboration;
 
 namespace com.dalrilia.remote.prc.collaboration.transport.client

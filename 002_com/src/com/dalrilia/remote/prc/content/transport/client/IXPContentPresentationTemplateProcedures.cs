@@ -6,11 +6,11 @@ namespace com.dalrilia.remote.prc.content.transport.client
 	/// </summary>
 	public interface IXPContentPresentationTemplateProcedures
 	{
-		com.dalrilia.remote.prc.content.XPPresentationTemplate storePresentationTemplate(string loginToken, com.dalrilia.remote.prc.content.XPPresentationTemplate presentationTemplate);
+		XPPresentationTemplate storePresentationTemplate(string loginToken, XPPresentationTemplate presentationTemplate);
 
-        com.dalrilia.remote.prc.content.XPPresentationTemplate getPresentationTemplate(string loginToken, string presentationTemplateUUID);
+        XPPresentationTemplate getPresentationTemplate(string loginToken, string presentationTemplateUUID);
 
-        com.dalrilia.remote.prc.content.XPPresentationTemplate[] getPresentationTemplates(string loginToken, string folderUUID);
+        XPPresentationTemplate[] getPresentationTemplates(string loginToken, string folderUUID);
 
         void removePresentationTemplate(string loginToken, string presentationTemplateUUID);
         
@@ -20,12 +20,12 @@ namespace com.dalrilia.remote.prc.content.transport.client
         /// </summary>
         string[] validateTemplateText(string loginToken, string presentationTemplateUUID, string templateText);
 
-        com.dalrilia.remote.prc.content.XPPresentationTemplate previewPresentationTemplate(string loginToken, string presentationTemplateUUID);
+        XPPresentationTemplate previewPresentationTemplate(string loginToken, string presentationTemplateUUID);
 
-        com.dalrilia.remote.prc.content.XPPresentationTemplate publishPresentationTemplate(string loginToken, string presentationTemplateUUID);
+        XPPresentationTemplate publishPresentationTemplate(string loginToken, string presentationTemplateUUID);
 
-        com.dalrilia.remote.prc.content.XPPresentationTemplate expirePresentationTemplate(string loginToken, string presentationTemplateUUID);
+        XPPresentationTemplate expirePresentationTemplate(string loginToken, string presentationTemplateUUID);
         
-        com.dalrilia.remote.prc.content.XPPresentationTemplate unexpirePresentationTemplate(string loginToken, string presentationTemplateUUID);
+        XPPresentationTemplate unexpirePresentationTemplate(string loginToken, string presentationTemplateUUID);
 	}
 }

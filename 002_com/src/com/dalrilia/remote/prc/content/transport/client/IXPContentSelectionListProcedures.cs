@@ -6,11 +6,11 @@ namespace com.dalrilia.remote.prc.content.transport.client
 	/// </summary>
 	public interface IXPContentSelectionListProcedures
 	{
-		com.dalrilia.remote.prc.content.XPSelectionList storeSelectionList(string loginToken, com.dalrilia.remote.prc.content.XPSelectionList selectionList);
+		XPSelectionList storeSelectionList(string loginToken, XPSelectionList selectionList);
 
-        com.dalrilia.remote.prc.content.XPSelectionList getSelectionList(string loginToken, string selectionListUUID);
+        XPSelectionList getSelectionList(string loginToken, string selectionListUUID);
 
-        com.dalrilia.remote.prc.content.XPSelectionList[] getSelectionLists(string loginToken, string folderUUID);
+        XPSelectionList[] getSelectionLists(string loginToken, string folderUUID);
 
         void removeSelectionList(string loginToken, string selectionListUUID);
 	}

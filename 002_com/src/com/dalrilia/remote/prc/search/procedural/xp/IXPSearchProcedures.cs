@@ -6,6 +6,6 @@ namespace com.dalrilia.remote.prc.search.procedural.xp
 		/// Takes the concrete XPPortalSearchRequest rather than the IXPPortalSearchRequest
 		/// interface.
 		/// </summary>
-		com.dalrilia.remote.prc.search.xp.XPSearchResults portalSearch(string loginToken, com.dalrilia.remote.prc.search.xp.XPPortalSearchRequest request);
+		com.dalrilia.remote.prc.search.procedural.xp.XPSearchResults portalSearch(string loginToken, com.dalrilia.remote.prc.search.procedural.xp.XPPortalSearchRequest request);
 	}
 }

@@ -28,14 +28,14 @@ namespace com.dalrilia.remote.migration.transport.server.soap.MigrationWebServic
 			{
 				// Converts the wire NamedValue array into the core's XPNamedValue form before
 				// delegating. The two int arrays are passed through unchanged.
-				com.dalrilia.remote.migration.transport.server.soap.XPNamedValue[] xpin0 = com.dalrilia.remote.migration.transport.server.soap.DTOConverter.namedValueArrayToXPNamedValueArray(in0);
+				com.dalrilia.remote.migration.transport.server.XPNamedValue[] xpin0 = com.dalrilia.remote.migration.transport.server.soap.MigrationWebService.DTOConverter.namedValueArrayToXPNamedValueArray(in0);
 				System.Int32[] xpin1 = in1;
 				System.Int32[] xpin2 = in2;
-				com.dalrilia.remote.migration.transport.server.soap.XPMigrationWebServiceCore xpcore = com.dalrilia.remote.migration.transport.server.soap.XPMigrationWebServiceCore.getInstance();
+				com.dalrilia.remote.migration.XPMigrationWebServiceCore xpcore = com.dalrilia.remote.migration.XPMigrationWebServiceCore.getInstance();
 				String result = (String)xpcore.exportPackage(xpin0, xpin1, xpin2);
 				return result;
 			}
-			catch (com.dalrilia.remote.migration.transport.server.soap.XPServiceException e)
+			catch (com.dalrilia.remote.migration.transport.server.XPServiceException e)
 			{
 				// The cast to Exception is there only to read Message. Clients can tell declared
 				// service failures apart from other errors by this fault code.
@@ -62,13 +62,13 @@ namespace com.dalrilia.remote.migration.transport.server.soap.MigrationWebServic
 			{
 				// Same conversion and delegation as exportPackage. The string argument is passed
 				// through as is.
-				com.dalrilia.remote.migration.transport.server.soap.XPNamedValue[] xpin0 = com.dalrilia.remote.migration.transport.server.soap.DTOConverter.namedValueArrayToXPNamedValueArray(in0);
+				com.dalrilia.remote.migration.transport.server.XPNamedValue[] xpin0 = com.dalrilia.remote.migration.transport.server.soap.MigrationWebService.DTOConverter.namedValueArrayToXPNamedValueArray(in0);
 				String xpin1 = in1;
-				com.dalrilia.remote.migration.transport.server.soap.XPMigrationWebServiceCore xpcore = com.dalrilia.remote.migration.transport.server.soap.XPMigrationWebServiceCore.getInstance();
+				com.dalrilia.remote.migration.XPMigrationWebServiceCore xpcore = com.dalrilia.remote.migration.XPMigrationWebServiceCore.getInstance();
 				System.Int32 result = (System.Int32)xpcore.importPackage(xpin0, xpin1);
 				return result;
 			}
-			catch (com.dalrilia.remote.migration.transport.server.soap.XPServiceException e)
+			catch (com.dalrilia.remote.migration.transport.server.XPServiceException e)
 			{
 				// Keep the same fault codes as exportPackage so that clients handle both
 				// operations alike.
@@ -91,7 +91,7 @@ namespace com.dalrilia.remote.migration.transport.server.soap.MigrationWebServic
 			// Server.UndeclaredBackEndException.
 			try 
 			{
-				com.dalrilia.remote.migration.transport.server.soap.XPMigrationWebServiceCore xpcore = com.dalrilia.remote.migration.transport.server.soap.XPMigrationWebServiceCore.getInstance();
+				com.dalrilia.remote.migration.XPMigrationWebServiceCore xpcore = com.dalrilia.remote.migration.XPMigrationWebServiceCore.getInstance();
 				System.Int32 result = (System.Int32)xpcore.getStatus();
 				return result;
 			}

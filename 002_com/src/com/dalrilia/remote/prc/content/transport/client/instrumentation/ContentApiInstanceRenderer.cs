@@ -1,5 +1,9 @@
 using System;
-using com.dalrilia.remote.prc.content.transport.client.soap;
+using ContentDataEntryTemplate = com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate;
+using ContentFolder = com.dalrilia.remote.prc.content.transport.client.soap.ContentFolder;
+using ContentItem = com.dalrilia.remote.prc.content.transport.client.soap.ContentItem;
+using ContentPresentationTemplate = com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate;
+using ContentSelectionList = com.dalrilia.remote.prc.content.transport.client.soap.ContentSelectionList;
 
 namespace com.dalrilia.remote.prc.content.transport.client.instrumentation
 {

@@ -1,7 +1,5 @@
 using System;
 
-using Microsoft.Web.Services2.Binding;
-using Microsoft.Web.Services2.Messaging;
 using Microsoft.Web.Services2.Dime;
 using Microsoft.Web.Services2.Attachments;
 

@@ -15,7 +15,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         {
         }
 
-        public static  Annotation xpAnnotationToAnnotation(com.dalrilia.remote.prc.XPAnnotation input) {
+        public static  Annotation xpAnnotationToAnnotation(com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation input) {
             if (input == null) return null;
             Annotation output = new Annotation();
             output.author = input.getAuthor();
@@ -28,9 +28,9 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  com.dalrilia.remote.prc.XPAnnotation annotationToXPAnnotation(Annotation input) {
+        public static  com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation annotationToXPAnnotation(Annotation input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPAnnotation output = new com.dalrilia.remote.prc.XPAnnotation();
+            com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation output = new com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation();
             output.setAuthor(input.author);
             output.setContent(input.content);
             // The created value is wrapped as XPDateTime only when it is a DateTime; other values
@@ -41,7 +41,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  Blog xpBlogToBlog(com.dalrilia.remote.prc.XPBlog input) {
+        public static  Blog xpBlogToBlog(com.dalrilia.remote.prc.collaboration.transport.client.XPBlog input) {
             if (input == null) return null;
             Blog output = new Blog();
             output.author = input.getAuthor();
@@ -53,9 +53,9 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  com.dalrilia.remote.prc.XPBlog blogToXPBlog(Blog input) {
+        public static  com.dalrilia.remote.prc.collaboration.transport.client.XPBlog blogToXPBlog(Blog input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPBlog output = new com.dalrilia.remote.prc.XPBlog();
+            com.dalrilia.remote.prc.collaboration.transport.client.XPBlog output = new com.dalrilia.remote.prc.collaboration.transport.client.XPBlog();
             output.setAuthor(input.author);
             output.setContainingProjectId(input.containingProjectId);
             output.setCreated(nativeObjectToXPObject(input.created));
@@ -65,7 +65,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  BlogEntry xpBlogEntryToBlogEntry(com.dalrilia.remote.prc.XPBlogEntry input) {
+        public static  BlogEntry xpBlogEntryToBlogEntry(com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry input) {
             if (input == null) return null;
             BlogEntry output = new BlogEntry();
             output.author = input.getAuthor();
@@ -83,9 +83,9 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  com.dalrilia.remote.prc.XPBlogEntry blogEntryToXPBlogEntry(BlogEntry input) {
+        public static  com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry blogEntryToXPBlogEntry(BlogEntry input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPBlogEntry output = new com.dalrilia.remote.prc.XPBlogEntry();
+            com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry output = new com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry();
             output.setAuthor(input.author);
             output.setContainingBlogID(input.containingBlogID);
             output.setContainingProjectID(input.containingProjectID);
@@ -102,7 +102,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  ObjectReference xpObjectReferenceToObjectReference(com.dalrilia.remote.prc.XPObjectReference input) {
+        public static  ObjectReference xpObjectReferenceToObjectReference(com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference input) {
             if (input == null) return null;
             ObjectReference output = new ObjectReference();
             output.classID = input.getClassID();
@@ -114,9 +114,9 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  com.dalrilia.remote.prc.XPObjectReference objectReferenceToXPObjectReference(ObjectReference input) {
+        public static  com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference objectReferenceToXPObjectReference(ObjectReference input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPObjectReference output = new com.dalrilia.remote.prc.XPObjectReference();
+            com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference output = new com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference();
             output.setClassID(input.classID);
             output.setMasterObjectID(input.masterObjectID);
             output.setName(input.name);
@@ -131,11 +131,11 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// than being dropped. For example, three inputs with the middle one null give three
         /// outputs with the middle one null.
         /// </summary>
-        public static  Annotation[] xpAnnotationArrayToAnnotationArray(com.dalrilia.remote.prc.XPAnnotation[] input) {
+        public static  Annotation[] xpAnnotationArrayToAnnotationArray(com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation[] input) {
             if (input == null) return null;
             Annotation[] output = new Annotation[input.Length];
             for (int i = 0; i < input.Length; i++) {
-                com.dalrilia.remote.prc.XPAnnotation temp = input[i];
+                com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation temp = input[i];
                 Annotation output1 = xpAnnotationToAnnotation(temp);
                 output[i] = output1;
             }
@@ -143,23 +143,23 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  com.dalrilia.remote.prc.XPAnnotation[] annotationArrayToXPAnnotationArray(Annotation[] input) {
+        public static  com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation[] annotationArrayToXPAnnotationArray(Annotation[] input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPAnnotation[] output = new com.dalrilia.remote.prc.XPAnnotation[input.Length];
+            com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation[] output = new com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation[input.Length];
             for (int i = 0; i < input.Length; i++) {
                 Annotation temp = input[i];
-                com.dalrilia.remote.prc.XPAnnotation output1 = annotationToXPAnnotation(temp);
+                com.dalrilia.remote.prc.collaboration.transport.client.XPAnnotation output1 = annotationToXPAnnotation(temp);
                 output[i] = output1;
             }
 
             return output;
         }
 
-        public static  Blog[] xpBlogArrayToBlogArray(com.dalrilia.remote.prc.XPBlog[] input) {
+        public static  Blog[] xpBlogArrayToBlogArray(com.dalrilia.remote.prc.collaboration.transport.client.XPBlog[] input) {
             if (input == null) return null;
             Blog[] output = new Blog[input.Length];
             for (int i = 0; i < input.Length; i++) {
-                com.dalrilia.remote.prc.XPBlog temp = input[i];
+                com.dalrilia.remote.prc.collaboration.transport.client.XPBlog temp = input[i];
                 Blog output1 = xpBlogToBlog(temp);
                 output[i] = output1;
             }
@@ -167,23 +167,23 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  com.dalrilia.remote.prc.XPBlog[] blogArrayToXPBlogArray(Blog[] input) {
+        public static  com.dalrilia.remote.prc.collaboration.transport.client.XPBlog[] blogArrayToXPBlogArray(Blog[] input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPBlog[] output = new com.dalrilia.remote.prc.XPBlog[input.Length];
+            com.dalrilia.remote.prc.collaboration.transport.client.XPBlog[] output = new com.dalrilia.remote.prc.collaboration.transport.client.XPBlog[input.Length];
             for (int i = 0; i < input.Length; i++) {
                 Blog temp = input[i];
-                com.dalrilia.remote.prc.XPBlog output1 = blogToXPBlog(temp);
+                com.dalrilia.remote.prc.collaboration.transport.client.XPBlog output1 = blogToXPBlog(temp);
                 output[i] = output1;
             }
 
             return output;
         }
 
-        public static  BlogEntry[] xpBlogEntryArrayToBlogEntryArray(com.dalrilia.remote.prc.XPBlogEntry[] input) {
+        public static  BlogEntry[] xpBlogEntryArrayToBlogEntryArray(com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry[] input) {
             if (input == null) return null;
             BlogEntry[] output = new BlogEntry[input.Length];
             for (int i = 0; i < input.Length; i++) {
-                com.dalrilia.remote.prc.XPBlogEntry temp = input[i];
+                com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry temp = input[i];
                 BlogEntry output1 = xpBlogEntryToBlogEntry(temp);
                 output[i] = output1;
             }
@@ -191,23 +191,23 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  com.dalrilia.remote.prc.XPBlogEntry[] blogEntryArrayToXPBlogEntryArray(BlogEntry[] input) {
+        public static  com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry[] blogEntryArrayToXPBlogEntryArray(BlogEntry[] input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPBlogEntry[] output = new com.dalrilia.remote.prc.XPBlogEntry[input.Length];
+            com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry[] output = new com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry[input.Length];
             for (int i = 0; i < input.Length; i++) {
                 BlogEntry temp = input[i];
-                com.dalrilia.remote.prc.XPBlogEntry output1 = blogEntryToXPBlogEntry(temp);
+                com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry output1 = blogEntryToXPBlogEntry(temp);
                 output[i] = output1;
             }
 
             return output;
         }
 
-        public static  ObjectReference[] xpObjectReferenceArrayToObjectReferenceArray(com.dalrilia.remote.prc.XPObjectReference[] input) {
+        public static  ObjectReference[] xpObjectReferenceArrayToObjectReferenceArray(com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference[] input) {
             if (input == null) return null;
             ObjectReference[] output = new ObjectReference[input.Length];
             for (int i = 0; i < input.Length; i++) {
-                com.dalrilia.remote.prc.XPObjectReference temp = input[i];
+                com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference temp = input[i];
                 ObjectReference output1 = xpObjectReferenceToObjectReference(temp);
                 output[i] = output1;
             }
@@ -215,12 +215,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
             return output;
         }
 
-        public static  com.dalrilia.remote.prc.XPObjectReference[] objectReferenceArrayToXPObjectReferenceArray(ObjectReference[] input) {
+        public static  com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference[] objectReferenceArrayToXPObjectReferenceArray(ObjectReference[] input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPObjectReference[] output = new com.dalrilia.remote.prc.XPObjectReference[input.Length];
+            com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference[] output = new com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference[input.Length];
             for (int i = 0; i < input.Length; i++) {
                 ObjectReference temp = input[i];
-                com.dalrilia.remote.prc.XPObjectReference output1 = objectReferenceToXPObjectReference(temp);
+                com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference output1 = objectReferenceToXPObjectReference(temp);
                 output[i] = output1;
             }
 

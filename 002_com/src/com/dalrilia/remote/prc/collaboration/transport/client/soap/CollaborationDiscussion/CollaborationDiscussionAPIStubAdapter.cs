@@ -26,7 +26,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
       _stub.Url = endpointURL.ToString();
     }
 
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussion getDiscussion(System.String loginToken, System.Int32 discussionID) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussion getDiscussion(System.String loginToken, System.Int32 discussionID) {
       // The instrumentation is fetched on every call with the namespace as its key. All operations
       // of this adapter therefore report under one name, and the method name passed to each hook
       // tells them apart.
@@ -42,7 +42,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         // Conversion runs before the completion hook. If the converter throws, the call is
         // reported as a transport failure, not as completed, even though the server call
         // succeeded.
-        com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussion __convertedRetVal = DTOConverter.discussionToXPDiscussion(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussion __convertedRetVal = DTOConverter.discussionToXPDiscussion(__retVal);
         // The hook receives the raw wire object, not the converted one. The false flag marks a
         // call that returns a value.
         instr.onAfterRemoteMethodCall("getDiscussion", false, __retVal);
@@ -88,14 +88,14 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     /// Single message by ID. The result is converted by the same converter used by the store and
     /// reply operations, so all three return the same XP shape.
     /// </summary>
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage getDiscussionMessage(System.String loginToken, System.Int32 discussionMessageID) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage getDiscussionMessage(System.String loginToken, System.Int32 discussionMessageID) {
       com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instr = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationDiscussion");
       try {
         System.String __loginToken = loginToken;
         System.Int32 __discussionMessageID = discussionMessageID;
         instr.onBeforeRemoteMethodCall("getDiscussionMessage", new System.String[] {"loginToken","discussionMessageID",}, new System.Object[] {loginToken,discussionMessageID,});
         DiscussionMessage __retVal = _stub.getDiscussionMessage(__loginToken,__discussionMessageID);
-        com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage __convertedRetVal = DTOConverter.discussionMessageToXPDiscussionMessage(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage __convertedRetVal = DTOConverter.discussionMessageToXPDiscussionMessage(__retVal);
         instr.onAfterRemoteMethodCall("getDiscussionMessage", false, __retVal);
         return __convertedRetVal;
       } catch (System.Web.Services.Protocols.SoapException soapFault) {
@@ -136,14 +136,14 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     /// Returns the messages under the given parent message. The whole array is converted by the
     /// converter, so its handling of a null or empty array decides what the caller gets.
     /// </summary>
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage[] getDiscussionMessages(System.String loginToken, System.Int32 parentDiscussionMessageID) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage[] getDiscussionMessages(System.String loginToken, System.Int32 parentDiscussionMessageID) {
       com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instr = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationDiscussion");
       try {
         System.String __loginToken = loginToken;
         System.Int32 __parentDiscussionMessageID = parentDiscussionMessageID;
         instr.onBeforeRemoteMethodCall("getDiscussionMessages", new System.String[] {"loginToken","parentDiscussionMessageID",}, new System.Object[] {loginToken,parentDiscussionMessageID,});
         DiscussionMessage[] __retVal = _stub.getDiscussionMessages(__loginToken,__parentDiscussionMessageID);
-        com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage[] __convertedRetVal = DTOConverter.discussionMessageArrayToXPDiscussionMessageArray(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage[] __convertedRetVal = DTOConverter.discussionMessageArrayToXPDiscussionMessageArray(__retVal);
         instr.onAfterRemoteMethodCall("getDiscussionMessages", false, __retVal);
         return __convertedRetVal;
       } catch (System.Web.Services.Protocols.SoapException soapFault) {
@@ -184,7 +184,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     /// Stores the discussion and returns the server's copy. Callers should use the returned object,
     /// because it is built from what the server returned, not from the input.
     /// </summary>
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussion storeDiscussion(System.String loginToken, com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussion discussion) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussion storeDiscussion(System.String loginToken, com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussion discussion) {
       com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instr = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationDiscussion");
       try {
         System.String __loginToken = loginToken;
@@ -194,7 +194,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         // The start hook is given the caller's XP object, not the converted wire object.
         instr.onBeforeRemoteMethodCall("storeDiscussion", new System.String[] {"loginToken","discussion",}, new System.Object[] {loginToken,discussion,});
         Discussion __retVal = _stub.storeDiscussion(__loginToken,__discussion);
-        com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussion __convertedRetVal = DTOConverter.discussionToXPDiscussion(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussion __convertedRetVal = DTOConverter.discussionToXPDiscussion(__retVal);
         instr.onAfterRemoteMethodCall("storeDiscussion", false, __retVal);
         return __convertedRetVal;
       } catch (System.Web.Services.Protocols.SoapException soapFault) {
@@ -248,7 +248,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     /// <summary>
     /// Stores a message and returns the server's copy, converted back to an XP object.
     /// </summary>
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage storeDiscussionMessage(System.String loginToken, com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage discussionMessage) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage storeDiscussionMessage(System.String loginToken, com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage discussionMessage) {
       com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instr = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationDiscussion");
       try {
         System.String __loginToken = loginToken;
@@ -257,7 +257,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         DiscussionMessage __discussionMessage = DTOConverter.xpDiscussionMessageToDiscussionMessage(discussionMessage);
         instr.onBeforeRemoteMethodCall("storeDiscussionMessage", new System.String[] {"loginToken","discussionMessage",}, new System.Object[] {loginToken,discussionMessage,});
         DiscussionMessage __retVal = _stub.storeDiscussionMessage(__loginToken,__discussionMessage);
-        com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage __convertedRetVal = DTOConverter.discussionMessageToXPDiscussionMessage(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage __convertedRetVal = DTOConverter.discussionMessageToXPDiscussionMessage(__retVal);
         instr.onAfterRemoteMethodCall("storeDiscussionMessage", false, __retVal);
         return __convertedRetVal;
       } catch (System.Web.Services.Protocols.SoapException soapFault) {
@@ -303,7 +303,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     /// Creates a reply under parentMessageID on the server and returns the stored message as the
     /// server sent it. subject and body are passed through unchanged, and null is not checked here.
     /// </summary>
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage createDiscussionReplyMessage(System.String loginToken, System.Int32 parentMessageID, System.String subject, System.String body) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage createDiscussionReplyMessage(System.String loginToken, System.Int32 parentMessageID, System.String subject, System.String body) {
       com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instr = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationDiscussion");
       try {
         System.String __loginToken = loginToken;
@@ -313,7 +313,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         // The four names and four values must stay in the same order as the parameters.
         instr.onBeforeRemoteMethodCall("createDiscussionReplyMessage", new System.String[] {"loginToken","parentMessageID","subject","body",}, new System.Object[] {loginToken,parentMessageID,subject,body,});
         DiscussionMessage __retVal = _stub.createDiscussionReplyMessage(__loginToken,__parentMessageID,__subject,__body);
-        com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage __convertedRetVal = DTOConverter.discussionMessageToXPDiscussionMessage(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage __convertedRetVal = DTOConverter.discussionMessageToXPDiscussionMessage(__retVal);
         instr.onAfterRemoteMethodCall("createDiscussionReplyMessage", false, __retVal);
         return __convertedRetVal;
       } catch (System.Web.Services.Protocols.SoapException soapFault) {
@@ -454,7 +454,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     /// The filter is converted before the start hook, and the hook receives the unconverted filter.
     /// The project is identified only by projectID.
     /// </summary>
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussion[] queryDiscussions(System.String loginToken, System.Int32 projectID, com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionFilter discussionFilter) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussion[] queryDiscussions(System.String loginToken, System.Int32 projectID, com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionFilter discussionFilter) {
       com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instr = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationDiscussion");
       try {
         System.String __loginToken = loginToken;
@@ -464,7 +464,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         DiscussionFilter __discussionFilter = DTOConverter.xpDiscussionFilterToDiscussionFilter(discussionFilter);
         instr.onBeforeRemoteMethodCall("queryDiscussions", new System.String[] {"loginToken","projectID","discussionFilter",}, new System.Object[] {loginToken,projectID,discussionFilter,});
         Discussion[] __retVal = _stub.queryDiscussions(__loginToken,__projectID,__discussionFilter);
-        com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussion[] __convertedRetVal = DTOConverter.discussionArrayToXPDiscussionArray(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussion[] __convertedRetVal = DTOConverter.discussionArrayToXPDiscussionArray(__retVal);
         instr.onAfterRemoteMethodCall("queryDiscussions", false, __retVal);
         return __convertedRetVal;
       } catch (System.Web.Services.Protocols.SoapException soapFault) {
@@ -510,7 +510,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     /// Message search scoped to a project. It shares the filter conversion and fault set with
     /// queryDiscussionMessagesInDiscussion and differs only in the scope ID sent.
     /// </summary>
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage[] queryDiscussionMessagesInProject(System.String loginToken, System.Int32 projectID, com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessageFilter discussionMessageFilter) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage[] queryDiscussionMessagesInProject(System.String loginToken, System.Int32 projectID, com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessageFilter discussionMessageFilter) {
       com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instr = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationDiscussion");
       try {
         System.String __loginToken = loginToken;
@@ -518,7 +518,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         DiscussionMessageFilter __discussionMessageFilter = DTOConverter.xpDiscussionMessageFilterToDiscussionMessageFilter(discussionMessageFilter);
         instr.onBeforeRemoteMethodCall("queryDiscussionMessagesInProject", new System.String[] {"loginToken","projectID","discussionMessageFilter",}, new System.Object[] {loginToken,projectID,discussionMessageFilter,});
         DiscussionMessage[] __retVal = _stub.queryDiscussionMessagesInProject(__loginToken,__projectID,__discussionMessageFilter);
-        com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage[] __convertedRetVal = DTOConverter.discussionMessageArrayToXPDiscussionMessageArray(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage[] __convertedRetVal = DTOConverter.discussionMessageArrayToXPDiscussionMessageArray(__retVal);
         instr.onAfterRemoteMethodCall("queryDiscussionMessagesInProject", false, __retVal);
         return __convertedRetVal;
       } catch (System.Web.Services.Protocols.SoapException soapFault) {
@@ -564,7 +564,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     /// Message search scoped to one discussion. The ID is passed as given, with no local range
     /// check, so an invalid ID can only be rejected by the server.
     /// </summary>
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage[] queryDiscussionMessagesInDiscussion(System.String loginToken, System.Int32 discussionID, com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessageFilter discussionMessageFilter) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage[] queryDiscussionMessagesInDiscussion(System.String loginToken, System.Int32 discussionID, com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessageFilter discussionMessageFilter) {
       com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instr = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationDiscussion");
       try {
         System.String __loginToken = loginToken;
@@ -572,7 +572,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         DiscussionMessageFilter __discussionMessageFilter = DTOConverter.xpDiscussionMessageFilterToDiscussionMessageFilter(discussionMessageFilter);
         instr.onBeforeRemoteMethodCall("queryDiscussionMessagesInDiscussion", new System.String[] {"loginToken","discussionID","discussionMessageFilter",}, new System.Object[] {loginToken,discussionID,discussionMessageFilter,});
         DiscussionMessage[] __retVal = _stub.queryDiscussionMessagesInDiscussion(__loginToken,__discussionID,__discussionMessageFilter);
-        com.dalrilia.remote.prc.collaboration.transport.core.XPDiscussionMessage[] __convertedRetVal = DTOConverter.discussionMessageArrayToXPDiscussionMessageArray(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPDiscussionMessage[] __convertedRetVal = DTOConverter.discussionMessageArrayToXPDiscussionMessageArray(__retVal);
         instr.onAfterRemoteMethodCall("queryDiscussionMessagesInDiscussion", false, __retVal);
         return __convertedRetVal;
       } catch (System.Web.Services.Protocols.SoapException soapFault) {
@@ -619,7 +619,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     /// first, but each code matches at most one branch, so the order of checks does not change the
     /// result.
     /// </summary>
-    public com.dalrilia.remote.prc.collaboration.transport.core.XPObjectReference[] getObjectReferences(System.String loginToken, System.Int32 discussionID) {
+    public com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference[] getObjectReferences(System.String loginToken, System.Int32 discussionID) {
       com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instr = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationDiscussion");
       try {
         System.String __loginToken = loginToken;
@@ -628,7 +628,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         ObjectReference[] __retVal = _stub.getObjectReferences(__loginToken,__discussionID);
         // The reference array is converted before the completion hook. A conversion failure is
         // reported as a transport error, as in the other operations.
-        com.dalrilia.remote.prc.collaboration.transport.core.XPObjectReference[] __convertedRetVal = DTOConverter.objectReferenceArrayToXPObjectReferenceArray(__retVal);
+        com.dalrilia.remote.prc.collaboration.transport.client.XPObjectReference[] __convertedRetVal = DTOConverter.objectReferenceArrayToXPObjectReferenceArray(__retVal);
         instr.onAfterRemoteMethodCall("getObjectReferences", false, __retVal);
         return __convertedRetVal;
       } catch (System.Web.Services.Protocols.SoapException soapFault) {

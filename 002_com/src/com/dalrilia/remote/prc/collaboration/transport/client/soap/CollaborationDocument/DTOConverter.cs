@@ -4,10 +4,7 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using Microsoft.Web.Services2.Attachments;
 using Microsoft.Web.Services2.Dime;
-using com.dalrilia.remote.common;
 using com.dalrilia.remote.rat;
-using com.dalrilia.remote.prc.xp.collaboration;
-using collaboration = com.dalrilia.server.api.collaboration;
 using rat = com.dalrilia.remote.rat;
 using com.dalrilia.remote.prc.collaboration.transport;
 

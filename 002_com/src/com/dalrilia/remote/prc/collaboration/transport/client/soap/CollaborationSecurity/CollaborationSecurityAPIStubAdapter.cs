@@ -35,7 +35,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// Returns the role of the given type in the project. A null Role from the server becomes a
         /// null XPRole rather than an error.
         /// </summary>
-        public com.dalrilia.remote.prc.collaboration.XPRole getRole(String loginToken, int projectID, int roleTypeID) {
+        public com.dalrilia.remote.prc.collaboration.transport.client.XPRole getRole(String loginToken, int projectID, int roleTypeID) {
             // The instrumentation is looked up by this namespace string on every call. All methods
             // in this adapter must use the same key, or their events are reported under a
             // different source.
@@ -53,7 +53,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                 xpStubAdapterInstrumentation.onBeforeRemoteMethodCall("getRole", @__inParamNames, @__inParams);
 
                 com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role @__out = this._stub.getRole(@__in1, @__in2, @__in3);
-                com.dalrilia.remote.prc.collaboration.XPRole result = com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.DTOConverter.roleToXPRole(@__out);
+                com.dalrilia.remote.prc.collaboration.transport.client.XPRole result = com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.DTOConverter.roleToXPRole(@__out);
 
                 // The raw proxy result is passed to instrumentation, not the converted value. The
                 // false flag is passed on every success path in this adapter.
@@ -102,7 +102,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// Saves the role and returns the server's copy of it. Callers should use the returned
         /// value, since the server may fill in fields such as the id.
         /// </summary>
-        public com.dalrilia.remote.prc.collaboration.XPRole storeRole(String loginToken, com.dalrilia.remote.prc.collaboration.XPRole role) {
+        public com.dalrilia.remote.prc.collaboration.transport.client.XPRole storeRole(String loginToken, com.dalrilia.remote.prc.collaboration.transport.client.XPRole role) {
             IXPStubAdapterInstrumentation xpStubAdapterInstrumentation = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity");
             
             try {
@@ -116,7 +116,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                 xpStubAdapterInstrumentation.onBeforeRemoteMethodCall("storeRole", @__inParamNames, @__inParams);
 
                 com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role @__out = this._stub.storeRole(@__in1, @__in2);
-                com.dalrilia.remote.prc.collaboration.XPRole result = com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.DTOConverter.roleToXPRole(@__out);
+                com.dalrilia.remote.prc.collaboration.transport.client.XPRole result = com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.DTOConverter.roleToXPRole(@__out);
 
                 xpStubAdapterInstrumentation.onAfterRemoteMethodCall("storeRole", false, @__out);
                 return result;
@@ -403,7 +403,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// Returns the ids of the role's members of the given member type. The array from the proxy
         /// is returned as is, so it may be null.
         /// </summary>
-        public int[] getMembers(String loginToken, com.dalrilia.remote.prc.collaboration.XPRole role, int memberTypeID) {
+        public int[] getMembers(String loginToken, com.dalrilia.remote.prc.collaboration.transport.client.XPRole role, int memberTypeID) {
             IXPStubAdapterInstrumentation xpStubAdapterInstrumentation = XPCollabStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity");
             
             try {

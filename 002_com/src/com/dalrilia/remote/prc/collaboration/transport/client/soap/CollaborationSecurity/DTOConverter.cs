@@ -26,9 +26,9 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// Copies every XPRole property into the wire Role field by field. Arrays are assigned by
         /// reference, not cloned. A null input returns null.
         /// </summary>
-        public static com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role xpRoleToRole(com.dalrilia.remote.prc.collaboration.XPRole input) {
+        public static com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role xpRoleToRole(com.dalrilia.remote.prc.collaboration.transport.client.XPRole input) {
             // Both operands test the same null reference.
-            if(input == null || input == (com.dalrilia.remote.prc.collaboration.XPRole)null )
+            if(input == null || input == (com.dalrilia.remote.prc.collaboration.transport.client.XPRole)null )
                 return null;
 
             com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role output = new com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role();
@@ -61,11 +61,11 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// The inverse of xpRoleToRole, again field by field. Any field added to Role must be added
         /// to both converters, or it is silently dropped in one direction.
         /// </summary>
-        public static com.dalrilia.remote.prc.collaboration.XPRole roleToXPRole(com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role input) {
+        public static com.dalrilia.remote.prc.collaboration.transport.client.XPRole roleToXPRole(com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role input) {
             if (input == null || input == (com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role)null)
                 return null;
 
-            com.dalrilia.remote.prc.collaboration.XPRole output = new com.dalrilia.remote.prc.collaboration.XPRole();
+            com.dalrilia.remote.prc.collaboration.transport.client.XPRole output = new com.dalrilia.remote.prc.collaboration.transport.client.XPRole();
             output.setAddCommunityGuestIds(input.addCommunityGuestIds);
             output.setAddCommunityManagerIds(input.addCommunityManagerIds);
             output.setAddCommunityMemberIds(input.addCommunityMemberIds);
@@ -94,14 +94,14 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// <summary>
         /// Preserves length and order. Null elements stay null, and a null array returns null.
         /// </summary>
-        public static com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[] xpRoleArrayToRoleArray(com.dalrilia.remote.prc.collaboration.XPRole[] input) {
-            if (input == null || input == (com.dalrilia.remote.prc.collaboration.XPRole[])null)
+        public static com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[] xpRoleArrayToRoleArray(com.dalrilia.remote.prc.collaboration.transport.client.XPRole[] input) {
+            if (input == null || input == (com.dalrilia.remote.prc.collaboration.transport.client.XPRole[])null)
                 return null;
 
             com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[] output = new com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[ input.Length ];
 
             for(int i = 0;i < input.Length;i++ ){
-                com.dalrilia.remote.prc.collaboration.XPRole curXPRole = input[i];
+                com.dalrilia.remote.prc.collaboration.transport.client.XPRole curXPRole = input[i];
                 com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role curRole = com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.DTOConverter.xpRoleToRole(curXPRole);
                 output[i] = curRole;
             }
@@ -112,15 +112,15 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// <summary>
         /// Preserves length and order. Null elements stay null, and a null array returns null.
         /// </summary>
-        public static com.dalrilia.remote.prc.collaboration.XPRole[] roleArrayToXPRoleArray(com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[] input) {
+        public static com.dalrilia.remote.prc.collaboration.transport.client.XPRole[] roleArrayToXPRoleArray(com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[] input) {
             if (input == null || input == (com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[])null)
                 return null;
 
-            com.dalrilia.remote.prc.collaboration.XPRole[] output = new com.dalrilia.remote.prc.collaboration.XPRole[ input.Length ];
+            com.dalrilia.remote.prc.collaboration.transport.client.XPRole[] output = new com.dalrilia.remote.prc.collaboration.transport.client.XPRole[ input.Length ];
 
             for(int i = 0;i < input.Length;i++ ){
                 com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role curRole = input[i];
-                com.dalrilia.remote.prc.collaboration.XPRole curXPRole = com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.DTOConverter.roleToXPRole(curRole);
+                com.dalrilia.remote.prc.collaboration.transport.client.XPRole curXPRole = com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.DTOConverter.roleToXPRole(curRole);
                 output[i] = curXPRole;
             }
 

@@ -69,7 +69,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
-		    				com.dalrilia.remote.prc.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.XPIllegalArgumentException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("createWikiPage", exception);
 		    				throw exception;
           				}
@@ -81,7 +81,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           				}
           			case "Server.AuthorizationException":
           				{                 
-		    				com.dalrilia.remote.prc.XPAuthorizationException exception = new com.dalrilia.remote.prc.XPAuthorizationException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("createWikiPage", exception);
 		    				throw exception;
           				}
@@ -145,7 +145,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
-		    				com.dalrilia.remote.prc.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.XPIllegalArgumentException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("storeWikiPage", exception);
 		    				throw exception;
           				}
@@ -157,7 +157,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           				}
           			case "Server.AuthorizationException":
           				{                 
-		    				com.dalrilia.remote.prc.XPAuthorizationException exception = new com.dalrilia.remote.prc.XPAuthorizationException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("storeWikiPage", exception);
 		    				throw exception;
           				}
@@ -213,7 +213,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
-		    				com.dalrilia.remote.prc.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.XPIllegalArgumentException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("deleteWikiPage", exception);
 		    				throw exception;
           				}
@@ -225,7 +225,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           				}
           			case "Server.AuthorizationException":
           				{                 
-		    				com.dalrilia.remote.prc.XPAuthorizationException exception = new com.dalrilia.remote.prc.XPAuthorizationException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("deleteWikiPage", exception);
 		    				throw exception;
           				}
@@ -282,7 +282,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
-		    				com.dalrilia.remote.prc.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.XPIllegalArgumentException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("getAllWikiPages", exception);
 		    				throw exception;
           				}
@@ -294,7 +294,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           				}
           			case "Server.AuthorizationException":
           				{                 
-		    				com.dalrilia.remote.prc.XPAuthorizationException exception = new com.dalrilia.remote.prc.XPAuthorizationException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("getAllWikiPages", exception);
 		    				throw exception;
           				}
@@ -351,7 +351,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
-		    				com.dalrilia.remote.prc.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.XPIllegalArgumentException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("getWikiPage", exception);
 		    				throw exception;
           				}
@@ -363,7 +363,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           				}
           			case "Server.AuthorizationException":
           				{                 
-		    				com.dalrilia.remote.prc.XPAuthorizationException exception = new com.dalrilia.remote.prc.XPAuthorizationException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("getWikiPage", exception);
 		    				throw exception;
           				}
@@ -421,7 +421,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
-		    				com.dalrilia.remote.prc.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.XPIllegalArgumentException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("getObjectReferences", exception);
 		    				throw exception;
           				}
@@ -433,7 +433,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           				}
           			case "Server.AuthorizationException":
           				{                 
-		    				com.dalrilia.remote.prc.XPAuthorizationException exception = new com.dalrilia.remote.prc.XPAuthorizationException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("getObjectReferences", exception);
 		    				throw exception;
           				}
@@ -491,7 +491,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
-		    				com.dalrilia.remote.prc.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.XPIllegalArgumentException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("getAnnotations", exception);
 		    				throw exception;
           				}
@@ -503,7 +503,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           				}
           			case "Server.AuthorizationException":
           				{                 
-		    				com.dalrilia.remote.prc.XPAuthorizationException exception = new com.dalrilia.remote.prc.XPAuthorizationException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("getAnnotations", exception);
 		    				throw exception;
           				}
@@ -562,7 +562,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
-		    				com.dalrilia.remote.prc.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.XPIllegalArgumentException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("addAnnotation", exception);
 		    				throw exception;
           				}
@@ -574,7 +574,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           				}
           			case "Server.AuthorizationException":
           				{                 
-		    				com.dalrilia.remote.prc.XPAuthorizationException exception = new com.dalrilia.remote.prc.XPAuthorizationException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("addAnnotation", exception);
 		    				throw exception;
           				}
@@ -588,7 +588,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           			// would fall to default and become an XPTransportException.
           			case "Server.NullPointerException":
           				{                 
-		    				com.dalrilia.remote.prc.XPNullPointerException exception = new com.dalrilia.remote.prc.XPNullPointerException(faultString);
+		    				com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException exception = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(faultString);
 		    				instrumentation.onRemoteMethodCallDeclaredException("addAnnotation", exception);
 		    				throw exception;
           				}

@@ -24,7 +24,7 @@ public sealed class DTOConverter
     /// </summary>
     private DTOConverter () {} // not instantiable
     
-    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty xpBasePropertyToBaseProperty (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty input)
+    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty xpBasePropertyToBaseProperty (com.dalrilia.remote.prc.content.transport.client.XPBaseProperty input)
     {
         if (input == null)
             return null;
@@ -42,14 +42,14 @@ public sealed class DTOConverter
         return output;
     }
     
-    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty basePropertyToXPBaseProperty (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty input)
+    public static com.dalrilia.remote.prc.content.transport.client.XPBaseProperty basePropertyToXPBaseProperty (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty input)
     {
         if (input == null)
             return null;
         
         // Mirror of the method above. Keep both in step so a property converted there and back
         // keeps every field.
-        com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty ();
+        com.dalrilia.remote.prc.content.transport.client.XPBaseProperty output = new com.dalrilia.remote.prc.content.transport.client.XPBaseProperty ();
         
         output.setDescription (input.description);
         output.setDisplayName (input.displayName);
@@ -60,7 +60,7 @@ public sealed class DTOConverter
         return output;
     }
     
-    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate xpDataEntryTemplateToDataEntryTemplate (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate input)
+    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate xpDataEntryTemplateToDataEntryTemplate (com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate input)
     {
         if (input == null)
             return null;
@@ -78,12 +78,12 @@ public sealed class DTOConverter
         return output;
     }
     
-    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate dataEntryTemplateToXPDataEntryTemplate (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate input)
+    public static com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate dataEntryTemplateToXPDataEntryTemplate (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate input)
     {
         if (input == null)
             return null;
         
-        com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate ();
+        com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate output = new com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate ();
         
         output.setAttachedPresentationTemplateUUID (input.attachedPresentationTemplateUUID);
         output.setContainingFolderUUID (input.containingFolderUUID);
@@ -94,7 +94,7 @@ public sealed class DTOConverter
         return output;
     }
     
-    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty[] xpBasePropertyArrayToBasePropertyArray (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty[] input)
+    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty[] xpBasePropertyArrayToBasePropertyArray (com.dalrilia.remote.prc.content.transport.client.XPBaseProperty[] input)
     {
         if (input == null)
             return null;
@@ -105,7 +105,7 @@ public sealed class DTOConverter
         
         for (int i = 0; i < input.Length; ++i)
         {
-            com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty toConvert = input [i];
+            com.dalrilia.remote.prc.content.transport.client.XPBaseProperty toConvert = input [i];
             com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty convertedVal = xpBasePropertyToBaseProperty (toConvert);
             output [i] = convertedVal;
         }
@@ -113,25 +113,25 @@ public sealed class DTOConverter
         return output;
     }
     
-    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty[] basePropertyArrayToXPBasePropertyArray (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty[] input)
+    public static com.dalrilia.remote.prc.content.transport.client.XPBaseProperty[] basePropertyArrayToXPBasePropertyArray (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty[] input)
     {
         if (input == null)
             return null;
         
         // Same length and order as the input; null elements pass through as null.
-        com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty[] output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty [input.Length];
+        com.dalrilia.remote.prc.content.transport.client.XPBaseProperty[] output = new com.dalrilia.remote.prc.content.transport.client.XPBaseProperty [input.Length];
         
         for (int i = 0; i < input.Length; ++i)
         {
             com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.BaseProperty toConvert = input [i];
-            com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPBaseProperty convertedVal = basePropertyToXPBaseProperty (toConvert);
+            com.dalrilia.remote.prc.content.transport.client.XPBaseProperty convertedVal = basePropertyToXPBaseProperty (toConvert);
             output [i] = convertedVal;
         }
         
         return output;
     }
     
-    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate[] xpDataEntryTemplateArrayToDataEntryTemplateArray (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate[] input)
+    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate[] xpDataEntryTemplateArrayToDataEntryTemplateArray (com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate[] input)
     {
         if (input == null)
             return null;
@@ -141,7 +141,7 @@ public sealed class DTOConverter
         
         for (int i = 0; i < input.Length; ++i)
         {
-            com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate toConvert = input [i];
+            com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate toConvert = input [i];
             com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate convertedVal = xpDataEntryTemplateToDataEntryTemplate (toConvert);
             output [i] = convertedVal;
         }
@@ -149,18 +149,18 @@ public sealed class DTOConverter
         return output;
     }
     
-    public static com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate[] dataEntryTemplateArrayToXPDataEntryTemplateArray (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate[] input)
+    public static com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate[] dataEntryTemplateArrayToXPDataEntryTemplateArray (com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate[] input)
     {
         if (input == null)
             return null;
         
         // Same length and order as the input; null elements pass through as null.
-        com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate[] output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate [input.Length];
+        com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate[] output = new com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate [input.Length];
         
         for (int i = 0; i < input.Length; ++i)
         {
             com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.DataEntryTemplate toConvert = input [i];
-            com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntryTemplate.XPDataEntryTemplate convertedVal = dataEntryTemplateToXPDataEntryTemplate (toConvert);
+            com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate convertedVal = dataEntryTemplateToXPDataEntryTemplate (toConvert);
             output [i] = convertedVal;
         }
         

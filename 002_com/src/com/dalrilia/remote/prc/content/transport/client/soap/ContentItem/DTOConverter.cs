@@ -11,7 +11,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentItem {
         /// </summary>
         private DTOConverter() { }
 
-        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty xpBasePropertyToBaseProperty(com.dalrilia.remote.prc.XPBaseProperty input) {
+        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty xpBasePropertyToBaseProperty(com.dalrilia.remote.prc.content.transport.client.XPBaseProperty input) {
             if (input == null) return null;
             com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty();
 
@@ -28,9 +28,9 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentItem {
             return output;
         }
 
-        public static com.dalrilia.remote.prc.XPBaseProperty basePropertyToXPBaseProperty(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty input) {
+        public static com.dalrilia.remote.prc.content.transport.client.XPBaseProperty basePropertyToXPBaseProperty(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPBaseProperty output = new com.dalrilia.remote.prc.XPBaseProperty();
+            com.dalrilia.remote.prc.content.transport.client.XPBaseProperty output = new com.dalrilia.remote.prc.content.transport.client.XPBaseProperty();
 
             output.setDescription(input.description);
 
@@ -45,7 +45,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentItem {
             return output;
         }
 
-        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem xpContentItemToContentItem(com.dalrilia.remote.prc.XPContentItem input) {
+        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem xpContentItemToContentItem(com.dalrilia.remote.prc.content.transport.client.XPContentItem input) {
             if (input == null) return null;
             com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem();
 
@@ -114,9 +114,9 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentItem {
             return output;
         }
 
-        public static com.dalrilia.remote.prc.XPContentItem contentItemToXPContentItem(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem input) {
+        public static com.dalrilia.remote.prc.content.transport.client.XPContentItem contentItemToXPContentItem(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPContentItem output = new com.dalrilia.remote.prc.XPContentItem();
+            com.dalrilia.remote.prc.content.transport.client.XPContentItem output = new com.dalrilia.remote.prc.content.transport.client.XPContentItem();
 
             output.setAssociatedPortletID(input.associatedPortletID);
 
@@ -175,7 +175,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentItem {
             return output;
         }
 
-        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate xpDataEntryTemplateToDataEntryTemplate(com.dalrilia.remote.prc.XPDataEntryTemplate input) {
+        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate xpDataEntryTemplateToDataEntryTemplate(com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate input) {
             if (input == null) return null;
             com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate();
 
@@ -192,9 +192,9 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentItem {
             return output;
         }
 
-        public static com.dalrilia.remote.prc.XPDataEntryTemplate dataEntryTemplateToXPDataEntryTemplate(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate input) {
+        public static com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate dataEntryTemplateToXPDataEntryTemplate(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPDataEntryTemplate output = new com.dalrilia.remote.prc.XPDataEntryTemplate();
+            com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate output = new com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate();
 
             output.setAttachedPresentationTemplateUUID(input.attachedPresentationTemplateUUID);
 
@@ -213,7 +213,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentItem {
         /// Height and width are ints, so a null from the getters cannot be represented here. Their
         /// range is whatever the source holds.
         /// </summary>
-        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer xpImagePropertyValueContainerToImagePropertyValueContainer(com.dalrilia.remote.prc.XPImagePropertyValueContainer input) {
+        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer xpImagePropertyValueContainerToImagePropertyValueContainer(com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer input) {
             if (input == null) return null;
             com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer();
 
@@ -228,9 +228,9 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentItem {
             return output;
         }
 
-        public static com.dalrilia.remote.prc.XPImagePropertyValueContainer imagePropertyValueContainerToXPImagePropertyValueContainer(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer input) {
+        public static com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer imagePropertyValueContainerToXPImagePropertyValueContainer(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPImagePropertyValueContainer output = new com.dalrilia.remote.prc.XPImagePropertyValueContainer();
+            com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer output = new com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer();
 
             output.setImageHeight(input.imageHeight);
 
@@ -247,89 +247,89 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentItem {
         /// The output has the same length and order as the input, and each element is converted
         /// independently. An empty array gives an empty array, not null.
         /// </summary>
-        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty[] xpBasePropertyArrayToBasePropertyArray(com.dalrilia.remote.prc.XPBaseProperty[] input) {
+        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty[] xpBasePropertyArrayToBasePropertyArray(com.dalrilia.remote.prc.content.transport.client.XPBaseProperty[] input) {
             if (input == null) return null;
             com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty[] output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty[input.Length];
             for (int i = 0; i < input.Length; i++) {
-                com.dalrilia.remote.prc.XPBaseProperty temp = input[i];
+                com.dalrilia.remote.prc.content.transport.client.XPBaseProperty temp = input[i];
                 com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty temp2 = xpBasePropertyToBaseProperty(temp);
                 output[i] = temp2;
             }
             return output;
         }
 
-        public static com.dalrilia.remote.prc.XPBaseProperty[] basePropertyArrayToXPBasePropertyArray(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty[] input) {
+        public static com.dalrilia.remote.prc.content.transport.client.XPBaseProperty[] basePropertyArrayToXPBasePropertyArray(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty[] input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPBaseProperty[] output = new com.dalrilia.remote.prc.XPBaseProperty[input.Length];
+            com.dalrilia.remote.prc.content.transport.client.XPBaseProperty[] output = new com.dalrilia.remote.prc.content.transport.client.XPBaseProperty[input.Length];
             for (int i = 0; i < input.Length; i++) {
                 com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.BaseProperty temp = input[i];
-                com.dalrilia.remote.prc.XPBaseProperty temp2 = basePropertyToXPBaseProperty(temp);
+                com.dalrilia.remote.prc.content.transport.client.XPBaseProperty temp2 = basePropertyToXPBaseProperty(temp);
                 output[i] = temp2;
             }
             return output;
         }
 
-        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem[] xpContentItemArrayToContentItemArray(com.dalrilia.remote.prc.XPContentItem[] input) {
+        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem[] xpContentItemArrayToContentItemArray(com.dalrilia.remote.prc.content.transport.client.XPContentItem[] input) {
             if (input == null) return null;
             com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem[] output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem[input.Length];
             for (int i = 0; i < input.Length; i++) {
-                com.dalrilia.remote.prc.XPContentItem temp = input[i];
+                com.dalrilia.remote.prc.content.transport.client.XPContentItem temp = input[i];
                 com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem temp2 = xpContentItemToContentItem(temp);
                 output[i] = temp2;
             }
             return output;
         }
 
-        public static com.dalrilia.remote.prc.XPContentItem[] contentItemArrayToXPContentItemArray(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem[] input) {
+        public static com.dalrilia.remote.prc.content.transport.client.XPContentItem[] contentItemArrayToXPContentItemArray(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem[] input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPContentItem[] output = new com.dalrilia.remote.prc.XPContentItem[input.Length];
+            com.dalrilia.remote.prc.content.transport.client.XPContentItem[] output = new com.dalrilia.remote.prc.content.transport.client.XPContentItem[input.Length];
             for (int i = 0; i < input.Length; i++) {
                 com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ContentItem temp = input[i];
-                com.dalrilia.remote.prc.XPContentItem temp2 = contentItemToXPContentItem(temp);
+                com.dalrilia.remote.prc.content.transport.client.XPContentItem temp2 = contentItemToXPContentItem(temp);
                 output[i] = temp2;
             }
             return output;
         }
 
-        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate[] xpDataEntryTemplateArrayToDataEntryTemplateArray(com.dalrilia.remote.prc.XPDataEntryTemplate[] input) {
+        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate[] xpDataEntryTemplateArrayToDataEntryTemplateArray(com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate[] input) {
             if (input == null) return null;
             com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate[] output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate[input.Length];
             for (int i = 0; i < input.Length; i++) {
-                com.dalrilia.remote.prc.XPDataEntryTemplate temp = input[i];
+                com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate temp = input[i];
                 com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate temp2 = xpDataEntryTemplateToDataEntryTemplate(temp);
                 output[i] = temp2;
             }
             return output;
         }
 
-        public static com.dalrilia.remote.prc.XPDataEntryTemplate[] dataEntryTemplateArrayToXPDataEntryTemplateArray(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate[] input) {
+        public static com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate[] dataEntryTemplateArrayToXPDataEntryTemplateArray(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate[] input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPDataEntryTemplate[] output = new com.dalrilia.remote.prc.XPDataEntryTemplate[input.Length];
+            com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate[] output = new com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate[input.Length];
             for (int i = 0; i < input.Length; i++) {
                 com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.DataEntryTemplate temp = input[i];
-                com.dalrilia.remote.prc.XPDataEntryTemplate temp2 = dataEntryTemplateToXPDataEntryTemplate(temp);
+                com.dalrilia.remote.prc.content.transport.client.XPDataEntryTemplate temp2 = dataEntryTemplateToXPDataEntryTemplate(temp);
                 output[i] = temp2;
             }
             return output;
         }
 
-        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer[] xpImagePropertyValueContainerArrayToImagePropertyValueContainerArray(com.dalrilia.remote.prc.XPImagePropertyValueContainer[] input) {
+        public static com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer[] xpImagePropertyValueContainerArrayToImagePropertyValueContainerArray(com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer[] input) {
             if (input == null) return null;
             com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer[] output = new com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer[input.Length];
             for (int i = 0; i < input.Length; i++) {
-                com.dalrilia.remote.prc.XPImagePropertyValueContainer temp = input[i];
+                com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer temp = input[i];
                 com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer temp2 = xpImagePropertyValueContainerToImagePropertyValueContainer(temp);
                 output[i] = temp2;
             }
             return output;
         }
 
-        public static com.dalrilia.remote.prc.XPImagePropertyValueContainer[] imagePropertyValueContainerArrayToXPImagePropertyValueContainerArray(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer[] input) {
+        public static com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer[] imagePropertyValueContainerArrayToXPImagePropertyValueContainerArray(com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer[] input) {
             if (input == null) return null;
-            com.dalrilia.remote.prc.XPImagePropertyValueContainer[] output = new com.dalrilia.remote.prc.XPImagePropertyValueContainer[input.Length];
+            com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer[] output = new com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer[input.Length];
             for (int i = 0; i < input.Length; i++) {
                 com.dalrilia.remote.prc.content.transport.client.soap.ContentItem.ImagePropertyValueContainer temp = input[i];
-                com.dalrilia.remote.prc.XPImagePropertyValueContainer temp2 = imagePropertyValueContainerToXPImagePropertyValueContainer(temp);
+                com.dalrilia.remote.prc.content.transport.client.XPImagePropertyValueContainer temp2 = imagePropertyValueContainerToXPImagePropertyValueContainer(temp);
                 output[i] = temp2;
             }
             return output;

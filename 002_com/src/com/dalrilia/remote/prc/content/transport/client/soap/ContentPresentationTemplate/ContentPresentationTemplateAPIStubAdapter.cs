@@ -3,8 +3,6 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
     using System;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
-    using com.dalrilia.remote.prc.content;
-    using com.dalrilia.remote.prc.util;
     using com.dalrilia.remote.rat;
     using com.dalrilia.remote.rat.instrumentation;
 

@@ -3,7 +3,6 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentSecurity 
 	using com.dalrilia.remote.rat;
 	using com.dalrilia.remote.prc.content.transport.client.instrumentation;
 	using com.dalrilia.remote.rat.instrumentation;
-	using com.dalrilia.remote.rat.transport;
 	using System.Web.Services.Protocols;
 	using System.Web.Services;
 	using Microsoft.Web.Services2;

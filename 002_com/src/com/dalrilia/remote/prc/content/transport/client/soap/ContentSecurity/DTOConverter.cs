@@ -5,7 +5,6 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentSecurity
 	using Microsoft.Web.Services2.Dime;
 	using com.dalrilia.remote.rat;
 	using com.dalrilia.remote.prc.content.transport;
-	using com.dalrilia.openfoundation.exceptions;
 	using com.dalrilia.openfoundation.util;
 	using com.dalrilia.openfoundation.io;
 	/// <summary>

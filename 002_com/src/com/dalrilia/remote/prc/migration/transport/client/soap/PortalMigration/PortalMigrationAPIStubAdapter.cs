@@ -4,8 +4,6 @@ using System.Web.Services;
 using Microsoft.Web.Services2.Dime;
 using System.IO;
 
-using com.dalrilia.util.stream;
-using com.dalrilia.remote.prc.migration.dto;
 
 namespace com.dalrilia.remote.prc.migration.transport.client.soap.PortalMigration
 {

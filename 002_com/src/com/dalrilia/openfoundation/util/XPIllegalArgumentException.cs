@@ -1,0 +1,12 @@
+using System;
+
+namespace com.dalrilia.openfoundation.util
+{
+	public class XPIllegalArgumentException : XPException
+	{
+		public XPIllegalArgumentException() : base() {}
+		public XPIllegalArgumentException(String message) : base(message) {}
+		public XPIllegalArgumentException(Exception e) : base(e) {}
+		public XPIllegalArgumentException(String message, Exception e) : base(message, e) {}
+	}
+}

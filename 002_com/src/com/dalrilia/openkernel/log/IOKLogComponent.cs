@@ -1,0 +1,9 @@
+using System;
+
+namespace com.dalrilia.openkernel.log
+{
+	public interface IOKLogComponent
+	{
+		String GetName();
+	}
+}

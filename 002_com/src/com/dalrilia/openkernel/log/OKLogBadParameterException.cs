@@ -1,0 +1,9 @@
+using System;
+
+namespace com.dalrilia.openkernel.log
+{
+	public class OKLogBadParameterException : com.dalrilia.openfoundation.util.XPException
+	{
+		public OKLogBadParameterException(String message) : base(message) {}
+	}
+}

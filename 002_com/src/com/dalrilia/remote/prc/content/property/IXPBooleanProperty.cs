@@ -1,0 +1,9 @@
+namespace com.dalrilia.remote.prc.content.property
+{
+	/// <summary>
+	/// Boolean-typed property: only the base accessors; its value is set and read on the content item.
+	/// </summary>
+	public interface IXPBooleanProperty:IXPBaseProperty
+	{
+	}
+}

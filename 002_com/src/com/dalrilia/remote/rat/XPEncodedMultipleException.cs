@@ -1,0 +1,10 @@
+using System;
+using com.dalrilia.openfoundation.util;
+
+namespace com.dalrilia.remote.rat
+{
+	public class XPEncodedMultipleException : XPException
+	{
+		public XPEncodedMultipleException(String message) : base(message) {}
+	}
+}

@@ -1,0 +1,1 @@
+<%@ WebService Class="Dalrilia.Remote.Crawler.Soap.ContainerProviderSoapBinding, Dalrilia.Remote" %>

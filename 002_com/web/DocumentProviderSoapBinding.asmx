@@ -1,0 +1,1 @@
+<%@ WebService Class="Dalrilia.Remote.Crawler.Soap.DocumentProviderSoapBinding, Dalrilia.Remote" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="Search.Global, Dalrilia.Remote" %>

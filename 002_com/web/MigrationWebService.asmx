@@ -1,0 +1,1 @@
+<%@ WebService Class="com.dalrilia.remote.migration.transport.server.soap.MigrationWebService.MigrationWebServiceAPISkeletonAdapter, Dalrilia.Remote" %>

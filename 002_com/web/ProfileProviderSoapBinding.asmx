@@ -1,0 +1,1 @@
+<%@ WebService Class="Dalrilia.Remote.Profile.Soap.ProfileProviderSoapBinding, Dalrilia.Remote" %>

@@ -1,0 +1,1 @@
+<%@ WebService Class="Dalrilia.Remote.Search.Soap.SearchService, Dalrilia.Remote" %>

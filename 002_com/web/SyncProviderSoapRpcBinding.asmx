@@ -1,0 +1,1 @@
+<%@ WebService Class="Dalrilia.Remote.Auth.SoapRpc.SyncProviderSoapBinding, Dalrilia.Remote" %>

@@ -1,0 +1,1 @@
+<%@ WebService Class="Dalrilia.Remote.Sci.Soap.XUIService, Dalrilia.Remote" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="Dalrilia.Remote.Examples.Portlet.ProxyPage, Dalrilia.Remote.Examples.Portlet" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="PortalStandIn.Global, PortalStandIn" %>
