@@ -18,6 +18,7 @@ H=${HOST_DIR:-$ROOT/.host/$PORT}
 # a folder other than "/"'s ends in its virtual path (e.g. "/portal stubs/portal ...").
 APPS=(
   "/ 002_com/web examples/Providers/Providers.csproj"
+  "/portal stubs/portal stubs/portal/PortalStandIn.csproj"
 )
 
 mkdir -p "$H/tmp"
@@ -47,7 +48,6 @@ for app in "${APPS[@]}"; do
     }"
 done
 
-# As root, workers stay root so they can write the temp folders wherever the checkout is.
 # The crawler's DocFetch mode copies documents to web.config's IndexFilePath and hands out
 # IndexURLPrefix/<file>: nginx serves that folder under the prefix's path.
 idx=$(sed -n 's|.*key="IndexFilePath" value="\([^"]*\)".*|\1|p' "$ROOT/002_com/web/web.config")
@@ -58,6 +58,7 @@ if [ -n "$idx" ] && [ -n "$idxurl" ]; then
     location ^~ ${idxurl%/}/ { alias ${idx%/}/; }"
 fi
 
+# As root, workers stay root so they can write the temp folders wherever the checkout is.
 cat >"$H/nginx.conf" <<EOF
 $([ "$(id -u)" = 0 ] && echo "user root;")
 worker_processes 1;
