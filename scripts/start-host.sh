@@ -3,6 +3,7 @@
 # fastcgi-mono-server4 (ASP.NET under Mono) on a loopback TCP socket and nginx in front of it on
 # 127.0.0.1:$HOST_PORT, waits until it answers and prints the service URLs.
 #   HOST_PORT        nginx port (default 8380); FastCGI listens on HOST_PORT+1
+#   HOST_FCGI_PORT   FastCGI port instead (when HOST_PORT+1 is taken)
 #   HOST_DIR         folder for the generated nginx.conf, logs, pids (default .host/$HOST_PORT)
 #   HOST_BUILD_ARGS  extra `dotnet build` arguments (e.g. "--artifacts-path /tmp/me")
 #   HOST_NO_BUILD=1  skip the build and the bin/ layout (reuse what is there)
@@ -11,7 +12,7 @@ set -uo pipefail
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 export MONO_IOMAP=all
 PORT=${HOST_PORT:-8380}
-FCGI_PORT=$((PORT + 1))
+FCGI_PORT=${HOST_FCGI_PORT:-$((PORT + 1))}
 H=${HOST_DIR:-$ROOT/.host/$PORT}
 
 # The applications of the host, one a line: "<virtual path> <folder> <project filling folder/bin>";
@@ -19,6 +20,7 @@ H=${HOST_DIR:-$ROOT/.host/$PORT}
 APPS=(
   "/ 002_com/web examples/Providers/Providers.csproj"
   "/portal stubs/portal stubs/portal/PortalStandIn.csproj"
+  "/Portlet examples/Portlet examples/Portlet/Portlet.csproj"
 )
 
 mkdir -p "$H/tmp"

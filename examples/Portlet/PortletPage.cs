@@ -11,7 +11,8 @@ namespace Dalrilia.Remote.Examples.Portlet
 	/// "key: value" line each: the user, the setting "name" (query, default "color") of every
 	/// type, time zone and credentials; "?write=V" stores V as the Portlet setting "color",
 	/// "?encrypt=V" stores V encrypted as the User setting "secret" (read back as "secret: ..."),
-	/// "?setpassword=V" stores V through the credential setter, "?portal=1" opens the remote portal
+	/// "?setpassword=V" stores V through the credential setter, "?title=T" sets the title bar and
+	/// the hosted display mode, "?portal=1" opens the remote portal
 	/// session (PT-SOAP-API-URI, CSP-Session-Token) and shows its API version.
 	/// </summary>
 	public class PortletPage : Page
@@ -50,6 +51,11 @@ namespace Dalrilia.Remote.Examples.Portlet
 					Line("secret", req.GetEncryptedSettingValue(SettingType.User, "secret", aes.CreateDecryptor(Key, IV)));
 				if (Request.QueryString["encrypt"] != null)
 					ctx.GetResponse().SetEncryptedSettingValue(SettingType.User, "secret", Request.QueryString["encrypt"], aes.CreateEncryptor(Key, IV));
+			}
+			if (Request.QueryString["title"] != null)
+			{
+				ctx.GetResponse().SetTitle(Request.QueryString["title"]);
+				ctx.GetResponse().SetHostedDisplayMode(HostedDisplayMode.Hosted);
 			}
 			if (Request.QueryString["portal"] != null)
 				Line("api", ctx.GetRemotePortalSession().GetAPIVersion());

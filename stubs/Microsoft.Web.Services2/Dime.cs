@@ -45,7 +45,7 @@ namespace Microsoft.Web.Services2.Dime
             {
                 DimeAttachment record = records[i] as DimeAttachment;
                 byte[] id = Encoding.UTF8.GetBytes(records[i].Id);
-                byte[] type = Encoding.UTF8.GetBytes(records[i].ContentType);
+                byte[] type = Encoding.UTF8.GetBytes(records[i].ContentType ?? ""); // a part of no stated type has an empty TYPE
                 MemoryStream data = new MemoryStream();
                 records[i].Stream.CopyTo(data);
                 byte[] header = new byte[12];

@@ -1,7 +1,8 @@
 // Stand-in for the portal server's side of WSE 2.0 DIME attachments (wire format at the top of
 // stubs/Microsoft.Web.Services2/WebServicesClientProtocol.cs and Dime.cs): a request sent as
 // "application/dime" is split into its SOAP envelope, which the ASMX service reads as a plain
-// request, and its attachments, which a service reads with DimeModule.Attachments.
+// request, and its attachments, which a service reads with DimeModule.Attachments. A service
+// that calls DimeModule.Answer sends its answer as a DIME message: the SOAP envelope, then the parts.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -29,6 +30,34 @@ namespace PortalStandIn
                 context.Request.ContentType = "text/xml; charset=utf-8";
                 context.Request.Filter = new EnvelopeFilter(context, context.Request.Filter);
             };
+            // The handler has set its own content type by now; a fault stays a plain SOAP answer.
+            app.PostRequestHandlerExecute += (sender, e) =>
+            {
+                if (app.Context.Items[typeof(AnswerFilter)] != null && app.Context.Response.StatusCode == 200)
+                    app.Context.Response.ContentType = "application/dime";
+            };
+        }
+
+        /// <summary>Sends the current request's answer as a DIME message: its SOAP envelope, then these parts.</summary>
+        public static void Answer(params Part[] parts)
+        {
+            HttpContext context = HttpContext.Current;
+            context.Items[typeof(AnswerFilter)] = parts;
+            context.Response.Filter = new AnswerFilter(context, context.Response.Filter, parts);
+        }
+
+        private static void Write(Stream output, int flags, int typeFormat, string type, byte[] data)
+        {
+            byte[] id = Encoding.UTF8.GetBytes("uuid:" + Guid.NewGuid()), typeBytes = Encoding.UTF8.GetBytes(type);
+            byte[] header = { (byte)(0x08 | flags), (byte)(typeFormat << 4), 0, 0, (byte)(id.Length >> 8), (byte)id.Length,
+                (byte)(typeBytes.Length >> 8), (byte)typeBytes.Length,
+                (byte)(data.Length >> 24), (byte)(data.Length >> 16), (byte)(data.Length >> 8), (byte)data.Length };
+            output.Write(header, 0, header.Length);
+            foreach (byte[] field in new[] { id, typeBytes, data })
+            {
+                output.Write(field, 0, field.Length);
+                output.Write(new byte[3], 0, (4 - field.Length % 4) % 4);
+            }
         }
 
         public void Dispose()
@@ -76,6 +105,40 @@ namespace PortalStandIn
                 if ((n = input.Read(bytes, read, bytes.Length - read)) <= 0)
                     throw new HttpException(400, "DIME message ends inside a record");
             return bytes;
+        }
+
+        /// <summary>
+        /// The answer's body: what the handler writes (the envelope) is kept, and on close sent as
+        /// the first DIME record (an absolute-URI type), the parts after it (media types); a fault
+        /// (status other than 200) passes as written.
+        /// </summary>
+        private class AnswerFilter : MemoryStream
+        {
+            private readonly HttpContext context;
+            private readonly Stream output;
+            private readonly Part[] parts;
+
+            public AnswerFilter(HttpContext context, Stream output, Part[] parts)
+            {
+                this.context = context;
+                this.output = output;
+                this.parts = parts;
+            }
+
+            public override void Close()
+            {
+                byte[] envelope = ToArray();
+                if (context.Response.StatusCode != 200)
+                    output.Write(envelope, 0, envelope.Length);
+                else
+                {
+                    DimeModule.Write(output, 0x04 | (parts.Length == 0 ? 0x02 : 0), 2, "http://schemas.xmlsoap.org/soap/envelope/", envelope);
+                    for (int i = 0; i < parts.Length; i++)
+                        DimeModule.Write(output, i == parts.Length - 1 ? 0x02 : 0, 1, parts[i].Type ?? "", parts[i].Data);
+                }
+                output.Close();
+                base.Close();
+            }
         }
 
         /// <summary>

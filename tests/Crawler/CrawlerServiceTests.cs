@@ -60,8 +60,8 @@ namespace Backend.Tests.Crawler
 		private static HttpWebResponse Get(string url)
 		{
 			var req = (HttpWebRequest)WebRequest.Create(HostSoap.BaseUrl + new Uri(url).PathAndQuery.TrimStart('/'));
-			req.Headers.Add("CSP-Gateway-Type", "Portal");
-			req.Headers.Add("CSP-Protocol-Version", "1.3");
+			foreach (var h in Backend.Tests.Portlet.Gateway.PortletHeaders())
+				req.Headers[h.Key] = h.Value;
 			try { return (HttpWebResponse)req.GetResponse(); }
 			catch (WebException e) when (e.Response != null) { return (HttpWebResponse)e.Response; }
 		}
