@@ -193,7 +193,6 @@ namespace PortalStandIn
 
     [WebService(Namespace = Ns)]
     [WebServiceBinding(Name = "ContentItemAPISoapBinding", Namespace = Ns)]
-    [SoapInclude(typeof(string[]))]
     public class ContentItemAPI : WebService
     {
         private const string Ns = "http://www.dalrilia.com/xmlschemas/api/ContentItemAPI.wsdl";

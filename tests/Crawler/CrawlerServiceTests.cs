@@ -36,7 +36,7 @@ namespace Backend.Tests.Crawler
 		private static XElement Call(HostSoap soap, string ns, string method, string args = "", bool fault = false)
 		{
 			XElement body = soap.Call(ns + "." + method, "<" + method + " xmlns=\"" + ns + "\">" + args + "</" + method + ">");
-			Assert.Equal(fault, body.Element(HostSoap.Soap + "Fault") != null);
+			Assert.True(fault == (body.Element(HostSoap.Soap + "Fault") != null), body.ToString());
 			return body;
 		}
 
@@ -161,7 +161,10 @@ namespace Backend.Tests.Crawler
 			Assert.Equal("1", HostSoap.Return(Call(doc, Doc, "AttachToDocument",
 				"<DocumentLocation>" + gone + "</DocumentLocation><Locale>en</Locale><Signature>s</Signature>")).Value);
 
-			Assert.Equal(HttpStatusCode.InternalServerError, Get("http://h/DocFetch.aspx?path=" + Uri.EscapeDataString(gone)).StatusCode);
+			// The page wraps the provider's ServiceException in an HttpException: a 500 naming it.
+			HttpWebResponse page = Get("http://h/DocFetch.aspx?path=" + Uri.EscapeDataString(gone));
+			Assert.Equal(HttpStatusCode.InternalServerError, page.StatusCode);
+			Assert.Contains("NoLongerExistsException", Text(page));
 		}
 	}
 }

@@ -56,8 +56,9 @@ namespace Backend.Tests.PRC
 
             discussion.RemoveDiscussionMessage(read);
             Assert.Equal(new[] { "Later" }, manager.QueryDiscussionMessages(discussion, manager.CreateDiscussionMessageFilter()).Select(m => m.Subject));
+            int id = discussion.ID;
             manager.RemoveDiscussion(discussion);
-            Assert.Throws<CollaborationException>(() => manager.GetDiscussion(discussion.ID));
+            Assert.Throws<CollaborationException>(() => manager.GetDiscussion(id));
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using Dalrilia.Remote.PRC.Content.DataEntryTemplate;
 using Dalrilia.Remote.PRC.Content.Folder;
 using Dalrilia.Remote.PRC.Content.Item;
 using Dalrilia.Remote.PRC.Content.Property;
+using Dalrilia.Remote.PRC.Content.SelectionList;
 using Xunit;
 
 namespace Backend.Tests.PRC
@@ -19,7 +20,7 @@ namespace Backend.Tests.PRC
         private readonly IFolder folder;
         private readonly IDataEntryTemplate template;
 
-        /// <summary>A fresh folder with a template of every kind of property but selection lists.</summary>
+        /// <summary>A fresh folder with a template of every kind of property.</summary>
         public ContentItemTests()
         {
             items = factory.GetContentItemManager();
@@ -27,13 +28,16 @@ namespace Backend.Tests.PRC
             folder = folders.CreateFolder(folders.GetRootFolder(), "Items " + Guid.NewGuid().ToString("N"));
             folder.Store();
             IPropertyManager p = factory.GetPropertyManager();
+            ISelectionList regions = factory.GetSelectionListManager().CreateSelectionList(folder, "Regions", new[] { "North", "South" });
+            regions.Store();
             template = factory.GetDataEntryTemplateManager().CreateDataEntryTemplate(folder, "Article");
             foreach (IBaseProperty property in new IBaseProperty[] {
                 p.CreateTextLineProperty("Title", "Headline"), p.CreateTextBlockProperty("Body", "Text"),
                 p.CreateIntegerProperty("Pages", "Count"), p.CreateDoubleProperty("Price", "Amount"),
                 p.CreateBooleanProperty("Draft", "Flag"), p.CreateDateProperty("Due", "When"),
                 p.CreateItemReferenceProperty("Related", "One item"), p.CreateItemCollectionProperty("Sources", "Items"),
-                p.CreateFileProperty("Attachment", "A file"), p.CreateImageProperty("Picture", "An image") })
+                p.CreateFileProperty("Attachment", "A file"), p.CreateImageProperty("Picture", "An image"),
+                p.CreateSelectionListProperty("Region", "Where", regions) })
                 template.AddProperty(property);
             template.Store();
         }
@@ -72,6 +76,7 @@ namespace Backend.Tests.PRC
             item.SetDatePropertyValue(item.GetProperty("Due"), due);
             item.SetItemReferencePropertyValue(item.GetProperty("Related"), first);
             item.SetItemCollectionPropertyValue(item.GetProperty("Sources"), new[] { second, first });
+            item.SetSelectionListPropertyValue(item.GetProperty("Region"), "South");
             item.SetFilePropertyValue(item.GetProperty("Attachment"), "report.bin", new MemoryStream(FileBytes));
             item.SetImagePropertyValue(item.GetProperty("Picture"), "chart.png", new MemoryStream(ImageBytes));
             items.CheckInItem(item, "First version");
@@ -86,6 +91,7 @@ namespace Backend.Tests.PRC
             Assert.Equal(due, read.GetDatePropertyValue(read.GetProperty("Due")).ToUniversalTime());
             Assert.Equal("First", read.GetItemReferencePropertyValue(read.GetProperty("Related")).Name);
             Assert.Equal(new[] { "Second", "First" }, read.GetItemCollectionPropertyValue(read.GetProperty("Sources")).Select(i => i.Name));
+            Assert.Equal("South", read.GetSelectionListPropertyValue(read.GetProperty("Region")));
             Assert.Equal("report.bin", read.GetFileName(read.GetProperty("Attachment")));
             Assert.Equal(FileBytes, Bytes(read.GetFilePropertyValue(read.GetProperty("Attachment"))));
             IBaseProperty picture = read.GetProperty("Picture");

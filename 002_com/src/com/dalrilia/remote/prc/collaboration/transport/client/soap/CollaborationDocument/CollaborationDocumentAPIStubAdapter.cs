@@ -89,7 +89,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                 // the default branch here. The order of the cases does not matter.
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("getDocument", iae);
                         throw iae;							
 					
@@ -99,7 +99,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("getDocument", ae);
                         throw ae;							
 					
@@ -163,7 +163,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("getDocumentFolder", iae);
                         throw iae;							
 					
@@ -173,7 +173,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("getDocumentFolder", ae);
                         throw ae;							
 					
@@ -227,7 +227,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("getTopLevelDocumentFolder", iae);
                         throw iae;							
 					
@@ -237,7 +237,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("getTopLevelDocumentFolder", ae);
                         throw ae;							
 					
@@ -298,12 +298,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("storeDocument", iae);
                         throw iae;							
 					
                     case "Server.PermissionDeniedException":
-                        com.dalrilia.remote.rat.XPPermissionDeniedException pde = new com.dalrilia.remote.rat.XPPermissionDeniedException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException pde = new com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException(msg);
                         ins.onRemoteMethodCallDeclaredException("storeDocument", pde);
                         throw pde;							
 					
@@ -313,7 +313,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("storeDocument", ae);
                         throw ae;							
 					
@@ -325,7 +325,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                     // Server.NullPointerException maps to XPNullPointerException as a declared
                     // exception. It is not treated as a transport failure.
                     case "Server.NullPointerException":
-                        com.dalrilia.remote.rat.XPNullPointerException npe = new com.dalrilia.remote.rat.XPNullPointerException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException npe = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(msg);
                         ins.onRemoteMethodCallDeclaredException("storeDocument", npe);
                         throw npe;							
 					
@@ -379,17 +379,17 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.NullPointerException":
-                        com.dalrilia.remote.rat.XPNullPointerException npe = new com.dalrilia.remote.rat.XPNullPointerException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException npe = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(msg);
                         ins.onRemoteMethodCallDeclaredException("storeDocumentFolder", npe);
                         throw npe;							
 					
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("storeDocumentFolder", iae);
                         throw iae;							
 					
                     case "Server.PermissionDeniedException":
-                        com.dalrilia.remote.rat.XPPermissionDeniedException pde = new com.dalrilia.remote.rat.XPPermissionDeniedException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException pde = new com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException(msg);
                         ins.onRemoteMethodCallDeclaredException("storeDocumentFolder", pde);
                         throw pde;							
 					
@@ -399,7 +399,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("storeDocumentFolder", ae);
                         throw ae;							
 					
@@ -452,12 +452,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("removeDocument", iae);
                         throw iae;							
 					
                     case "Server.PermissionDeniedException":
-                        com.dalrilia.remote.rat.XPPermissionDeniedException pde = new com.dalrilia.remote.rat.XPPermissionDeniedException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException pde = new com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException(msg);
                         ins.onRemoteMethodCallDeclaredException("removeDocument", pde);
                         throw pde;							
 					
@@ -467,7 +467,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("removeDocument", ae);
                         throw ae;							
 					
@@ -520,12 +520,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("removeDocumentFolder", iae);
                         throw iae;							
 					
                     case "Server.PermissionDeniedException":
-                        com.dalrilia.remote.rat.XPPermissionDeniedException pde = new com.dalrilia.remote.rat.XPPermissionDeniedException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException pde = new com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException(msg);
                         ins.onRemoteMethodCallDeclaredException("removeDocumentFolder", pde);
                         throw pde;							
 					
@@ -535,7 +535,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("removeDocumentFolder", ae);
                         throw ae;							
 					
@@ -596,12 +596,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.NullPointerException":
-                        com.dalrilia.remote.rat.XPNullPointerException npe = new com.dalrilia.remote.rat.XPNullPointerException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException npe = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(msg);
                         ins.onRemoteMethodCallDeclaredException("queryDocumentsInProjects", npe);
                         throw npe;							
 					
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("queryDocumentsInProjects", iae);
                         throw iae;							
 					
@@ -611,7 +611,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("queryDocumentsInProjects", ae);
                         throw ae;							
 					
@@ -669,12 +669,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.NullPointerException":
-                        com.dalrilia.remote.rat.XPNullPointerException npe = new com.dalrilia.remote.rat.XPNullPointerException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException npe = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(msg);
                         ins.onRemoteMethodCallDeclaredException("queryDocumentsInFolders", npe);
                         throw npe;							
 					
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("queryDocumentsInFolders", iae);
                         throw iae;							
 					
@@ -684,7 +684,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("queryDocumentsInFolders", ae);
                         throw ae;							
 					
@@ -743,12 +743,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.NullPointerException":
-                        com.dalrilia.remote.rat.XPNullPointerException npe = new com.dalrilia.remote.rat.XPNullPointerException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException npe = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(msg);
                         ins.onRemoteMethodCallDeclaredException("queryFolders", npe);
                         throw npe;							
 					
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("queryFolders", iae);
                         throw iae;							
 					
@@ -758,7 +758,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("queryFolders", ae);
                         throw ae;							
 					
@@ -812,7 +812,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("getDocumentVersions", iae);
                         throw iae;							
 					
@@ -822,7 +822,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("getDocumentVersions", ae);
                         throw ae;							
 					
@@ -876,7 +876,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("getObjectReferences", iae);
                         throw iae;							
 					
@@ -886,7 +886,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("getObjectReferences", ae);
                         throw ae;							
 					
@@ -957,17 +957,17 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                     // Only copyToFolder maps this code. In any other method it would fall to the
                     // default branch.
                     case "Server.EncodedMultipleException":
-                        com.dalrilia.remote.rat.XPEncodedMultipleException eme = new com.dalrilia.remote.rat.XPEncodedMultipleException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPEncodedMultipleException eme = new com.dalrilia.remote.prc.collaboration.transport.client.XPEncodedMultipleException(msg);
                         ins.onRemoteMethodCallDeclaredException("copyToFolder", eme);
                         throw eme;							
 					
                     case "Server.NullPointerException":
-                        com.dalrilia.remote.rat.XPNullPointerException npe = new com.dalrilia.remote.rat.XPNullPointerException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException npe = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(msg);
                         ins.onRemoteMethodCallDeclaredException("copyToFolder", npe);
                         throw npe;							
 					
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("copyToFolder", iae);
                         throw iae;							
 					
@@ -977,7 +977,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("copyToFolder", ae);
                         throw ae;							
 					
@@ -1033,12 +1033,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("checkOutDocument", iae);
                         throw iae;							
 					
                     case "Server.PermissionDeniedException":
-                        com.dalrilia.remote.rat.XPPermissionDeniedException pde = new com.dalrilia.remote.rat.XPPermissionDeniedException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException pde = new com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException(msg);
                         ins.onRemoteMethodCallDeclaredException("checkOutDocument", pde);
                         throw pde;							
 					
@@ -1048,7 +1048,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("checkOutDocument", ae);
                         throw ae;							
 					
@@ -1160,7 +1160,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw npe;							
 				
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("checkInDocument", iae);
                         throw iae;							
 				
@@ -1175,7 +1175,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 				
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("checkInDocument", ae);
                         throw ae;							
 				
@@ -1277,24 +1277,24 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.NullPointerException":
-                        com.dalrilia.remote.rat.XPNullPointerException npe = new com.dalrilia.remote.rat.XPNullPointerException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException npe = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(msg);
                         ins.onRemoteMethodCallDeclaredException("insertNewDocument", npe);
                         throw npe;							
 				
                     // Server.NameAlreadyInUseException is mapped only by insertNewDocument and
                     // insertNewFolder.
                     case "Server.NameAlreadyInUseException":
-                        com.dalrilia.remote.rat.XPNameAlreadyInUseException naiue = new com.dalrilia.remote.rat.XPNameAlreadyInUseException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNameAlreadyInUseException naiue = new com.dalrilia.remote.prc.collaboration.transport.client.XPNameAlreadyInUseException(msg);
                         ins.onRemoteMethodCallDeclaredException("insertNewDocument", naiue);
                         throw naiue;							
 				
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("insertNewDocument", iae);
                         throw iae;							
 				
                     case "Server.PermissionDeniedException":
-                        com.dalrilia.remote.rat.XPPermissionDeniedException pde = new com.dalrilia.remote.rat.XPPermissionDeniedException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException pde = new com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException(msg);
                         ins.onRemoteMethodCallDeclaredException("insertNewDocument", pde);
                         throw pde;							
 				
@@ -1366,22 +1366,22 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.NullPointerException":
-                        com.dalrilia.remote.rat.XPNullPointerException npe = new com.dalrilia.remote.rat.XPNullPointerException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException npe = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(msg);
                         ins.onRemoteMethodCallDeclaredException("insertNewFolder", npe);
                         throw npe;							
 					
                     case "Server.NameAlreadyInUseException":
-                        com.dalrilia.remote.rat.XPNameAlreadyInUseException naiue = new com.dalrilia.remote.rat.XPNameAlreadyInUseException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPNameAlreadyInUseException naiue = new com.dalrilia.remote.prc.collaboration.transport.client.XPNameAlreadyInUseException(msg);
                         ins.onRemoteMethodCallDeclaredException("insertNewFolder", naiue);
                         throw naiue;							
 					
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("insertNewFolder", iae);
                         throw iae;							
 					
                     case "Server.PermissionDeniedException":
-                        com.dalrilia.remote.rat.XPPermissionDeniedException pde = new com.dalrilia.remote.rat.XPPermissionDeniedException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException pde = new com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException(msg);
                         ins.onRemoteMethodCallDeclaredException("insertNewFolder", pde);
                         throw pde;							
 					
@@ -1391,7 +1391,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("insertNewFolder", ae);
                         throw ae;							
 					
@@ -1446,12 +1446,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("undoDocumentCheckout", iae);
                         throw iae;							
 					
                     case "Server.PermissionDeniedException":
-                        com.dalrilia.remote.rat.XPPermissionDeniedException pde = new com.dalrilia.remote.rat.XPPermissionDeniedException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException pde = new com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException(msg);
                         ins.onRemoteMethodCallDeclaredException("undoDocumentCheckout", pde);
                         throw pde;							
 					
@@ -1461,7 +1461,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("undoDocumentCheckout", ae);
                         throw ae;							
 					
@@ -1537,12 +1537,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("getDocumentContent", iae);
                         throw iae;							
 				
                     case "Server.PermissionDeniedException":
-                        com.dalrilia.remote.rat.XPPermissionDeniedException pde = new com.dalrilia.remote.rat.XPPermissionDeniedException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException pde = new com.dalrilia.remote.prc.collaboration.transport.client.XPPermissionDeniedException(msg);
                         ins.onRemoteMethodCallDeclaredException("getDocumentContent", pde);
                         throw pde;							
 				
@@ -1552,7 +1552,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                         throw ce;							
 				
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("getDocumentContent", ae);
                         throw ae;							
 				
@@ -1609,12 +1609,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 
                 switch(code) {
                     case "Server.IllegalArgumentException":
-                        com.dalrilia.remote.rat.XPIllegalArgumentException iae = new com.dalrilia.remote.rat.XPIllegalArgumentException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException iae = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(msg);
                         ins.onRemoteMethodCallDeclaredException("getPublishedToPortalDocumentID", iae);
                         throw iae;							
 					
                     case "Server.AuthorizationException":
-                        com.dalrilia.remote.rat.XPAuthorizationException ae = new com.dalrilia.remote.rat.XPAuthorizationException(msg);
+                        com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException ae = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(msg);
                         ins.onRemoteMethodCallDeclaredException("getPublishedToPortalDocumentID", ae);
                         throw ae;							
 					
