@@ -232,6 +232,22 @@ namespace PortalStandIn
             }
         }
 
+        /// <summary>A CollaborationException fault unless one of the user's roles in the project reaches the
+        /// access level in the project area (objects kept per project, such as wiki pages and blogs).</summary>
+        public static void CheckProjectLevel(int userID, int projectID, int level)
+        {
+            lock (Lock)
+                if (!Roles.Any(r => r.ProjectID == projectID && r.Levels[100] >= level && UsersOf(r).Contains(userID)))
+                    throw Fault("CollaborationException", "User " + userID + " lacks access level " + level + " in project " + projectID + ".");
+        }
+
+        /// <summary>The login name of a portal user (the author of what they store).</summary>
+        public static string UserName(int userID)
+        {
+            lock (Store.Lock)
+                return Store.Find(Store.User, userID).Name;
+        }
+
         /// <summary>The user a login token was given to, or an AuthorizationException fault.</summary>
         public static int UserOf(string token)
         {

@@ -34,22 +34,10 @@ namespace PortalStandIn
         public int Versions;
     }
 
-    /// <summary>The data entry templates of ContentTemplateStore in the item service's wire types.</summary>
+    /// <summary>The properties of ContentTemplateStore's data entry templates, in the item service's wire types.</summary>
     public static class ContentTemplates
     {
         public const string File = "type.file", Image = "type.image";
-
-        public static DataEntryTemplate Template(string uuid)
-        {
-            var t = ContentTemplateStore.Existing(ContentTemplateStore.DataEntryTemplates, uuid);
-            DataEntryTemplate answer = new DataEntryTemplate();
-            answer.uuid = t.uuid;
-            answer.name = t.name;
-            answer.containingFolderUUID = t.containingFolderUUID;
-            answer.attachedPresentationTemplateUUID = t.attachedPresentationTemplateUUID;
-            answer.properties = Properties(uuid);
-            return answer;
-        }
 
         public static BaseProperty[] Properties(string uuid)
         {
@@ -235,8 +223,10 @@ namespace PortalStandIn
                 if (in1.propertyValues == null || in1.propertyValues.Length != props.Length)
                     throw ContentStore.Fault("IllegalArgumentException", "The properties and their values differ in number.");
                 for (int i = 0; i < props.Length; i++)
-                    if (ContentItems.Property(s, props[i].name, props[i].propertyType) != null)
-                        s.Values[props[i].name] = in1.propertyValues[i];
+                {
+                    ContentItems.Property(s, props[i].name, props[i].propertyType);
+                    s.Values[props[i].name] = in1.propertyValues[i];
+                }
                 s.Item.associatedPortletID = in1.associatedPortletID;
                 DateTime now = DateTime.UtcNow;
                 s.Item.lastestVersionNumber = (++s.Versions).ToString();
@@ -335,18 +325,6 @@ namespace PortalStandIn
                 return ContentItems.Items.Values
                     .Where(s => s.Item.containingFolderUUID == in1 && (in2 == null || s.Item.dataEntryTemplateUUID == in2))
                     .OrderBy(s => s.Item.name).Select(ContentItems.Answer).ToArray();
-            }
-        }
-
-        [WebMethod]
-        [SoapRpcMethod("getDataEntryTemplateForContentItem", RequestNamespace = Ns, ResponseNamespace = Ns)]
-        [return: SoapElement("getDataEntryTemplateForContentItemReturn")]
-        public DataEntryTemplate getDataEntryTemplateForContentItem(string in0, string in1)
-        {
-            lock (Store.Lock)
-            {
-                Store.UserOf(in0);
-                return ContentTemplates.Template(ContentItems.Get(in1).Item.dataEntryTemplateUUID);
             }
         }
 

@@ -10,7 +10,7 @@ namespace PortalStandIn
 {
     [WebService(Namespace = "urn:dalrilia-com:DirectoryAPI")]
     [WebServiceBinding(Name = "DirectoryAPISoapBinding", Namespace = "http://www.dalrilia.com/xmlschemas/api/DirectoryAPI.wsdl")]
-    public class DirectoryAPI : WebService
+    public partial class DirectoryAPI : WebService
     {
         [WebMethod]
         [SoapRpcMethod("urn:dalrilia-com:DirectoryAPI.queryACL", RequestNamespace = "urn:dalrilia-com:DirectoryAPI", ResponseNamespace = "urn:dalrilia-com:DirectoryAPI")]

@@ -16,7 +16,7 @@ namespace PortalStandIn
     [SoapInclude(typeof(NamedValue))]
     [SoapInclude(typeof(QueryFilter))]
     [SoapInclude(typeof(EODValue))]
-    public class QueryAPI : WebService
+    public partial class QueryAPI : WebService
     {
         [WebMethod]
         [SoapRpcMethod("urn:dalrilia-com:QueryAPI.lookupObjectID", RequestNamespace = "urn:dalrilia-com:QueryAPI", ResponseNamespace = "urn:dalrilia-com:QueryAPI")]
@@ -91,7 +91,7 @@ namespace PortalStandIn
 
         /// <summary>A filter's operator codes: 1 equals, 2 not equals, 3-6 less/greater (or equal), 7 contains,
         /// 8 does not contain, 9 is empty, 10 is not empty, 13 in (an array operand).</summary>
-        private static bool Matches(PortalObject o, QueryFilter f)
+        internal static bool Matches(PortalObject o, QueryFilter f)
         {
             object v;
             o.Props.TryGetValue(f.propID, out v);
@@ -115,7 +115,7 @@ namespace PortalStandIn
         }
 
         /// <summary>Orders numbers by value and everything else by its text; null comes first.</summary>
-        private class Comparer : IComparer<object>
+        internal class Comparer : IComparer<object>
         {
             public static readonly Comparer Instance = new Comparer();
 

@@ -75,6 +75,8 @@ namespace PortalStandIn
             crawl.Props[P.JOB_NEXTRUNTIME] = new DateTime(2030, 1, 1, 2, 0, 0, DateTimeKind.Utc);
             crawl.Props[P.JOB_LASTRUNTIME_STATUS] = 0;
             Add(Job, 602, "Weekly Sync", "Synchronises users and groups", 1).Props[P.JOB_LASTRUNTIME_STATUS] = 0;
+            DirectoryStore.Seed();
+            PortletStore.Seed();
         }
 
         private static AccessListEntry Entry(int classID, int objectID, int accessLevel)

@@ -60,9 +60,10 @@ namespace Backend.Tests.PRC
             Assert.Equal(project.Name + "/plan.txt", copy.GetPath("/"));
             Assert.Equal(second, Read(copy.GetContentAsInputStream()));
 
+            int removed = plan.ID;
             docs.RemoveDocument(plan);
             Assert.Empty(docs.QueryDocuments(specs, filter));
-            Assert.Throws<ArgumentException>(() => docs.GetDocument(plan.ID));
+            Assert.Throws<ArgumentException>(() => docs.GetDocument(removed));
         }
 
         [Fact]

@@ -139,6 +139,25 @@ namespace Backend.Tests.PRC
         }
 
         [Fact]
+        public void CopyKeepsTheValuesAndExpiryEndsPublishing()
+        {
+            IContentItem item = items.CreateContentItem(folder, "Original", template);
+            item.SetFilePropertyValue(item.GetProperty("Attachment"), "report.bin", new MemoryStream(FileBytes));
+            items.CheckInItem(item, "Created");
+            IContentItem copy = items.CopyContentItem(item, "Copy");
+            Assert.NotEqual(item.UUID, copy.UUID);
+            Assert.Equal(FileBytes, Bytes(copy.GetFilePropertyValue(copy.GetProperty("Attachment"))));
+
+            items.PublishContentItem(copy);
+            Assert.True(copy.Published);
+            Assert.NotNull(copy.PublishURL);
+            items.ExpireContentItem(copy);
+            Assert.Equal(new[] { true, false }, new[] { copy.Expired, copy.Published });
+            items.UnexpireContentItem(copy);
+            Assert.False(copy.Expired);
+        }
+
+        [Fact]
         public void ValueOfTheWrongKindIsRefused()
         {
             IContentItem item = items.CreateContentItem(folder, "Mixed", template);

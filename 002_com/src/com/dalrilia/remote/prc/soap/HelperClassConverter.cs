@@ -19,9 +19,8 @@ namespace com.dalrilia.remote.prc.soap
 			{
 				rVal[i] = new NamedValue();
 				rVal[i].name = input[i].name;
-				// Only "val" is copied; the separate "value" field on NamedValue is not carried
-				// over in either direction.
-				rVal[i].val = input[i].val;
+				// The portal's NamedValue carries the value as "value"; "val" is not sent.
+				rVal[i].value = input[i].val;
 			}
 			
 			return rVal;
@@ -37,7 +36,7 @@ namespace com.dalrilia.remote.prc.soap
 			{
 				rVal[i] = new com.dalrilia.remote.prc.procedural.xp.XPNamedValue();
 				rVal[i].name = input[i].name;
-				rVal[i].val = input[i].val;
+				rVal[i].val = input[i].value;
 			}
 			return rVal;
 		}

@@ -60,12 +60,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("getDiscussion", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("getDiscussion", __declaredEx);
           throw __declaredEx;
         }
@@ -108,12 +108,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("getDiscussionMessage", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("getDiscussionMessage", __declaredEx);
           throw __declaredEx;
         }
@@ -156,12 +156,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("getDiscussionMessages", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("getDiscussionMessages", __declaredEx);
           throw __declaredEx;
         }
@@ -214,19 +214,19 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("storeDiscussion", __declaredEx);
           throw __declaredEx;
         }
         // The server's null-argument fault gets its own exception type. It is declared for the
         // store, reply and query operations but not for the plain getters or removals.
         if ("Server.NullPointerException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPNullPointerException __declaredEx = new com.dalrilia.remote.rat.XPNullPointerException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("storeDiscussion", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("storeDiscussion", __declaredEx);
           throw __declaredEx;
         }
@@ -270,17 +270,17 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("storeDiscussionMessage", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.NullPointerException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPNullPointerException __declaredEx = new com.dalrilia.remote.rat.XPNullPointerException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("storeDiscussionMessage", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("storeDiscussionMessage", __declaredEx);
           throw __declaredEx;
         }
@@ -326,17 +326,17 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("createDiscussionReplyMessage", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("createDiscussionReplyMessage", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.NullPointerException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPNullPointerException __declaredEx = new com.dalrilia.remote.rat.XPNullPointerException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("createDiscussionReplyMessage", __declaredEx);
           throw __declaredEx;
         }
@@ -380,12 +380,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("removeDiscussion", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("removeDiscussion", __declaredEx);
           throw __declaredEx;
         }
@@ -426,12 +426,12 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("removeDiscussionMessage", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("removeDiscussionMessage", __declaredEx);
           throw __declaredEx;
         }
@@ -477,17 +477,17 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("queryDiscussions", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("queryDiscussions", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.NullPointerException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPNullPointerException __declaredEx = new com.dalrilia.remote.rat.XPNullPointerException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("queryDiscussions", __declaredEx);
           throw __declaredEx;
         }
@@ -531,17 +531,17 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("queryDiscussionMessagesInProject", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("queryDiscussionMessagesInProject", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.NullPointerException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPNullPointerException __declaredEx = new com.dalrilia.remote.rat.XPNullPointerException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("queryDiscussionMessagesInProject", __declaredEx);
           throw __declaredEx;
         }
@@ -585,17 +585,17 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("queryDiscussionMessagesInDiscussion", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("queryDiscussionMessagesInDiscussion", __declaredEx);
           throw __declaredEx;
         }
         if ("Server.NullPointerException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPNullPointerException __declaredEx = new com.dalrilia.remote.rat.XPNullPointerException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPNullPointerException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("queryDiscussionMessagesInDiscussion", __declaredEx);
           throw __declaredEx;
         }
@@ -636,7 +636,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         System.String soapFaultCode = soapFault.Code.Name;
         // Declared exceptions
         if ("Server.IllegalArgumentException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.rat.XPIllegalArgumentException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPIllegalArgumentException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("getObjectReferences", __declaredEx);
           throw __declaredEx;
         }
@@ -646,7 +646,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           throw __declaredEx;
         }
         if ("Server.AuthorizationException".Equals(soapFaultCode)) {
-          com.dalrilia.remote.rat.XPAuthorizationException __declaredEx = new com.dalrilia.remote.rat.XPAuthorizationException(soapFaultString);
+          com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException __declaredEx = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(soapFaultString);
           instr.onRemoteMethodCallDeclaredException("getObjectReferences", __declaredEx);
           throw __declaredEx;
         }

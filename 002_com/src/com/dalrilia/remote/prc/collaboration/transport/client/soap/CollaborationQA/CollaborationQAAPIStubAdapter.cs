@@ -153,7 +153,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 						throw ex;
 						
 					case "Server.AuthorizationException":
-						com.dalrilia.remote.rat.XPAuthorizationException aex = new com.dalrilia.remote.rat.XPAuthorizationException(faultstring);
+						com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException aex = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultstring);
 						instrumentation.onRemoteMethodCallDeclaredException("removeProjectByName", aex);
 						throw aex;
 						
@@ -229,7 +229,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 						throw ex;
 						
 					case "Server.AuthorizationException":
-						com.dalrilia.remote.rat.XPAuthorizationException aex = new com.dalrilia.remote.rat.XPAuthorizationException(faultstring);
+						com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException aex = new com.dalrilia.remote.prc.collaboration.transport.client.XPAuthorizationException(faultstring);
 						instrumentation.onRemoteMethodCallDeclaredException("removeProjectByPrefix", aex);
 						throw aex;
 						

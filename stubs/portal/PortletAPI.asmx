@@ -1,0 +1,1 @@
+<%@ WebService Class="PortalStandIn.PortletAPI, PortalStandIn" %>
