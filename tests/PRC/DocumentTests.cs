@@ -61,10 +61,14 @@ namespace Backend.Tests.PRC
         }
 
         [Fact]
-        public void RefreshIntervalOutsideItsRangeIsRefused()
+        public void RefreshIntervalMustLieFrom1To999()
         {
             IDocumentManager docs = Portal.Admin().GetDocumentManager();
-            Assert.Throws<ArgumentException>(() => docs.SetRefreshRate(1, new TimeInterval(1000, TimeIntervalUnit.Day), false));
+            int id = docs.CreateWebLinkDocument(701, 101, "http://127.0.0.1/refreshed/").Save();
+            docs.SetRefreshRate(id, new TimeInterval(999, TimeIntervalUnit.Day), false);
+            docs.SetBrokenLinkDeletionTime(id, new TimeInterval(1, TimeIntervalUnit.Week));
+            Assert.Throws<ArgumentException>(() => docs.SetRefreshRate(id, new TimeInterval(1000, TimeIntervalUnit.Day), false));
+            docs.RemoveDocuments(new[] { id });
         }
 
         [Fact]

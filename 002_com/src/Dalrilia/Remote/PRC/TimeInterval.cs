@@ -114,6 +114,16 @@ namespace Dalrilia.Remote.PRC
 	/// <seealso cref="TimeInterval"/>
 	public class TimeIntervalUnit 
 	{
+		/// <summary>
+		/// Seven slots for Unset through Year.
+		/// </summary>
+		private static TimeIntervalUnit[] refreshUnits = new TimeIntervalUnit[7];
+		private static int classCount = 0;
+		/// <summary>
+		/// Declared before the static unit fields, whose constructor writes to it: C# runs static
+		/// initializers in textual order.
+		/// </summary>
+		private static System.Collections.Hashtable xp2nativeMap = new System.Collections.Hashtable();
 
 		/// <summary>
 		/// Provides the instance of the special unset unit.
@@ -171,15 +181,5 @@ namespace Dalrilia.Remote.PRC
 
 		private XPTimeIntervalUnit unit;
 		
-		/// <summary>
-		/// Seven slots for Unset through Year.
-		/// </summary>
-		private static TimeIntervalUnit[] refreshUnits = new TimeIntervalUnit[7];
-		private static int classCount = 0;
-		/// <summary>
-		/// Declared after the static unit fields, yet the constructor writes to this table; C# runs
-		/// static initializers in textual order, so the earlier units run before the table exists.
-		/// </summary>
-		private static System.Collections.Hashtable xp2nativeMap = new System.Collections.Hashtable();
 	}
 }
