@@ -7,8 +7,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web.Services.Protocols;
-using System.Xml;
 using com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationProject;
 
 namespace PortalStandIn
@@ -90,7 +88,7 @@ namespace PortalStandIn
         {
             Project p = FindProject(projectID);
             if (p == null)
-                throw Fault("CollaborationException", "No project with ID " + projectID + ".");
+                throw Store.Fault("CollaborationException", "No project with ID " + projectID + ".");
             return p;
         }
 
@@ -162,7 +160,7 @@ namespace PortalStandIn
                 GetProject(projectID);
                 CollabRole r = Roles.FirstOrDefault(x => x.ProjectID == projectID && x.Type == roleType);
                 if (r == null)
-                    throw Fault("CollaborationException", "No role of type " + roleType + " in project " + projectID + ".");
+                    throw Store.Fault("CollaborationException", "No role of type " + roleType + " in project " + projectID + ".");
                 return r;
             }
         }
@@ -184,7 +182,7 @@ namespace PortalStandIn
             {
                 int projectID = ProjectOf(objectID);
                 if (projectID == 0)
-                    throw Fault("CollaborationException", "No collaboration object with ID " + objectID + ".");
+                    throw Store.Fault("CollaborationException", "No collaboration object with ID " + objectID + ".");
                 int area = permissionID / 100 * 100, need;
                 if (!needs.TryGetValue(permissionID, out need))
                     need = Write;
@@ -198,7 +196,7 @@ namespace PortalStandIn
         public static void CheckAllowed(int userID, int objectID, int permissionID)
         {
             if (!IsAllowed(userID, objectID, permissionID))
-                throw Fault("PermissionDeniedException", "User " + userID + " may not do action " + permissionID + " on object " + objectID + ".");
+                throw Store.Fault("PermissionDeniedException", "User " + userID + " may not do action " + permissionID + " on object " + objectID + ".");
         }
 
         /// <summary>The users subscribed to an object of a class.</summary>
@@ -238,7 +236,7 @@ namespace PortalStandIn
         {
             lock (Lock)
                 if (!Roles.Any(r => r.ProjectID == projectID && r.Levels[100] >= level && UsersOf(r).Contains(userID)))
-                    throw Fault("CollaborationException", "User " + userID + " lacks access level " + level + " in project " + projectID + ".");
+                    throw Store.Fault("CollaborationException", "User " + userID + " lacks access level " + level + " in project " + projectID + ".");
         }
 
         /// <summary>The login name of a portal user (the author of what they store).</summary>
@@ -246,26 +244,6 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
                 return Store.Find(Store.User, userID).Name;
-        }
-
-        /// <summary>The user a login token was given to, or an AuthorizationException fault.</summary>
-        public static int UserOf(string token)
-        {
-            try
-            {
-                return Store.UserOf(token);
-            }
-            catch (SoapException e)
-            {
-                throw Fault("AuthorizationException", e.Message);
-            }
-        }
-
-        /// <summary>A fault the collaboration stub adapters map by its code, "Server." + name (e.g.
-        /// CollaborationException, PermissionDeniedException, IllegalArgumentException, NullPointerException).</summary>
-        public static SoapException Fault(string name, string message)
-        {
-            return new SoapException(message, new XmlQualifiedName("Server." + name, SoapException.ServerFaultCode.Namespace));
         }
     }
 }

@@ -29,12 +29,12 @@ namespace PortalStandIn
         [return: SoapElement("getBlogReturn")]
         public Blog getBlog(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Blog blog = BlogOf(in1);
                 if (blog.id != in2)
-                    throw CollabStore.Fault("CollaborationException", "No blog with ID " + in2 + " in project " + in1 + ".");
+                    throw Store.Fault("CollaborationException", "No blog with ID " + in2 + " in project " + in1 + ".");
                 CollabStore.CheckProjectLevel(userID, in1, CollabStore.Read);
                 return blog;
             }
@@ -45,7 +45,7 @@ namespace PortalStandIn
         [return: SoapElement("getBlogFromProjectReturn")]
         public Blog getBlogFromProject(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Blog blog = BlogOf(in1);
@@ -60,11 +60,11 @@ namespace PortalStandIn
         [return: SoapElement("createBlogEntryReturn")]
         public BlogEntry createBlogEntry(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 if (BlogOf(in1).id != in2)
-                    throw CollabStore.Fault("CollaborationException", "No blog with ID " + in2 + " in project " + in1 + ".");
+                    throw Store.Fault("CollaborationException", "No blog with ID " + in2 + " in project " + in1 + ".");
                 CollabStore.CheckProjectLevel(userID, in1, CollabStore.Write);
                 string user = CollabStore.UserName(userID);
                 DateTime now = DateTime.UtcNow;
@@ -86,9 +86,9 @@ namespace PortalStandIn
         [return: SoapElement("storeBlogEntryReturn")]
         public BlogEntry storeBlogEntry(string in0, BlogEntry in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null || in1.name == null)
-                throw CollabStore.Fault("IllegalArgumentException", "Blog entry and its name cannot be null.");
+                throw Store.Fault("IllegalArgumentException", "Blog entry and its name cannot be null.");
             lock (CollabStore.Lock)
             {
                 BlogEntry entry = Get(in1.containingProjectID, in1.id);
@@ -107,7 +107,7 @@ namespace PortalStandIn
         [return: SoapElement("getBlogEntryReturn")]
         public BlogEntry getBlogEntry(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 BlogEntry entry = Get(in1, in2);
@@ -120,7 +120,7 @@ namespace PortalStandIn
         [SoapRpcMethod("removeBlogEntry", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void removeBlogEntry(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Get(in1, in2);
@@ -137,14 +137,14 @@ namespace PortalStandIn
         [return: SoapElement("getBlogEntriesReturn")]
         public BlogEntry[] getBlogEntries(string in0, int in1, int in2, object in3, object in4)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if ((in3 != null || in4 != null) && (!(in3 is DateTime) || !(in4 is DateTime)))
-                throw CollabStore.Fault("IllegalArgumentException", "Start and end date must be dates.");
+                throw Store.Fault("IllegalArgumentException", "Start and end date must be dates.");
             DateTime start = in3 == null ? DateTime.MinValue : Utc((DateTime)in3), end = in4 == null ? DateTime.MaxValue : Utc((DateTime)in4);
             lock (CollabStore.Lock)
             {
                 if (BlogOf(in1).id != in2)
-                    throw CollabStore.Fault("CollaborationException", "No blog with ID " + in2 + " in project " + in1 + ".");
+                    throw Store.Fault("CollaborationException", "No blog with ID " + in2 + " in project " + in1 + ".");
                 CollabStore.CheckProjectLevel(userID, in1, CollabStore.Read);
                 return entries.Values.Where(e => e.containingBlogID == in2 && Utc((DateTime)e.created) >= start && Utc((DateTime)e.created) <= end)
                     .OrderByDescending(e => (DateTime)e.created).ThenByDescending(e => e.id).Select(Out).ToArray();
@@ -157,7 +157,7 @@ namespace PortalStandIn
         [return: SoapElement("getObjectReferencesReturn")]
         public ObjectReference[] getObjectReferences(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Get(in1, in2);
@@ -172,7 +172,7 @@ namespace PortalStandIn
         [return: SoapElement("getAnnotationsReturn")]
         public Annotation[] getAnnotations(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Get(in1, in2);
@@ -186,9 +186,9 @@ namespace PortalStandIn
         [SoapRpcMethod("addAnnotation", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void addAnnotation(string in0, int in1, int in2, string in3)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in3 == null)
-                throw CollabStore.Fault("NullPointerException", "Annotation content cannot be null.");
+                throw Store.Fault("NullPointerException", "Annotation content cannot be null.");
             lock (CollabStore.Lock)
             {
                 Get(in1, in2);
@@ -221,7 +221,7 @@ namespace PortalStandIn
         {
             BlogEntry entry;
             if (!entries.TryGetValue(entryID, out entry) || entry.containingProjectID != projectID)
-                throw CollabStore.Fault("CollaborationException", "No blog entry with ID " + entryID + " in project " + projectID + ".");
+                throw Store.Fault("CollaborationException", "No blog entry with ID " + entryID + " in project " + projectID + ".");
             return entry;
         }
 

@@ -34,7 +34,7 @@ namespace PortalStandIn
         [return: SoapElement("getDiscussionReturn")]
         public Discussion getDiscussion(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Discussion d = Get(in1);
@@ -50,9 +50,9 @@ namespace PortalStandIn
         [return: SoapElement("storeDiscussionReturn")]
         public Discussion storeDiscussion(string in0, Discussion in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null || in1.name == null)
-                throw CollabStore.Fault("NullPointerException", "Discussion and its name cannot be null.");
+                throw Store.Fault("NullPointerException", "Discussion and its name cannot be null.");
             lock (CollabStore.Lock)
             {
                 Discussion old = in1.id > 0 ? Get(in1.id) : null;
@@ -88,7 +88,7 @@ namespace PortalStandIn
         [SoapRpcMethod("removeDiscussion", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void removeDiscussion(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Check(userID, Get(in1).id, Delete);
@@ -104,9 +104,9 @@ namespace PortalStandIn
         [return: SoapElement("queryDiscussionsReturn")]
         public Discussion[] queryDiscussions(string in0, int in1, DiscussionFilter in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in2 == null || in2.basicFilter == null)
-                throw CollabStore.Fault("NullPointerException", "Discussion filter cannot be null.");
+                throw Store.Fault("NullPointerException", "Discussion filter cannot be null.");
             lock (CollabStore.Lock)
             {
                 CollabStore.GetProject(in1);
@@ -123,7 +123,7 @@ namespace PortalStandIn
         [return: SoapElement("getObjectReferencesReturn")]
         public ObjectReference[] getObjectReferences(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
                 CheckRead(userID, Get(in1).containingProjectId);
             return new ObjectReference[0];
@@ -134,7 +134,7 @@ namespace PortalStandIn
         [return: SoapElement("getDiscussionMessageReturn")]
         public DiscussionMessage getDiscussionMessage(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 DiscussionMessage m = Message(in1);
@@ -150,7 +150,7 @@ namespace PortalStandIn
         [return: SoapElement("getDiscussionMessagesReturn")]
         public DiscussionMessage[] getDiscussionMessages(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 DiscussionMessage root = Message(in1);
@@ -168,9 +168,9 @@ namespace PortalStandIn
         [return: SoapElement("storeDiscussionMessageReturn")]
         public DiscussionMessage storeDiscussionMessage(string in0, DiscussionMessage in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null || in1.subject == null || in1.body == null)
-                throw CollabStore.Fault("NullPointerException", "Message, its subject and body cannot be null.");
+                throw Store.Fault("NullPointerException", "Message, its subject and body cannot be null.");
             lock (CollabStore.Lock)
             {
                 if (in1.id > 0)
@@ -196,9 +196,9 @@ namespace PortalStandIn
         [return: SoapElement("createDiscussionReplyMessageReturn")]
         public DiscussionMessage createDiscussionReplyMessage(string in0, int in1, string in2, string in3)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in2 == null || in3 == null)
-                throw CollabStore.Fault("NullPointerException", "Subject and body cannot be null.");
+                throw Store.Fault("NullPointerException", "Subject and body cannot be null.");
             lock (CollabStore.Lock)
             {
                 DiscussionMessage parent = Message(in1);
@@ -212,7 +212,7 @@ namespace PortalStandIn
         [SoapRpcMethod("removeDiscussionMessage", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void removeDiscussionMessage(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 DiscussionMessage m = Message(in1);
@@ -229,7 +229,7 @@ namespace PortalStandIn
         [return: SoapElement("queryDiscussionMessagesInDiscussionReturn")]
         public DiscussionMessage[] queryDiscussionMessagesInDiscussion(string in0, int in1, DiscussionMessageFilter in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
                 return Query(userID, Get(in1).containingProjectId, m => m.containingDiscussionId == in1, in2);
         }
@@ -239,7 +239,7 @@ namespace PortalStandIn
         [return: SoapElement("queryDiscussionMessagesInProjectReturn")]
         public DiscussionMessage[] queryDiscussionMessagesInProject(string in0, int in1, DiscussionMessageFilter in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 CollabStore.GetProject(in1);
@@ -253,7 +253,7 @@ namespace PortalStandIn
         {
             Discussion d;
             if (!discussions.TryGetValue(id, out d) || CollabStore.FindProject(d.containingProjectId) == null)
-                throw CollabStore.Fault("CollaborationException", "No discussion with ID " + id + ".");
+                throw Store.Fault("CollaborationException", "No discussion with ID " + id + ".");
             return d;
         }
 
@@ -261,20 +261,20 @@ namespace PortalStandIn
         {
             DiscussionMessage m;
             if (!messages.TryGetValue(id, out m) || !discussions.ContainsKey(m.containingDiscussionId))
-                throw CollabStore.Fault("CollaborationException", "No discussion message with ID " + id + ".");
+                throw Store.Fault("CollaborationException", "No discussion message with ID " + id + ".");
             return m;
         }
 
         private static void Check(int userID, int objectID, int permission)
         {
             if (!CollabStore.IsAllowed(userID, objectID, permission))
-                throw CollabStore.Fault("CollaborationException", "User " + userID + " may not do action " + permission + " on " + objectID + ".");
+                throw Store.Fault("CollaborationException", "User " + userID + " may not do action " + permission + " on " + objectID + ".");
         }
 
         private static void CheckRead(int userID, int projectID)
         {
             if (!CollabStore.Roles.Any(r => r.ProjectID == projectID && r.Levels[DiscussionArea] >= CollabStore.Read && CollabStore.UsersOf(r).Contains(userID)))
-                throw CollabStore.Fault("CollaborationException", "User " + userID + " may not read the discussions of project " + projectID + ".");
+                throw Store.Fault("CollaborationException", "User " + userID + " may not read the discussions of project " + projectID + ".");
         }
 
         /// <summary>Stores a new message in the discussion (under the parent, one level below it).</summary>
@@ -312,7 +312,7 @@ namespace PortalStandIn
         private static DiscussionMessage[] Query(int userID, int projectID, Func<DiscussionMessage, bool> where, DiscussionMessageFilter filter)
         {
             if (filter == null || filter.basicFilter == null)
-                throw CollabStore.Fault("NullPointerException", "Discussion message filter cannot be null.");
+                throw Store.Fault("NullPointerException", "Discussion message filter cannot be null.");
             CheckRead(userID, projectID);
             IEnumerable<DiscussionMessage> found = messages.Values.Where(m => where(m) && discussions.ContainsKey(m.containingDiscussionId)
                 && (filter.messageStatusType == Unapproved ? !m.approved : filter.messageStatusType != Approved || m.approved)

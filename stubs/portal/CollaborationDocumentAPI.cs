@@ -44,7 +44,7 @@ namespace PortalStandIn
         [return: SoapElement("getDocumentReturn")]
         public Document getDocument(string in0, int in1)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
                 return Out(Get(in1));
         }
@@ -54,7 +54,7 @@ namespace PortalStandIn
         [return: SoapElement("getDocumentFolderReturn")]
         public DocumentFolder getDocumentFolder(string in0, int in1)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
                 return Out(Folder(in1));
         }
@@ -65,7 +65,7 @@ namespace PortalStandIn
         [return: SoapElement("getTopLevelDocumentFolderReturn")]
         public DocumentFolder getTopLevelDocumentFolder(string in0, int in1)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationProject.Project p = CollabStore.GetProject(in1);
@@ -90,9 +90,9 @@ namespace PortalStandIn
         [return: SoapElement("storeDocumentReturn")]
         public Document storeDocument(string in0, Document in1, bool in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null || in1.name == null)
-                throw CollabStore.Fault("NullPointerException", "Document and its name cannot be null.");
+                throw Store.Fault("NullPointerException", "Document and its name cannot be null.");
             lock (CollabStore.Lock)
             {
                 Document d = Get(in1.id).Doc;
@@ -113,9 +113,9 @@ namespace PortalStandIn
         [return: SoapElement("storeDocumentFolderReturn")]
         public DocumentFolder storeDocumentFolder(string in0, DocumentFolder in1, bool in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null || in1.name == null)
-                throw CollabStore.Fault("NullPointerException", "Folder and its name cannot be null.");
+                throw Store.Fault("NullPointerException", "Folder and its name cannot be null.");
             lock (CollabStore.Lock)
             {
                 DocumentFolder f = Folder(in1.id);
@@ -138,7 +138,7 @@ namespace PortalStandIn
         [SoapRpcMethod("removeDocument", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void removeDocument(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Get(in1);
@@ -152,7 +152,7 @@ namespace PortalStandIn
         [SoapRpcMethod("removeDocumentFolder", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void removeDocumentFolder(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Folder(in1);
@@ -194,9 +194,9 @@ namespace PortalStandIn
         /// its maximum (0: all).</summary>
         private static Document[] Query(string token, int[] ids, DocumentFilter filter, Func<Entry, int> where)
         {
-            int userID = CollabStore.UserOf(token);
+            int userID = Store.AuthorizedUserOf(token);
             if (ids == null || filter == null || filter.basicFilter == null)
-                throw CollabStore.Fault("NullPointerException", "IDs and filter cannot be null.");
+                throw Store.Fault("NullPointerException", "IDs and filter cannot be null.");
             lock (CollabStore.Lock)
             {
                 IEnumerable<Entry> found = documents.Values.Where(e => ids.Contains(where(e)));
@@ -216,9 +216,9 @@ namespace PortalStandIn
         [return: SoapElement("queryFoldersReturn")]
         public DocumentFolder[] queryFolders(string in0, int[] in1, DocumentFolderFilter in2)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             if (in1 == null || in2 == null || in2.basicFilter == null)
-                throw CollabStore.Fault("NullPointerException", "IDs and filter cannot be null.");
+                throw Store.Fault("NullPointerException", "IDs and filter cannot be null.");
             lock (CollabStore.Lock)
             {
                 foreach (int id in in1)
@@ -255,7 +255,7 @@ namespace PortalStandIn
         [return: SoapElement("getDocumentVersionsReturn")]
         public DocumentVersion[] getDocumentVersions(string in0, int in1)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
                 return Get(in1).Versions.ToArray();
         }
@@ -266,7 +266,7 @@ namespace PortalStandIn
         [return: SoapElement("getObjectReferencesReturn")]
         public ObjectReference[] getObjectReferences(string in0, int in1)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
                 Get(in1);
             return new ObjectReference[0];
@@ -279,9 +279,9 @@ namespace PortalStandIn
         [SoapRpcMethod("copyToFolder", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void copyToFolder(string in0, int in1, int in2, int[] in3, int[] in4, bool in5, string in6)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in3 == null || in4 == null || in6 == null)
-                throw CollabStore.Fault("NullPointerException", "IDs to copy and the comment cannot be null.");
+                throw Store.Fault("NullPointerException", "IDs to copy and the comment cannot be null.");
             lock (CollabStore.Lock)
             {
                 Folder(in1);
@@ -291,15 +291,15 @@ namespace PortalStandIn
                 {
                     Entry e = Get(id);
                     if (e.Doc.containingFolderId != in1)
-                        throw CollabStore.Fault("IllegalArgumentException", "Document " + id + " is not in folder " + in1 + ".");
+                        throw Store.Fault("IllegalArgumentException", "Document " + id + " is not in folder " + in1 + ".");
                     if (e.CheckedOutBy != 0)
-                        throw CollabStore.Fault("CollaborationException", "Document " + id + " is checked out.");
+                        throw Store.Fault("CollaborationException", "Document " + id + " is checked out.");
                     CollabStore.CheckAllowed(userID, id, Copy);
                 }
                 foreach (int id in in4)
                 {
                     if (Folder(id).parentFolderId != in1)
-                        throw CollabStore.Fault("IllegalArgumentException", "Folder " + id + " is not in folder " + in1 + ".");
+                        throw Store.Fault("IllegalArgumentException", "Folder " + id + " is not in folder " + in1 + ".");
                     CollabStore.CheckAllowed(userID, id, CopyFolder);
                 }
                 foreach (int id in in3)
@@ -351,13 +351,13 @@ namespace PortalStandIn
         [return: SoapElement("checkOutDocumentReturn")]
         public Document checkOutDocument(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Entry e = Get(in1);
                 CollabStore.CheckAllowed(userID, in1, CheckOut);
                 if (e.CheckedOutBy != 0)
-                    throw CollabStore.Fault("CollaborationException", "Document " + in1 + " is already checked out by user " + e.CheckedOutBy + ".");
+                    throw Store.Fault("CollaborationException", "Document " + in1 + " is already checked out by user " + e.CheckedOutBy + ".");
                 e.CheckedOutBy = userID;
                 e.Doc.checkedOut = true;
                 e.Doc.checkedOutDate = DateTime.UtcNow;
@@ -372,7 +372,7 @@ namespace PortalStandIn
         [return: SoapElement("checkInDocumentReturn")]
         public Document checkInDocument(string in0, int in1, string in2, string in3, BinaryContainer in4, bool in5)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             byte[] data = Content();
             lock (CollabStore.Lock)
             {
@@ -389,7 +389,7 @@ namespace PortalStandIn
         [return: SoapElement("undoDocumentCheckoutReturn")]
         public Document undoDocumentCheckout(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Entry e = CheckedOutBy(in1, userID);
@@ -402,7 +402,7 @@ namespace PortalStandIn
         {
             Entry e = Get(documentID);
             if (e.CheckedOutBy != userID)
-                throw CollabStore.Fault("CollaborationException", "Document " + documentID + " is not checked out by user " + userID + ".");
+                throw Store.Fault("CollaborationException", "Document " + documentID + " is not checked out by user " + userID + ".");
             return e;
         }
 
@@ -419,16 +419,16 @@ namespace PortalStandIn
         [return: SoapElement("insertNewDocumentReturn")]
         public Document insertNewDocument(string in0, int in1, Document in2, string in3, string in4, BinaryContainer in5, bool in6)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in2 == null || in2.name == null)
-                throw CollabStore.Fault("NullPointerException", "Document and its name cannot be null.");
+                throw Store.Fault("NullPointerException", "Document and its name cannot be null.");
             byte[] data = Content();
             lock (CollabStore.Lock)
             {
                 DocumentFolder parent = Folder(in1);
                 CollabStore.CheckAllowed(userID, parent.id, InsertDocuments);
                 if (FreeName(in2.name, parent.id) != in2.name)
-                    throw CollabStore.Fault("NameAlreadyInUseException", "The name " + in2.name + " is in use in folder " + parent.id + ".");
+                    throw Store.Fault("NameAlreadyInUseException", "The name " + in2.name + " is in use in folder " + parent.id + ".");
                 if (in6)
                     Inherit(in2, parent);
                 in2.ownerUserId = userID;
@@ -475,15 +475,15 @@ namespace PortalStandIn
         [return: SoapElement("insertNewFolderReturn")]
         public DocumentFolder insertNewFolder(string in0, int in1, DocumentFolder in2, bool in3)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in2 == null || in2.name == null)
-                throw CollabStore.Fault("NullPointerException", "Folder and its name cannot be null.");
+                throw Store.Fault("NullPointerException", "Folder and its name cannot be null.");
             lock (CollabStore.Lock)
             {
                 DocumentFolder parent = Folder(in1);
                 CollabStore.CheckAllowed(userID, parent.id, InsertSubfolders);
                 if (FreeName(in2.name, parent.id) != in2.name)
-                    throw CollabStore.Fault("NameAlreadyInUseException", "The name " + in2.name + " is in use in folder " + parent.id + ".");
+                    throw Store.Fault("NameAlreadyInUseException", "The name " + in2.name + " is in use in folder " + parent.id + ".");
                 in2.ownerUserId = userID;
                 return Out(NewFolder(userID, in2, parent, in3));
             }
@@ -514,12 +514,12 @@ namespace PortalStandIn
         [return: SoapElement("getDocumentContentReturn")]
         public BinaryContainer getDocumentContent(string in0, int in1, int in2)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Entry e = Get(in1);
                 if (in2 < 0 || in2 > e.Data.Count)
-                    throw CollabStore.Fault("IllegalArgumentException", "Document " + in1 + " has no version " + in2 + ".");
+                    throw Store.Fault("IllegalArgumentException", "Document " + in1 + " has no version " + in2 + ".");
                 DimeModule.Answer(new DimeModule.Part { Type = e.Doc.contentType, Data = e.Data[in2 == 0 ? e.Data.Count - 1 : in2 - 1] });
                 return new BinaryContainer { name = e.Doc.name, contentType = e.Doc.contentType, file = true };
             }
@@ -531,7 +531,7 @@ namespace PortalStandIn
         [return: SoapElement("getPublishedToPortalDocumentIDReturn")]
         public int getPublishedToPortalDocumentID(string in0, int in1)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
                 Get(in1);
             return -1;
@@ -542,7 +542,7 @@ namespace PortalStandIn
         {
             List<DimeModule.Part> parts = DimeModule.Attachments;
             if (parts.Count != 1)
-                throw CollabStore.Fault("IllegalArgumentException", "The content must come as one attachment, not " + parts.Count + ".");
+                throw Store.Fault("IllegalArgumentException", "The content must come as one attachment, not " + parts.Count + ".");
             return parts[0].Data;
         }
 
@@ -550,7 +550,7 @@ namespace PortalStandIn
         {
             Entry e;
             if (!documents.TryGetValue(id, out e))
-                throw CollabStore.Fault("IllegalArgumentException", "No document with ID " + id + ".");
+                throw Store.Fault("IllegalArgumentException", "No document with ID " + id + ".");
             return e;
         }
 
@@ -558,7 +558,7 @@ namespace PortalStandIn
         {
             DocumentFolder f;
             if (!folders.TryGetValue(id, out f))
-                throw CollabStore.Fault("IllegalArgumentException", "No document folder with ID " + id + ".");
+                throw Store.Fault("IllegalArgumentException", "No document folder with ID " + id + ".");
             return f;
         }
 

@@ -26,7 +26,7 @@ namespace PortalStandIn
         [return: SoapElement("getProjectReturn")]
         public Project getProject(string in0, int in1)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             return CollabStore.FindProject(in1);
         }
 
@@ -35,7 +35,7 @@ namespace PortalStandIn
         [return: SoapElement("getPersonalProjectReturn")]
         public Project getPersonalProject(string in0)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             return Own("u" + userID, userID, "Personal project");
         }
 
@@ -44,7 +44,7 @@ namespace PortalStandIn
         [return: SoapElement("getCommunityProjectReturn")]
         public Project getCommunityProject(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             string name;
             lock (Store.Lock)
                 name = Store.Find(Store.Community, in1).Name;
@@ -70,12 +70,12 @@ namespace PortalStandIn
         [return: SoapElement("copyProjectMetaDataReturn")]
         public Project copyProjectMetaData(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Project source = CollabStore.GetProject(in1), target = CollabStore.GetProject(in2);
                 if (!CollabStore.IsAllowed(userID, in2, 105))
-                    throw CollabStore.Fault("CollaborationException", "User " + userID + " may not edit the security of project " + in2 + ".");
+                    throw Store.Fault("CollaborationException", "User " + userID + " may not edit the security of project " + in2 + ".");
                 target.description = source.description;
                 target.startDate = source.startDate;
                 target.statusId = source.statusId;
@@ -100,13 +100,13 @@ namespace PortalStandIn
         [return: SoapElement("storeProjectReturn")]
         public Project storeProject(string in0, Project in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null || in1.name == null)
-                throw CollabStore.Fault("NullPointerException", "Project and its name cannot be null.");
+                throw Store.Fault("NullPointerException", "Project and its name cannot be null.");
             lock (CollabStore.Lock)
             {
                 if (in1.id > 0 && !CollabStore.IsAllowed(userID, in1.id, 104))
-                    throw CollabStore.Fault("CollaborationException", "User " + userID + " may not edit project " + in1.id + ".");
+                    throw Store.Fault("CollaborationException", "User " + userID + " may not edit project " + in1.id + ".");
                 return CollabStore.StoreProject(userID, in1);
             }
         }
@@ -116,11 +116,11 @@ namespace PortalStandIn
         [SoapRpcMethod("removeProject", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void removeProject(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 if (!CollabStore.IsAllowed(userID, in1, 103))
-                    throw CollabStore.Fault("CollaborationException", "User " + userID + " may not delete project " + in1 + ".");
+                    throw Store.Fault("CollaborationException", "User " + userID + " may not delete project " + in1 + ".");
                 CollabStore.RemoveProject(in1);
             }
         }
@@ -132,9 +132,9 @@ namespace PortalStandIn
         [return: SoapElement("queryProjectsReturn")]
         public Project[] queryProjects(string in0, ProjectFilter in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null || in1.basicFilter == null)
-                throw CollabStore.Fault("NullPointerException", "Project filter cannot be null.");
+                throw Store.Fault("NullPointerException", "Project filter cannot be null.");
             string text = (in1.nameSearchText ?? "").Replace("*", "").ToLowerInvariant();
             lock (CollabStore.Lock)
             {

@@ -22,7 +22,7 @@ namespace PortalStandIn
         [return: SoapElement("getRoleReturn")]
         public Role getRole(string in0, int in1, int in2)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             return ToRole(CollabStore.GetRole(in1, in2));
         }
 
@@ -33,14 +33,14 @@ namespace PortalStandIn
         [return: SoapElement("storeRoleReturn")]
         public Role storeRole(string in0, Role in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null)
-                throw CollabStore.Fault("NullPointerException", "Role cannot be null.");
+                throw Store.Fault("NullPointerException", "Role cannot be null.");
             lock (CollabStore.Lock)
             {
                 CollabRole r = CollabStore.GetRole(in1.belongingProjectId, in1.roleTypeId);
                 if (!CollabStore.IsAllowed(userID, r.ProjectID, 105))
-                    throw CollabStore.Fault("CollaborationException", "User " + userID + " may not edit the security of project " + r.ProjectID + ".");
+                    throw Store.Fault("CollaborationException", "User " + userID + " may not edit the security of project " + r.ProjectID + ".");
                 r.Name = in1.name ?? r.Name;
                 r.Description = in1.description ?? r.Description;
                 if (r.Type != CollabStore.Leader)
@@ -73,9 +73,9 @@ namespace PortalStandIn
         [return: SoapElement("getMembersReturn")]
         public int[] getMembers(string in0, Role in1, int in2)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             if (in1 == null)
-                throw CollabStore.Fault("NullPointerException", "Role cannot be null.");
+                throw Store.Fault("NullPointerException", "Role cannot be null.");
             lock (CollabStore.Lock)
             {
                 CollabRole r = CollabStore.GetRole(in1.belongingProjectId, in1.roleTypeId);
@@ -89,7 +89,7 @@ namespace PortalStandIn
                     case 11:
                     case 21: return r.Groups.ToArray();
                 }
-                throw CollabStore.Fault("CollaborationException", "Unknown member type " + in2 + ".");
+                throw Store.Fault("CollaborationException", "Unknown member type " + in2 + ".");
             }
         }
 
@@ -98,7 +98,7 @@ namespace PortalStandIn
         [return: SoapElement("isProjectActionAllowedReturn")]
         public bool isProjectActionAllowed(string in0, int in1, int in2)
         {
-            return CollabStore.IsAllowed(CollabStore.UserOf(in0), in1, in2);
+            return CollabStore.IsAllowed(Store.AuthorizedUserOf(in0), in1, in2);
         }
 
         [WebMethod]
@@ -106,7 +106,7 @@ namespace PortalStandIn
         [return: SoapElement("isDiscussionActionAllowedReturn")]
         public bool isDiscussionActionAllowed(string in0, int in1, int in2)
         {
-            return CollabStore.IsAllowed(CollabStore.UserOf(in0), in1, in2);
+            return CollabStore.IsAllowed(Store.AuthorizedUserOf(in0), in1, in2);
         }
 
         [WebMethod]
@@ -114,7 +114,7 @@ namespace PortalStandIn
         [return: SoapElement("isDocumentActionAllowedReturn")]
         public bool isDocumentActionAllowed(string in0, int in1, int in2)
         {
-            return CollabStore.IsAllowed(CollabStore.UserOf(in0), in1, in2);
+            return CollabStore.IsAllowed(Store.AuthorizedUserOf(in0), in1, in2);
         }
 
         [WebMethod]
@@ -122,7 +122,7 @@ namespace PortalStandIn
         [return: SoapElement("isDocumentFolderActionAllowedReturn")]
         public bool isDocumentFolderActionAllowed(string in0, int in1, int in2)
         {
-            return CollabStore.IsAllowed(CollabStore.UserOf(in0), in1, in2);
+            return CollabStore.IsAllowed(Store.AuthorizedUserOf(in0), in1, in2);
         }
 
         [WebMethod]
@@ -130,7 +130,7 @@ namespace PortalStandIn
         [return: SoapElement("isTaskListActionAllowedReturn")]
         public bool isTaskListActionAllowed(string in0, int in1, int in2)
         {
-            return CollabStore.IsAllowed(CollabStore.UserOf(in0), in1, in2);
+            return CollabStore.IsAllowed(Store.AuthorizedUserOf(in0), in1, in2);
         }
 
         private static Role ToRole(CollabRole r)

@@ -20,7 +20,7 @@ namespace PortalStandIn
         [return: SoapElement("getSubscribedUserIDsReturn")]
         public int[] getSubscribedUserIDs(string in0, int in1, int in2, int in3)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             CollabStore.GetProject(in3);
             return CollabStore.Subscribers(in1, in2);
         }
@@ -29,10 +29,10 @@ namespace PortalStandIn
         [SoapRpcMethod("subscribeUsers", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void subscribeUsers(string in0, int in1, int in2, int in3, int[] in4)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             CollabStore.GetProject(in3);
             if (in4 == null)
-                throw CollabStore.Fault("NullPointerException", "User IDs cannot be null.");
+                throw Store.Fault("NullPointerException", "User IDs cannot be null.");
             CollabStore.Subscribe(in1, in2, in4);
         }
 
@@ -48,10 +48,10 @@ namespace PortalStandIn
         [SoapRpcMethod("unsubscribeUsers", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void unsubscribeUsers(string in0, int in1, int in2, int in3, int[] in4)
         {
-            CollabStore.UserOf(in0);
+            Store.AuthorizedUserOf(in0);
             CollabStore.GetProject(in3);
             if (in4 == null)
-                throw CollabStore.Fault("NullPointerException", "User IDs cannot be null.");
+                throw Store.Fault("NullPointerException", "User IDs cannot be null.");
             CollabStore.Unsubscribe(in1, in2, in4);
         }
     }

@@ -36,7 +36,7 @@ namespace PortalStandIn
         [return: SoapElement("getTaskListReturn")]
         public TaskList getTaskList(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 TaskList l = List(in1);
@@ -50,7 +50,7 @@ namespace PortalStandIn
         [return: SoapElement("getTaskReturn")]
         public Task getTask(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Task t = Get(in1);
@@ -66,9 +66,9 @@ namespace PortalStandIn
         [return: SoapElement("storeTaskListReturn")]
         public TaskList storeTaskList(string in0, TaskList in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null || in1.name == null)
-                throw CollabStore.Fault("NullPointerException", "Task list and its name cannot be null.");
+                throw Store.Fault("NullPointerException", "Task list and its name cannot be null.");
             lock (CollabStore.Lock)
             {
                 TaskList old = in1.id > 0 ? List(in1.id) : null;
@@ -105,7 +105,7 @@ namespace PortalStandIn
         [return: SoapElement("storeTaskReturn")]
         public Task storeTask(string in0, Task in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 if (in1 != null && in1.id > 0)
@@ -132,7 +132,7 @@ namespace PortalStandIn
         [return: SoapElement("createSubTaskReturn")]
         public Task createSubTask(string in0, int in1, Task in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Task parent = Get(in1);
@@ -146,7 +146,7 @@ namespace PortalStandIn
         [SoapRpcMethod("removeTaskList", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void removeTaskList(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 List(in1);
@@ -162,7 +162,7 @@ namespace PortalStandIn
         [SoapRpcMethod("removeTask", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void removeTask(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Check(userID, Get(in1).containingTaskListId, Edit);
@@ -176,9 +176,9 @@ namespace PortalStandIn
         [return: SoapElement("queryTaskListsReturn")]
         public TaskList[] queryTaskLists(string in0, int in1, TaskListFilter in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in2 == null || in2.basicFilter == null)
-                throw CollabStore.Fault("NullPointerException", "Task list filter cannot be null.");
+                throw Store.Fault("NullPointerException", "Task list filter cannot be null.");
             lock (CollabStore.Lock)
             {
                 CollabStore.GetProject(in1);
@@ -194,7 +194,7 @@ namespace PortalStandIn
         [return: SoapElement("queryTasksInProjectReturn")]
         public Task[] queryTasksInProject(string in0, int in1, TaskFilter in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 CollabStore.GetProject(in1);
@@ -207,7 +207,7 @@ namespace PortalStandIn
         [return: SoapElement("queryTasksInTaskListReturn")]
         public Task[] queryTasksInTaskList(string in0, int in1, TaskFilter in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
                 return Query(userID, List(in1).containingProjectId, t => t.containingTaskListId == in1, in2);
         }
@@ -218,7 +218,7 @@ namespace PortalStandIn
         [return: SoapElement("getTaskDependenciesOrTaskDependentsReturn")]
         public Task[] getTaskDependenciesOrTaskDependents(string in0, int in1, bool in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 CheckRead(userID, Get(in1).containingProjectId);
@@ -233,7 +233,7 @@ namespace PortalStandIn
         [return: SoapElement("getSubTasksReturn")]
         public Task[] getSubTasks(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 CheckRead(userID, Get(in1).containingProjectId);
@@ -247,9 +247,9 @@ namespace PortalStandIn
         [SoapRpcMethod("copyTaskLists", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void copyTaskLists(string in0, int in1, int in2, int[] in3)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in3 == null)
-                throw CollabStore.Fault("IllegalArgumentException", "Task list IDs cannot be null.");
+                throw Store.Fault("IllegalArgumentException", "Task list IDs cannot be null.");
             lock (CollabStore.Lock)
             {
                 CollabStore.GetProject(in1);
@@ -258,7 +258,7 @@ namespace PortalStandIn
                 foreach (int id in in3)
                 {
                     if (List(id).containingProjectId != in1)
-                        throw CollabStore.Fault("IllegalArgumentException", "Task list " + id + " is not in project " + in1 + ".");
+                        throw Store.Fault("IllegalArgumentException", "Task list " + id + " is not in project " + in1 + ".");
                     Check(userID, id, Copy);
                 }
                 foreach (int id in in3)
@@ -287,7 +287,7 @@ namespace PortalStandIn
         [return: SoapElement("getObjectReferencesReturn")]
         public ObjectReference[] getObjectReferences(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
                 CheckRead(userID, List(in1).containingProjectId);
             return new ObjectReference[0];
@@ -297,7 +297,7 @@ namespace PortalStandIn
         {
             TaskList l;
             if (!lists.TryGetValue(id, out l))
-                throw CollabStore.Fault("CollaborationException", "No task list with ID " + id + ".");
+                throw Store.Fault("CollaborationException", "No task list with ID " + id + ".");
             return l;
         }
 
@@ -305,27 +305,27 @@ namespace PortalStandIn
         {
             Task t;
             if (!tasks.TryGetValue(id, out t))
-                throw CollabStore.Fault("CollaborationException", "No task with ID " + id + ".");
+                throw Store.Fault("CollaborationException", "No task with ID " + id + ".");
             return t;
         }
 
         private static void CheckTask(Task t)
         {
             if (t == null || t.name == null || t.startTime == null || t.endTime == null)
-                throw CollabStore.Fault("NullPointerException", "Task, its name, start and end time cannot be null.");
+                throw Store.Fault("NullPointerException", "Task, its name, start and end time cannot be null.");
         }
 
         private static void Check(int userID, int objectID, int permission)
         {
             if (!CollabStore.IsAllowed(userID, objectID, permission))
-                throw CollabStore.Fault("CollaborationException", "User " + userID + " may not do action " + permission + " on object " + objectID + ".");
+                throw Store.Fault("CollaborationException", "User " + userID + " may not do action " + permission + " on object " + objectID + ".");
         }
 
         /// <summary>A CollaborationException fault unless one of the user's roles in the project may read task lists.</summary>
         private static void CheckRead(int userID, int projectID)
         {
             if (!CollabStore.Roles.Any(r => r.ProjectID == projectID && r.Levels[TaskListArea] >= CollabStore.Read && CollabStore.UsersOf(r).Contains(userID)))
-                throw CollabStore.Fault("CollaborationException", "User " + userID + " may not read the task lists of project " + projectID + ".");
+                throw Store.Fault("CollaborationException", "User " + userID + " may not read the task lists of project " + projectID + ".");
         }
 
         /// <summary>Stores a new task in the list (under the parent, one level below it).</summary>
@@ -350,7 +350,7 @@ namespace PortalStandIn
             foreach (int id in t.addTaskDependencyIds ?? new int[0])
             {
                 if (id == t.id || !tasks.ContainsKey(id))
-                    throw CollabStore.Fault("IllegalArgumentException", "Task " + id + " cannot be a dependency of task " + t.id + ".");
+                    throw Store.Fault("IllegalArgumentException", "Task " + id + " cannot be a dependency of task " + t.id + ".");
                 if (!deps.Contains(id))
                     deps.Add(id);
             }
@@ -383,7 +383,7 @@ namespace PortalStandIn
         private static Task[] Query(int userID, int projectID, Func<Task, bool> where, TaskFilter filter)
         {
             if (filter == null || filter.basicFilter == null)
-                throw CollabStore.Fault("NullPointerException", "Task filter cannot be null.");
+                throw Store.Fault("NullPointerException", "Task filter cannot be null.");
             CheckRead(userID, projectID);
             IEnumerable<Task> found = tasks.Values.Where(where).Where(t =>
                 (filter.assignedUserId > 0 ? t.assignedUserIds.Contains(filter.assignedUserId)

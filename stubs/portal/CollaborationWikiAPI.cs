@@ -27,13 +27,13 @@ namespace PortalStandIn
         [return: SoapElement("createWikiPageReturn")]
         public WikiPage createWikiPage(string in0, int in1, string in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 CollabStore.GetProject(in1);
                 CollabStore.CheckProjectLevel(userID, in1, CollabStore.Write);
                 if (pages.Values.Any(p => p.containingProjectID == in1 && p.name == in2))
-                    throw CollabStore.Fault("CollaborationException", "A wiki page named " + in2 + " already exists in project " + in1 + ".");
+                    throw Store.Fault("CollaborationException", "A wiki page named " + in2 + " already exists in project " + in1 + ".");
                 string user = CollabStore.UserName(userID);
                 DateTime now = DateTime.UtcNow;
                 WikiPage page = new WikiPage
@@ -54,9 +54,9 @@ namespace PortalStandIn
         [return: SoapElement("storeWikiPageReturn")]
         public WikiPage storeWikiPage(string in0, WikiPage in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             if (in1 == null)
-                throw CollabStore.Fault("IllegalArgumentException", "Wiki page cannot be null.");
+                throw Store.Fault("IllegalArgumentException", "Wiki page cannot be null.");
             lock (CollabStore.Lock)
             {
                 WikiPage page = Get(in1.containingProjectID, in1.id);
@@ -76,7 +76,7 @@ namespace PortalStandIn
         [SoapRpcMethod("deleteWikiPage", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void deleteWikiPage(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Get(in1, in2);
@@ -91,7 +91,7 @@ namespace PortalStandIn
         [return: SoapElement("getAllWikiPagesReturn")]
         public WikiPage[] getAllWikiPages(string in0, int in1)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 CollabStore.GetProject(in1);
@@ -106,7 +106,7 @@ namespace PortalStandIn
         [return: SoapElement("getWikiPageReturn")]
         public WikiPage getWikiPage(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 WikiPage page = Get(in1, in2);
@@ -122,7 +122,7 @@ namespace PortalStandIn
         [return: SoapElement("getObjectReferencesReturn")]
         public ObjectReference[] getObjectReferences(string in0, int in1, int in2)
         {
-            int userID = CollabStore.UserOf(in0);
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 Get(in1, in2);
@@ -136,7 +136,7 @@ namespace PortalStandIn
         {
             WikiPage page;
             if (!pages.TryGetValue(pageID, out page) || page.containingProjectID != projectID)
-                throw CollabStore.Fault("CollaborationException", "No wiki page with ID " + pageID + " in project " + projectID + ".");
+                throw Store.Fault("CollaborationException", "No wiki page with ID " + pageID + " in project " + projectID + ".");
             return page;
         }
 

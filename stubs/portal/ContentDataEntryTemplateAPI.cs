@@ -25,9 +25,9 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 if (in1 == null || in1.name == null)
-                    throw ContentStore.Fault("NullPointerException", "The data entry template or its name is null.");
+                    throw Store.Fault("NullPointerException", "The data entry template or its name is null.");
                 ContentStore.Folder(in1.containingFolderUUID);
                 if (in1.uuid == null)
                     in1.uuid = ContentStore.NewUuid();
@@ -56,7 +56,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 return T.FindDataEntryTemplate(in1);
             }
         }
@@ -68,7 +68,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentStore.Folder(in1);
                 return T.DataEntryTemplates.Values.FirstOrDefault(d => d.containingFolderUUID == in1 && d.name == in2);
             }
@@ -81,7 +81,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentStore.Folder(in1);
                 return T.DataEntryTemplates.Values.Where(d => d.containingFolderUUID == in1).OrderBy(d => d.name).ToArray();
             }
@@ -93,7 +93,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 T.Existing(T.DataEntryTemplates, in1);
                 T.RemoveDataEntryTemplate(in1);
             }

@@ -22,9 +22,9 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 if (in1 == null || in1.name == null)
-                    throw ContentStore.Fault("NullPointerException", "The folder or its name is null.");
+                    throw Store.Fault("NullPointerException", "The folder or its name is null.");
                 ContentFolderState f;
                 if (in1.uuid == null)
                 {
@@ -55,7 +55,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentFolderState f;
                 // An unknown UUID gives no folder (the client marks its copy deleted).
                 return in1 != null && ContentStore.Folders.TryGetValue(in1, out f) ? ToDto(f) : null;
@@ -69,7 +69,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentFolderState f = ContentStore.FolderByPath(in1);
                 return f == null ? null : ToDto(f);
             }
@@ -82,7 +82,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 return ContentStore.Children(ContentStore.Folder(in1).Uuid).Select(ToDto).ToArray();
             }
         }
@@ -94,7 +94,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 return ToDto(ContentStore.Folder(ContentStore.RootUuid));
             }
         }
@@ -105,10 +105,10 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentFolderState f = ContentStore.Folder(in1);
                 if (f.ParentUuid == null)
-                    throw ContentStore.Fault("ContentException", "The root folder cannot be removed.");
+                    throw Store.Fault("ContentException", "The root folder cannot be removed.");
                 Remove(f);
             }
         }
@@ -119,7 +119,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentFolderState source = ContentStore.Folder(in1);
                 ContentFolderState destination = ContentStore.Folder(in2);
                 // The copy goes into the destination folder, under the source's name.
@@ -135,11 +135,11 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentFolderState source = ContentStore.Folder(in1);
                 ContentFolderState parent = ContentStore.Folder(in2);
                 if (source.ParentUuid == null)
-                    throw ContentStore.Fault("IllegalStateException", "The root folder cannot be moved.");
+                    throw Store.Fault("IllegalStateException", "The root folder cannot be moved.");
                 CheckNotInside(parent, source, "moved");
                 CheckFreeName(parent.Uuid, source.Name, source.Uuid);
                 source.ParentUuid = parent.Uuid;
@@ -160,7 +160,7 @@ namespace PortalStandIn
         private static void CheckFreeName(string parentUuid, string name, string ownUuid)
         {
             if (ContentStore.Children(parentUuid).Any(c => c.Name == name && c.Uuid != ownUuid))
-                throw ContentStore.Fault("NameAlreadyInUseException", "A folder named \"" + name + "\" already exists there.");
+                throw Store.Fault("NameAlreadyInUseException", "A folder named \"" + name + "\" already exists there.");
         }
 
         /// <summary>Refuses to put a folder into itself or one of its own subfolders.</summary>
@@ -168,7 +168,7 @@ namespace PortalStandIn
         {
             for (ContentFolderState f = target; f != null; f = f.ParentUuid == null ? null : ContentStore.Folders[f.ParentUuid])
                 if (f == source)
-                    throw ContentStore.Fault("IllegalStateException", "A folder cannot be " + verb + " into itself or its subfolders.");
+                    throw Store.Fault("IllegalStateException", "A folder cannot be " + verb + " into itself or its subfolders.");
         }
 
         private static void Copy(ContentFolderState source, string parentUuid)

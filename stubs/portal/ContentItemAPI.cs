@@ -76,24 +76,24 @@ namespace PortalStandIn
         public static ContentItemState Get(string uuid)
         {
             if (uuid == null)
-                throw ContentStore.Fault("NullPointerException", "The content item UUID is null.");
+                throw Store.Fault("NullPointerException", "The content item UUID is null.");
             ContentItemState s;
             if (!Items.TryGetValue(uuid, out s))
-                throw ContentStore.Fault("ContentException", "No content item with UUID " + uuid + ".");
+                throw Store.Fault("ContentException", "No content item with UUID " + uuid + ".");
             return s;
         }
 
         public static void CheckNameFree(string folder, string name)
         {
             if (Items.Values.Any(s => s.Item.containingFolderUUID == folder && s.Item.name == name))
-                throw ContentStore.Fault("NameAlreadyInUseException", "The folder already holds an item named " + name + ".");
+                throw Store.Fault("NameAlreadyInUseException", "The folder already holds an item named " + name + ".");
         }
 
         public static ContentItemState Create(string name, string folder, string template, int user)
         {
             ContentStore.Folder(folder);
             if (name == null)
-                throw ContentStore.Fault("NullPointerException", "The name is null.");
+                throw Store.Fault("NullPointerException", "The name is null.");
             CheckNameFree(folder, name);
             ContentItemState s = new ContentItemState();
             s.Item = new ContentItem();
@@ -166,16 +166,16 @@ namespace PortalStandIn
         {
             BaseProperty p = (s.Item.properties ?? new BaseProperty[0]).FirstOrDefault(x => x.name == name);
             if (p == null)
-                throw ContentStore.Fault("ContentException", "The content item has no property " + name + ".");
+                throw Store.Fault("ContentException", "The content item has no property " + name + ".");
             if (type != null && p.propertyType != type)
-                throw ContentStore.Fault("ContentException", "The property " + name + " is not of type " + type + ".");
+                throw Store.Fault("ContentException", "The property " + name + " is not of type " + type + ".");
             return p;
         }
 
         public static void CheckCheckedOutBy(ContentItemState s, int user)
         {
             if (!s.Item.checkedOut || s.Item.checkedOutUserID != user)
-                throw ContentStore.Fault("IllegalStateException", "The content item " + s.Item.name + " is not checked out to you.");
+                throw Store.Fault("IllegalStateException", "The content item " + s.Item.name + " is not checked out to you.");
         }
     }
 
@@ -208,7 +208,7 @@ namespace PortalStandIn
             {
                 int user = Store.UserOf(in0);
                 if (in1 == null)
-                    throw ContentStore.Fault("NullPointerException", "The content item is null.");
+                    throw Store.Fault("NullPointerException", "The content item is null.");
                 // An item not yet stored is created by its first check-in.
                 ContentItemState s = in1.uuid == null
                     ? ContentItems.Create(in1.name, in1.containingFolderUUID, in1.dataEntryTemplateUUID, user)
@@ -221,7 +221,7 @@ namespace PortalStandIn
                 }
                 BaseProperty[] props = in1.properties ?? new BaseProperty[0];
                 if (in1.propertyValues == null || in1.propertyValues.Length != props.Length)
-                    throw ContentStore.Fault("IllegalArgumentException", "The properties and their values differ in number.");
+                    throw Store.Fault("IllegalArgumentException", "The properties and their values differ in number.");
                 for (int i = 0; i < props.Length; i++)
                 {
                     ContentItems.Property(s, props[i].name, props[i].propertyType);
@@ -253,7 +253,7 @@ namespace PortalStandIn
                 int user = Store.UserOf(in0);
                 ContentItemState s = ContentItems.Get(in1);
                 if (s.Item.checkedOut)
-                    throw ContentStore.Fault("IllegalStateException", "The content item " + s.Item.name + " is already checked out.");
+                    throw Store.Fault("IllegalStateException", "The content item " + s.Item.name + " is already checked out.");
                 s.Item.checkedOut = true;
                 s.Item.checkedOutUserID = user;
                 s.Item.lastCheckedOutDate = DateTime.UtcNow;
@@ -350,7 +350,7 @@ namespace PortalStandIn
                 int user = Store.UserOf(in0);
                 ContentItemState s = ContentItems.Get(in1);
                 if (s.Item.checkedOut && s.Item.checkedOutUserID != user)
-                    throw ContentStore.Fault("IllegalStateException", "The content item " + s.Item.name + " is checked out to another user.");
+                    throw Store.Fault("IllegalStateException", "The content item " + s.Item.name + " is checked out to another user.");
                 ContentItems.Items.Remove(in1);
             }
         }
@@ -367,7 +367,7 @@ namespace PortalStandIn
         public void setImagePropertyValue(string in0, string in1, string in2, ImagePropertyValueContainer in3, BinaryContainer in4)
         {
             if (in3 == null)
-                throw ContentStore.Fault("NullPointerException", "The image value container is null.");
+                throw Store.Fault("NullPointerException", "The image value container is null.");
             SetFile(in0, in1, in2, ContentTemplates.Image, in3.imageName);
         }
 
@@ -382,7 +382,7 @@ namespace PortalStandIn
                 ContentItems.CheckCheckedOutBy(s, user);
                 ContentItems.Property(s, property, type);
                 if (parts.Count != 1)
-                    throw ContentStore.Fault("IllegalArgumentException", "The value must come as one attachment, not " + parts.Count + ".");
+                    throw Store.Fault("IllegalArgumentException", "The value must come as one attachment, not " + parts.Count + ".");
                 ContentFile f = new ContentFile();
                 f.Name = name;
                 f.Type = string.IsNullOrEmpty(parts[0].Type) ? "application/octet-stream" : parts[0].Type;
@@ -410,7 +410,7 @@ namespace PortalStandIn
                 ContentItemState s = ContentItems.Get(in1);
                 BaseProperty p = ContentItems.Property(s, in2, null);
                 if (!s.Files.TryGetValue(in2, out f))
-                    throw ContentStore.Fault("ContentException", "The property " + in2 + " has no file or image value.");
+                    throw Store.Fault("ContentException", "The property " + in2 + " has no file or image value.");
                 BinaryContainer answer = new BinaryContainer();
                 answer.name = f.Name;
                 answer.contentType = f.Type;
@@ -447,7 +447,7 @@ namespace PortalStandIn
         private ContentItemState Publish(ContentItemState s, int user)
         {
             if (s.Versions == 0)
-                throw ContentStore.Fault("IllegalStateException", "The content item " + s.Item.name + " has never been checked in.");
+                throw Store.Fault("IllegalStateException", "The content item " + s.Item.name + " has never been checked in.");
             s.Item.published = s.Item.currentlyPublished = true;
             s.Item.lastPublishedDate = DateTime.UtcNow;
             s.Item.lastPublishedUserID = user;

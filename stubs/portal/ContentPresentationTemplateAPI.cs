@@ -28,9 +28,9 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 if (in1 == null || in1.name == null || in1.templateText == null)
-                    throw ContentStore.Fault("NullPointerException", "The presentation template, its name or its text is null.");
+                    throw Store.Fault("NullPointerException", "The presentation template, its name or its text is null.");
                 ContentStore.Folder(in1.containingFolderUUID);
                 PresentationTemplate old = in1.uuid == null ? new PresentationTemplate() : T.Existing(T.PresentationTemplates, in1.uuid);
                 if (in1.uuid == null)
@@ -59,7 +59,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 return T.FindPresentationTemplate(in1);
             }
         }
@@ -71,7 +71,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentStore.Folder(in1);
                 return T.PresentationTemplates.Values.Where(p => p.containingFolderUUID == in1).OrderBy(p => p.name).ToArray();
             }
@@ -83,7 +83,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 T.Existing(T.PresentationTemplates, in1);
                 T.RemovePresentationTemplate(in1);
             }
@@ -101,10 +101,10 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 T.Existing(T.PresentationTemplates, in1);
                 if (in2 == null)
-                    throw ContentStore.Fault("NullPointerException", "The template text is null.");
+                    throw Store.Fault("NullPointerException", "The template text is null.");
             }
             List<string> errors = new List<string>();
             Stack<string> open = new Stack<string>();
@@ -149,7 +149,7 @@ namespace PortalStandIn
                 p.currentlyPublished = true;
                 p.expired = false;
                 p.lastPublishedDate = DateTime.UtcNow;
-                p.lastPublishedUserID = ContentStore.UserOf(in0);
+                p.lastPublishedUserID = Store.AuthorizedUserOf(in0);
                 p.publishURL = Url("published", p);
                 return p;
             }
@@ -163,7 +163,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 PresentationTemplate p = T.Existing(T.PresentationTemplates, in1);
                 p.expired = true;
                 p.currentlyPublished = false;
@@ -179,7 +179,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 PresentationTemplate p = T.Existing(T.PresentationTemplates, in1);
                 p.expired = false;
                 p.currentlyPublished = p.lastPublishedDate != null;
@@ -190,10 +190,10 @@ namespace PortalStandIn
         /// <summary>The template, which must not be attached to a data entry template (an IllegalStateException fault).</summary>
         private static PresentationTemplate Publishable(string token, string uuid)
         {
-            ContentStore.UserOf(token);
+            Store.AuthorizedUserOf(token);
             PresentationTemplate p = T.Existing(T.PresentationTemplates, uuid);
             if (!p.publishable)
-                throw ContentStore.Fault("IllegalStateException", "The presentation template is attached to a data entry template.");
+                throw Store.Fault("IllegalStateException", "The presentation template is attached to a data entry template.");
             return p;
         }
 

@@ -21,7 +21,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 return Out(ContentStore.Folder(in1));
             }
         }
@@ -33,10 +33,10 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentFolderState f = ContentStore.Folder(in1);
                 if (in2 == null)
-                    throw ContentStore.Fault("NullPointerException", "The folder ACL is null.");
+                    throw Store.Fault("NullPointerException", "The folder ACL is null.");
                 // The roles sent replace the stored ones; a role left out (nil) becomes empty.
                 FolderACL acl = ContentStore.EmptyAcl();
                 acl.administrators = in2.administrators ?? acl.administrators;

@@ -24,9 +24,9 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 if (in1 == null || in1.name == null)
-                    throw ContentStore.Fault("NullPointerException", "The selection list or its name is null.");
+                    throw Store.Fault("NullPointerException", "The selection list or its name is null.");
                 ContentStore.Folder(in1.containingFolderUUID);
                 if (in1.uuid == null)
                     in1.uuid = ContentStore.NewUuid();
@@ -46,7 +46,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 return T.FindSelectionList(in1);
             }
         }
@@ -58,7 +58,7 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 ContentStore.Folder(in1);
                 return T.SelectionLists.Values.Where(s => s.containingFolderUUID == in1).OrderBy(s => s.name).ToArray();
             }
@@ -71,11 +71,11 @@ namespace PortalStandIn
         {
             lock (Store.Lock)
             {
-                ContentStore.UserOf(in0);
+                Store.AuthorizedUserOf(in0);
                 T.Existing(T.SelectionLists, in1);
                 var user = T.DataEntryTemplates.Values.FirstOrDefault(d => d.properties.Any(p => p.selectionListUUID == in1));
                 if (user != null)
-                    throw ContentStore.Fault("ContentException", "The selection list is used by the data entry template " + user.name + ".");
+                    throw Store.Fault("ContentException", "The selection list is used by the data entry template " + user.name + ".");
                 T.SelectionLists.Remove(in1);
             }
         }

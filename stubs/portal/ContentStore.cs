@@ -5,8 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web.Services.Protocols;
-using System.Xml;
 using com.dalrilia.remote.prc.content.transport.client.soap.ContentSecurity;
 
 namespace PortalStandIn
@@ -62,35 +60,14 @@ namespace PortalStandIn
             return "{" + Guid.NewGuid().ToString().ToUpper() + "}";
         }
 
-        /// <summary>A fault the content stub adapters map to their typed exceptions: kind is the
-        /// exception's short name, e.g. "ContentException", "NameAlreadyInUseException",
-        /// "ContentSecurityException", "IllegalStateException", "NullPointerException".</summary>
-        public static SoapException Fault(string kind, string message)
-        {
-            return new SoapException(message, new XmlQualifiedName("Server." + kind, SoapException.ServerFaultCode.Namespace));
-        }
-
-        /// <summary>The user of a login token; a bad or expired token gives an AuthorizationException fault.</summary>
-        public static int UserOf(string token)
-        {
-            try
-            {
-                return Store.UserOf(token);
-            }
-            catch (SoapException e)
-            {
-                throw Fault("AuthorizationException", e.Message);
-            }
-        }
-
         /// <summary>The folder with this UUID; a ContentException fault when there is none.</summary>
         public static ContentFolderState Folder(string uuid)
         {
             if (uuid == null)
-                throw Fault("NullPointerException", "The folder UUID is null.");
+                throw Store.Fault("NullPointerException", "The folder UUID is null.");
             ContentFolderState f;
             if (!Folders.TryGetValue(uuid, out f))
-                throw Fault("ContentException", "No folder with UUID " + uuid + ".");
+                throw Store.Fault("ContentException", "No folder with UUID " + uuid + ".");
             return f;
         }
 

@@ -53,14 +53,14 @@ namespace PortalStandIn
         {
             T found = Find(all, uuid);
             if (found == null)
-                throw ContentStore.Fault("ContentException", "No object with UUID " + uuid + ".");
+                throw Store.Fault("ContentException", "No object with UUID " + uuid + ".");
             return found;
         }
 
         private static T Find<T>(Dictionary<string, T> all, string uuid) where T : class
         {
             if (uuid == null)
-                throw ContentStore.Fault("NullPointerException", "The UUID is null.");
+                throw Store.Fault("NullPointerException", "The UUID is null.");
             T found;
             return all.TryGetValue(uuid, out found) ? found : null;
         }
@@ -69,7 +69,7 @@ namespace PortalStandIn
         public static void CheckNameFree(bool taken, string name)
         {
             if (taken)
-                throw ContentStore.Fault("NameAlreadyInUseException", "The name " + name + " is already in use in this folder.");
+                throw Store.Fault("NameAlreadyInUseException", "The name " + name + " is already in use in this folder.");
         }
 
         internal static void RemoveDataEntryTemplate(string uuid)

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Services.Protocols;
+using System.Xml;
 using com.dalrilia.remote.prc.soap;
 using P = com.dalrilia.remote.prc.procedural.xp.DalriliaIDLPropertyIDs;
 
@@ -121,6 +122,26 @@ namespace PortalStandIn
         {
             // The portal's faults carry the remote exception's name, which the client looks for.
             return new SoapException("java.rmi.RemoteException: " + message, SoapException.ServerFaultCode);
+        }
+
+        /// <summary>A fault the collaboration and content stub adapters map by its code, "Server." + kind
+        /// (e.g. CollaborationException, ContentException, NameAlreadyInUseException, PermissionDeniedException).</summary>
+        public static SoapException Fault(string kind, string message)
+        {
+            return new SoapException(message, new XmlQualifiedName("Server." + kind, SoapException.ServerFaultCode.Namespace));
+        }
+
+        /// <summary>The user of a login token; a bad or expired token gives an AuthorizationException fault.</summary>
+        public static int AuthorizedUserOf(string token)
+        {
+            try
+            {
+                return UserOf(token);
+            }
+            catch (SoapException e)
+            {
+                throw Fault("AuthorizationException", e.Message);
+            }
         }
 
         public static string Login(string name, string password, int minutes)
