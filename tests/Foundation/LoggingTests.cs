@@ -27,7 +27,10 @@ namespace Backend.Tests.Foundation
             ILogger log = LogFactory.GetLogger("EDK Auth Web Services", typeof(LoggingTests));
             log.Debug("user {0}", "alice");
             log.Warn("{0} failed", "login");
-            string[] lines = File.ReadAllLines(file);
+            // Other tests' clients log to the same file meanwhile: read without locking them out.
+            string[] lines;
+            using (StreamReader r = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                lines = r.ReadToEnd().Split('\n');
             Assert.Contains(lines, l => l.EndsWith("DEBUG [EDK Auth Web Services] LoggingTests: user alice"));
             Assert.Contains(lines, l => l.EndsWith("WARN [EDK Auth Web Services] LoggingTests: login failed"));
             Assert.True(LogFactory.IsLoggingToNetwork());

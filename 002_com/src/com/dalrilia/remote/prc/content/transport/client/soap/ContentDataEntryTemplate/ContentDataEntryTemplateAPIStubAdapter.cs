@@ -4,9 +4,6 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentDataEntry
     using System.Web.Services.Protocols;
 
     using com.dalrilia.remote.rat;
-    // The content faults, not the rat ones of the same names that the line above brings in.
-    using XPNullPointerException = com.dalrilia.remote.prc.content.transport.client.XPNullPointerException;
-    using XPNameAlreadyInUseException = com.dalrilia.remote.prc.content.transport.client.XPNameAlreadyInUseException;
     using com.dalrilia.remote.rat.instrumentation;
     using com.dalrilia.remote.prc.content.transport.client.instrumentation;
 
