@@ -5,7 +5,6 @@ namespace com.dalrilia.openfoundation.io
 {
 	public class XPIOException : XPException
 	{
-		public XPIOException(String message) : base(message) {}
 		public XPIOException(Exception e) : base(e) {}
 	}
 }

@@ -29,6 +29,5 @@ namespace com.dalrilia.openfoundation.util
 
 		public virtual String GetMessage() { return Message; }
 		public virtual Exception GetInnerException() { return InnerException; }
-		public virtual String GetStackTrace() { return StackTrace; }
 	}
 }

@@ -6,7 +6,6 @@ namespace com.dalrilia.openfoundation.util
 	{
 		public XPIllegalArgumentException() : base() {}
 		public XPIllegalArgumentException(String message) : base(message) {}
-		public XPIllegalArgumentException(Exception e) : base(e) {}
 		public XPIllegalArgumentException(String message, Exception e) : base(message, e) {}
 	}
 }

@@ -6,7 +6,5 @@ namespace com.dalrilia.openfoundation.util
 	{
 		public XPIllegalStateException() : base() {}
 		public XPIllegalStateException(String message) : base(message) {}
-		public XPIllegalStateException(Exception e) : base(e) {}
-		public XPIllegalStateException(String message, Exception e) : base(message, e) {}
 	}
 }

@@ -4,6 +4,5 @@ namespace com.dalrilia.openkernel.log
 {
 	public class OKLogBadParameterException : com.dalrilia.openfoundation.util.XPException
 	{
-		public OKLogBadParameterException(String message) : base(message) {}
 	}
 }
