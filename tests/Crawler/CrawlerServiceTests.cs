@@ -138,6 +138,21 @@ namespace Backend.Tests.Crawler
 		}
 
 		[Fact]
+		public void NamesWithPlusAndPercentStreamThroughTheDocFetchPage()
+		{
+			var soap = new HostSoap("DocumentProviderSoapBinding.asmx");
+			Call(soap, Doc, "Initialize", DataSource("UseDocFetch", "true"));
+			foreach (string name in new[] { "a+b c.txt", "100% sure.txt" })
+			{
+				string file = Path.Combine(root, name);
+				File.WriteAllText(file, "body of " + name);
+				Call(soap, Doc, "AttachToDocument", "<DocumentLocation>" + file + "</DocumentLocation><Locale>en</Locale><Signature>s1</Signature>");
+				Assert.Equal("body of " + name, Text(Get(Meta(Call(soap, Doc, "GetMetaData"), "URL"))));
+				Assert.Equal("body of " + name, Text(Get("http://h/DocFetch.aspx?path=" + Uri.EscapeDataString(file))));
+			}
+		}
+
+		[Fact]
 		public void DocFetchTakesTheContentTypeFromTheMetadataWhenTheUrlHasNone()
 		{
 			HttpWebResponse page = Get("http://h/DocFetch.aspx?path=" + Uri.EscapeDataString(Path.Combine(root, "notes.txt")));

@@ -64,12 +64,12 @@ namespace Dalrilia.Remote.Docfetch
 				ui.Put(key.ToString(), userInfo[key.ToString()].ToString());
 			}
 
-			string path = XPHttpUtility.UrlDecode(Request.Params["path"], "UTF-8");
-			string sig = XPHttpUtility.UrlDecode(Request.Params["signature"], "UTF-8");
-			string locale = XPHttpUtility.UrlDecode(Request.Params["locale"], "UTF-8");
-			string contentType = XPHttpUtility.UrlDecode(Request.Params["contentType"], "UTF-8");
-			string fileName = XPHttpUtility.UrlDecode(Request.Params["IEFile"], "UTF-8");
-			string echo = XPHttpUtility.UrlDecode(Request.Params["echo"], "UTF-8");
+			string path = Request.Params["path"];
+			string sig = Request.Params["signature"];
+			string locale = Request.Params["locale"];
+			string contentType = Request.Params["contentType"];
+			string fileName = Request.Params["IEFile"];
+			string echo = Request.Params["echo"];
 
 			if ("true".Equals(echo))
 			{
