@@ -331,10 +331,25 @@ namespace PortalStandIn
                 memberAccessLevel = source.memberAccessLevel, guestAccessLevel = source.guestAccessLevel
             };
             NewFolder(userID, f, target, inheritSecurity);
+            CopyContent(userID, source, f, inheritSecurity, comment);
+        }
+
+        /// <summary>Copies the documents and folders in the source folder into the target.</summary>
+        private static void CopyContent(int userID, DocumentFolder source, DocumentFolder target, bool inheritSecurity, string comment)
+        {
             foreach (Entry e in documents.Values.Where(x => x.Doc.containingFolderId == source.id).ToList())
-                CopyDocument(userID, e, f, inheritSecurity, comment);
-            foreach (DocumentFolder child in folders.Values.Where(x => x.parentFolderId == source.id && x.id != f.id).ToList())
-                CopyFolderTo(userID, child, f, inheritSecurity, comment);
+                CopyDocument(userID, e, target, inheritSecurity, comment);
+            foreach (DocumentFolder child in folders.Values.Where(x => x.parentFolderId == source.id && x.id != target.id).ToList())
+                CopyFolderTo(userID, child, target, inheritSecurity, comment);
+        }
+
+        /// <summary>Copies what is in a project's top folder (if it was made) into the target project's, with
+        /// the copies' own security (CollaborationProjectAPI.copyProjectContent).</summary>
+        internal void CopyProjectFolder(string token, int userID, int sourceFolderID, int targetProjectID, string comment)
+        {
+            DocumentFolder source;
+            if (folders.TryGetValue(sourceFolderID, out source))
+                CopyContent(userID, source, getTopLevelDocumentFolder(token, targetProjectID), false, comment);
         }
 
         private static string FreeName(string name, int folderID)

@@ -1,6 +1,7 @@
 // Stand-in for the collaboration server's CollaborationProjectAPI SOAP service (RPC/encoded, as the
 // client proxy com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationProject.
-// CollaborationProjectAPI calls it): stores, reads, queries and removes the projects of CollabStore.
+// CollaborationProjectAPI calls it): stores, reads, queries and removes the projects of CollabStore and
+// copies a project's meta data or content (task lists, documents) into another.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,6 +18,8 @@ namespace PortalStandIn
     {
         private const string Ns = "http://www.vendor.example/xmlschemas/api/CollaborationProjectAPI.wsdl";
         private const int Leaders = 8, NameField = 0;
+        // Date shift types (XPDateShiftType).
+        private const int NoShift = 0, ByWeek = 2, ByMonth = 3;
         /// <summary>The project of each user ("u" + ID) and community ("c" + ID), made on first use.</summary>
         private static readonly Dictionary<string, int> own = new Dictionary<string, int>();
 
@@ -92,6 +95,41 @@ namespace PortalStandIn
                 }
                 return CollabStore.StoreProject(userID, target);
             }
+        }
+
+        /// <summary>Copies the source's task lists with their tasks and its document folders and documents (the
+        /// latest content, with the comment as history comment) into the target, which needs the Edit permission.
+        /// The tasks' dates move by the difference of the projects' start dates as the date shift type counts it.</summary>
+        [WebMethod]
+        [SoapRpcMethod("copyProjectContent", RequestNamespace = Ns, ResponseNamespace = Ns)]
+        public void copyProjectContent(string in0, int in1, int in2, int in3, string in4, long in5, string in6)
+        {
+            int userID = Store.AuthorizedUserOf(in0);
+            lock (CollabStore.Lock)
+            {
+                Project source = CollabStore.GetProject(in1), target = CollabStore.GetProject(in2);
+                if (!CollabStore.IsAllowed(userID, in2, 104))
+                    throw Store.Fault("CollaborationException", "User " + userID + " may not edit project " + in2 + ".");
+                new CollaborationTaskListAPI().CopyTaskLists(in0, in1, in2, null, Shift(in3, source.startDate, target.startDate, in5));
+                new CollaborationDocumentAPI().CopyProjectFolder(in0, userID, source.projectFolderID, in2, in6);
+            }
+        }
+
+        /// <summary>Moves a date by the difference of two start dates (days in the caller's time zone, of the raw
+        /// offset in milliseconds) in whole days, weeks (rounded down) or months; no shift, or a start date
+        /// missing, keeps it.</summary>
+        private static Func<DateTime, DateTime> Shift(int type, object from, object to, long offset)
+        {
+            if (type == NoShift || from == null || to == null)
+                return d => d;
+            DateTime a = ((DateTime)from).ToUniversalTime().AddMilliseconds(offset).Date;
+            DateTime b = ((DateTime)to).ToUniversalTime().AddMilliseconds(offset).Date;
+            int days = (b - a).Days, months = (b.Year - a.Year) * 12 + b.Month - a.Month;
+            if (type == ByMonth)
+                return d => d.AddMonths(months);
+            if (type == ByWeek)
+                days = (int)Math.Floor(days / 7.0) * 7;
+            return d => d.AddDays(days);
         }
 
         /// <summary>Creates a project (id 0) or changes a stored one, which needs the Edit permission.</summary>

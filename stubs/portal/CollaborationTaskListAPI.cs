@@ -247,14 +247,22 @@ namespace PortalStandIn
         [SoapRpcMethod("copyTaskLists", RequestNamespace = Ns, ResponseNamespace = Ns)]
         public void copyTaskLists(string in0, int in1, int in2, int[] in3)
         {
-            int userID = Store.AuthorizedUserOf(in0);
             if (in3 == null)
                 throw Store.Fault("IllegalArgumentException", "Task list IDs cannot be null.");
+            CopyTaskLists(in0, in1, in2, in3, d => d);
+        }
+
+        /// <summary>As copyTaskLists, the copied tasks' start and end times moved by in4; no IDs: all the
+        /// source's task lists (CollaborationProjectAPI.copyProjectContent).</summary>
+        internal void CopyTaskLists(string in0, int in1, int in2, int[] in3, Func<DateTime, DateTime> in4)
+        {
+            int userID = Store.AuthorizedUserOf(in0);
             lock (CollabStore.Lock)
             {
                 CollabStore.GetProject(in1);
                 CollabStore.GetProject(in2);
                 Check(userID, in2, Create);
+                in3 = in3 ?? lists.Values.Where(l => l.containingProjectId == in1).Select(l => l.id).ToArray();
                 foreach (int id in in3)
                 {
                     if (List(id).containingProjectId != in1)
@@ -273,6 +281,8 @@ namespace PortalStandIn
                     {
                         Task c = Out(t);
                         c.containingTaskListId = copy.id;
+                        c.startTime = in4((DateTime)t.startTime);
+                        c.endTime = in4((DateTime)t.endTime);
                         newIDs[t.id] = Add(userID, lists[copy.id], t.parentTaskId == 0 ? null : tasks[newIDs[t.parentTaskId]], c).id;
                     }
                     foreach (KeyValuePair<int, int> e in newIDs)

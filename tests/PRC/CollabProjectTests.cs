@@ -1,8 +1,13 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Text;
 using Dalrilia.Remote.PRC.Collaboration;
+using Dalrilia.Remote.PRC.Collaboration.Calendar;
+using Dalrilia.Remote.PRC.Collaboration.Document;
 using Dalrilia.Remote.PRC.Collaboration.Project;
 using Dalrilia.Remote.PRC.Collaboration.Security;
+using Dalrilia.Remote.PRC.Collaboration.Tasklist;
 using Xunit;
 
 namespace Backend.Tests.PRC
@@ -78,6 +83,42 @@ namespace Backend.Tests.PRC
             IProjectManager admin = Projects();
             IProject copy = admin.CopyProjectMetaData(project, admin.CreateProject(project.Name + "-copy", ""));
             Assert.Equal(new[] { 200 }, copy.GetRole(RoleTypes.Guest).GetMemberIDs(MemberQueryTypes.NonCommunityUsers));
+        }
+
+        [Fact]
+        public void ContentIsCopiedWithTaskDatesShiftedByWholeWeeksAndRefusedForAStrangerOrAnUnknownProject()
+        {
+            ICollaborationFactory factory = Portal.Admin().GetCollaborationFactory();
+            IProjectManager projects = factory.GetProjectManager();
+            IProject source = NewProject(projects, "C" + Guid.NewGuid().ToString("N")), target = NewProject(projects, source.Name + "-b");
+            DateTime start = new DateTime(2030, 3, 1, 12, 0, 0);
+            source.StartDate = start;
+            source.Store();
+            target.StartDate = start.AddDays(19);
+            target.Store();
+            ITaskListManager lists = factory.GetTaskListManager();
+            ITaskList list = lists.CreateTaskList(source, "Launch", "Launch plan");
+            list.Store();
+            list.CreateTask("Design", "Design it", start, start.AddDays(5)).Store();
+            IDocumentManager docs = factory.GetDocumentManager();
+            IDocumentFolder specs = docs.InsertNewFolder(docs.GetTopLevelFolder(source), docs.CreateNewFolder("Specs", ""), true);
+            docs.InsertNewDocument(specs, docs.CreateNewDocument("plan.txt", ""), "First draft", new MemoryStream(Encoding.UTF8.GetBytes("Plan")), "en", true);
+
+            projects.CopyProjectContent(source, target, DateShiftTypes.ByWeek, TimeZone.CurrentTimeZone, "Copied");
+            ITask task = lists.QueryTasks(lists.QueryTaskLists(target, lists.CreateTaskListFilter()).Single(), lists.CreateTaskFilter()).Single();
+            Assert.Equal("Design", task.Name);
+            Assert.Equal(start.AddDays(14), task.StartTime);
+            IDocumentFolder folder = docs.QueryFolders(docs.GetTopLevelFolder(target), docs.CreateDocumentFolderFilter()).Single();
+            IDocument plan = docs.QueryDocuments(folder, docs.CreateDocumentFilter()).Single();
+            Assert.Equal(target.Name + "/Specs/plan.txt", plan.GetPath("/"));
+            Assert.Equal("Plan", new StreamReader(plan.GetContentAsInputStream()).ReadToEnd());
+            Assert.Equal("Copied", plan.GetVersionHistory().Single().Comments);
+
+            IProjectManager alice = Projects("alice", "wonderland");
+            Assert.Throws<CollaborationException>(() => alice.CopyProjectContent(alice.GetProject(source.ID), alice.GetProject(target.ID),
+                DateShiftTypes.None, TimeZone.CurrentTimeZone, ""));
+            projects.RemoveProject(projects.GetProject(target.ID));
+            Assert.Throws<CollaborationException>(() => projects.CopyProjectContent(source, target, DateShiftTypes.None, TimeZone.CurrentTimeZone, ""));
         }
 
         [Fact]
