@@ -281,8 +281,10 @@ namespace PortalStandIn
                     {
                         Task c = Out(t);
                         c.containingTaskListId = copy.id;
-                        c.startTime = in4((DateTime)t.startTime);
-                        c.endTime = in4((DateTime)t.endTime);
+                        if (t.startTime != null)
+                            c.startTime = in4((DateTime)t.startTime);
+                        if (t.endTime != null)
+                            c.endTime = in4((DateTime)t.endTime);
                         newIDs[t.id] = Add(userID, lists[copy.id], t.parentTaskId == 0 ? null : tasks[newIDs[t.parentTaskId]], c).id;
                     }
                     foreach (KeyValuePair<int, int> e in newIDs)

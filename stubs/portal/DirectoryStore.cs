@@ -37,13 +37,14 @@ namespace PortalStandIn
         }
 
         /// <summary>A folder's path is its parent's path and its name, below "\" (the root).</summary>
-        private static void AddFolder(int folderID, string name, int parentID)
+        public static PortalObject AddFolder(int folderID, string name, int parentID)
         {
             PortalObject f = Store.Add(Folder, folderID, name, name + " documents", parentID);
             f.Props[P.FOLDER_PARENTFOLDERID] = parentID;
             f.Props[P.FOLDER_PATH] = parentID == 0 ? "\\" : ((string)Store.Find(Folder, parentID).Props[P.FOLDER_PATH]).TrimEnd('\\') + "\\" + name;
             f.Acl.Add(Entry(Store.UserGroup, 1, 15));
             f.Acl.Add(Entry(Store.UserGroup, 51, 1));
+            return f;
         }
 
         private static AccessListEntry Entry(int classID, int objectID, int accessLevel)

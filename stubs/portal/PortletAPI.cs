@@ -137,7 +137,9 @@ namespace PortalStandIn
             lock (Store.Lock)
             {
                 Store.UserOf(sLoginToken);
-                Store.Find(nClassID, nObjectID);
+                // The client sends the portlet class for a portlet template as well.
+                if (nClassID != PortletStore.Portlet || !Store.Objects.Exists(o => o.ClassID == PortletStore.PortletTemplate && o.ObjectID == nObjectID))
+                    Store.Find(nClassID, nObjectID);
                 string portal = Context.Request.Url.GetLeftPart(UriPartial.Authority) + Context.Request.ApplicationPath.TrimEnd('/');
                 return portal + "/gateway/" + nClassID + "/" + nObjectID + "/" + nCommunityID + "/" + sURL;
             }

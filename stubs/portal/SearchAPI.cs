@@ -1,6 +1,7 @@
 // Stand-in for the portal's SearchAPI SOAP service (RPC/encoded, as the client proxy
 // com.dalrilia.remote.prc.search.soap.SearchAPIService calls it): searches the objects of Store by
-// the request's text (every word in the name or description) and its filter clause tree.
+// the request's text (every word in the name or description), its filter clause tree and the document
+// and administrative folders it is limited to.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,7 +38,7 @@ namespace PortalStandIn
                 string[] words = (request.sQueryString ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 IEnumerable<PortalObject> hits = Store.Objects.Where(o => classes.Contains(o.ClassID)
                     && words.All(w => Contains(Value(o, "pt.name"), w) || Contains(Value(o, "pt.description"), w))
-                    && (request.Filter == null || Matches(o, request.Filter)));
+                    && (request.Filter == null || Matches(o, request.Filter)) && InFolders(o, request));
                 List<PortalObject> all = hits.ToList();
                 if (request.OrderBy != null)
                     all.Sort((a, b) => (request.bOrderAscending ? 1 : -1) * Compare(Value(a, request.OrderBy.name), Value(b, request.OrderBy.name)));
@@ -54,6 +55,27 @@ namespace PortalStandIn
                 r.numberReturned = r.results.Length;
                 return r;
             }
+        }
+
+        /// <summary>Documents and document folders lie in the document folders to search (a document in one of
+        /// its folders, a folder in its parent; with subfolders, in one of their ancestors too); the other objects
+        /// in the administrative folders to search, by their folder ID (Store knows no tree of administrative
+        /// folders, so there are no subfolders to add). No folders to search: anywhere.</summary>
+        private static bool InFolders(PortalObject o, PortalSearchRequest request)
+        {
+            bool doc = o.ClassID == DirectoryStore.Folder || o.ClassID == DirectoryStore.Document;
+            int[] limit = doc ? request.aDocFoldersToSearch : request.aAdminFoldersToSearch;
+            if (limit == null || limit.Length == 0)
+                return true;
+            List<int> folders = o.ClassID == DirectoryStore.Document ? DirectoryStore.Documents[o.ObjectID].Folders.ToList()
+                : new List<int> { (int)o.Props[P.FOLDERID] };
+            for (int i = 0; doc && request.bIncludeDocSubfolders && i < folders.Count; i++)
+            {
+                PortalObject f = Store.Objects.FirstOrDefault(x => x.ClassID == DirectoryStore.Folder && x.ObjectID == folders[i]);
+                if (f != null && (int)f.Props[P.FOLDER_PARENTFOLDERID] != 0)
+                    folders.Add((int)f.Props[P.FOLDER_PARENTFOLDERID]);
+            }
+            return folders.Intersect(limit).Any();
         }
 
         /// <summary>A clause item: its statement, or its clause's items joined by AND (1) or OR (2).</summary>

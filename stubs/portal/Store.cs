@@ -191,12 +191,13 @@ namespace PortalStandIn
 
         /// <summary>
         /// The rows as a query result: the columns are the property IDs of the mask (-1: all) that the
-        /// rows have, and the data is column-major (data[column][row]).
+        /// rows have, and the data is column-major (data[column][row]). A folder's path comes last: the
+        /// client reads a path as its column joined with the ones after it, up to the first null.
         /// </summary>
         public static QueryResult Result(IList<PortalObject> rows, int mask)
         {
             int[] columns = rows.SelectMany(o => o.Props.Keys).Distinct()
-                .Where(p => mask == -1 || (mask & p) != 0).OrderBy(p => (uint)p).ToArray();
+                .Where(p => mask == -1 || (mask & p) != 0).OrderBy(p => p == P.FOLDER_PATH).ThenBy(p => (uint)p).ToArray();
             QueryResult r = new QueryResult();
             r.columns = columns;
             r.data = columns.Select(c => rows.Select(o => { object v; return o.Props.TryGetValue(c, out v) ? v : null; }).ToArray()).ToArray();

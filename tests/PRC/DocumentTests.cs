@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Dalrilia.Remote.PRC;
 using Xunit;
 
@@ -79,9 +80,11 @@ namespace Backend.Tests.PRC
             IObjectQueryRow reports = folders.GetFolder("\\sales\\Reports");
             Assert.Equal(702, reports.GetID());
             Assert.Equal(701, reports.GetParentFolderID());
+            Assert.Equal("\\Sales\\Reports", reports.GetStringValue(DocumentFolderProperty.Path));
+            Assert.Equal("\\Marketing", folders.GetFolder(703).GetStringValue(DocumentFolderProperty.Path));
             Assert.Equal("Sales", folders.GetFolder(701).GetName());
             Assert.Null(folders.GetFolder("\\Nowhere"));
-            Assert.Equal(new[] { "Sales", "Marketing" }, Names(folders.GetSubFolders(1)));
+            Assert.Equal(new[] { "Sales", "Marketing" }, Names(folders.GetSubFolders(1)).Take(2)); // imports may add more
         }
 
         [Fact]

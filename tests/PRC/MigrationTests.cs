@@ -49,11 +49,27 @@ namespace Backend.Tests.PRC
         }
 
         [Fact]
-        public void MissingFileAndPackageOfAnotherFormatAreRefused()
+        public void MissingFileAndMalformedPackagesAreRefusedWhole()
         {
             IMigrationManager manager = ((RemoteSessionWrapper)SearchTests.Login()).GetMigrationManager();
             Assert.Throws<MigrationException>(() => manager.ImportPackage(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pte")));
             Assert.Throws<InvalidFormatException>(() => manager.ImportPackage(new MemoryStream(Encoding.UTF8.GetBytes("not a package"))));
+            string word = "M" + Guid.NewGuid().ToString("N"), good = "<object class=\"512\" uuid=\"{" + Guid.NewGuid() + "}\" name=\"" + word + "\" />";
+            foreach (string package in new[] { "<package>" + good + "<object class=\"512\" name=\"x\" /></package>",
+                "<package>" + good + "<object class=\"community\" uuid=\"{" + Guid.NewGuid() + "}\" /></package>", "<archive>" + good + "</archive>" })
+                Assert.Throws<InvalidFormatException>(() => manager.ImportPackage(new MemoryStream(Encoding.UTF8.GetBytes(package))));
+            Assert.Empty(Names(SearchTests.Login(), word));
+        }
+
+        [Fact]
+        public void ImportedDocumentFolderReadsBackItsPath()
+        {
+            IRemoteSession session = SearchTests.Login();
+            string name = "Folder " + Guid.NewGuid().ToString("N");
+            ((RemoteSessionWrapper)session).GetMigrationManager().ImportPackage(new MemoryStream(Encoding.UTF8.GetBytes(
+                "<package><object class=\"17\" uuid=\"{" + Guid.NewGuid() + "}\" name=\"" + name + "\" /></package>")));
+            IObjectQueryRow folder = session.GetDocumentFolderManager().GetFolder("\\" + name);
+            Assert.Equal("\\" + name, folder.GetStringValue(DocumentFolderProperty.Path));
         }
     }
 }

@@ -57,6 +57,7 @@ namespace Backend.Tests.PRC
             Assert.Equal("Sales Table", template.GetName());
             Assert.Equal(Alignment.Wide, template.GetAlignment());
             Assert.Equal("20", template.GetAdminSetting("Rows"));
+            Assert.EndsWith("/gateway/43/" + id + "/301/table.aspx", template.CreateGatewayLink(301, "table.aspx"));
             template.RemoveAdminSetting("Rows");
             template.Save();
             Assert.Null(templates.GetPortletTemplate(id).GetAdminSetting("Rows"));

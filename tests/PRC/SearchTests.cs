@@ -60,6 +60,37 @@ namespace Backend.Tests.PRC
         }
 
         [Fact]
+        public void FolderLimitsKeepOutObjectsOfOtherFolders()
+        {
+            IRemoteSession session = Login();
+            string word = "W" + Guid.NewGuid().ToString("N");
+            IWebLinkDocument link = session.GetDocumentManager().CreateWebLinkDocument(702, 101, "http://127.0.0.1/" + word + "/");
+            link.SetOverrideName("Report " + word);
+            int id = link.Save();
+            Func<int, bool, int> hits = (folder, subfolders) =>
+            {
+                ISearchResponse response;
+                Search(session.GetSearchFactory(), r =>
+                {
+                    r.SetQuery(word);
+                    r.SetObjectTypesToSearch(new[] { ObjectClass.Document });
+                    r.SetDocFoldersToSearch(new[] { folder }, subfolders);
+                }, out response);
+                return response.GetTotalCount();
+            };
+            Assert.Equal(1, hits(702, false));
+            Assert.Equal(0, hits(703, true));
+            Assert.Equal(0, hits(701, false));
+            Assert.Equal(1, hits(701, true));
+            session.GetDocumentManager().RemoveDocuments(new[] { id });
+
+            // Communities lie in administrative folder 1.
+            ISearchResponse communities;
+            Assert.Single(Search(session.GetSearchFactory(), r => { r.SetQuery("east"); r.SetAdminFoldersToSearch(new[] { 1 }, false); }, out communities));
+            Assert.Empty(Search(session.GetSearchFactory(), r => { r.SetQuery("east"); r.SetAdminFoldersToSearch(new[] { 2 }, true); }, out communities));
+        }
+
+        [Fact]
         public void SearchMatchingNothingIsEmptyAndOneWithoutQueryIsRefused()
         {
             ISearchFactory factory = Login().GetSearchFactory();
