@@ -35,6 +35,7 @@ namespace Talnelio.Common.EcmWCIExporter
                 Log.WriteLine(LogLevel.WARNINGS, this,
                               "Portal application configuration file '{0}' not found. Trying to read value from exporter configuration file (TalnelioExporter.exe.config).",
                               configPath);                
+                return;
             }
 
             XmlDocument doc = new XmlDocument();

@@ -62,6 +62,11 @@ namespace Backend.Tests.Settings
 
             Assert.Equal("11935", settings.AliApiPortNo);
             Assert.Null(settings.PortalDBUser);
+
+            File.Delete(Path.Combine(folder, "configuration.xml"));
+            settings = new SettingsManager();
+            settings.InitSettings();
+            Assert.Null(settings.AliApiPortNo);
         }
     }
 }
