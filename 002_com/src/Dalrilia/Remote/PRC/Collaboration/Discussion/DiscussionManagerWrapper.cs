@@ -54,8 +54,8 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
         String nameNative = name;
       
         String descriptionNative = description;
-        // Only XPNullPointerException is translated here, so name clashes, permission failures and
-        // remote faults reach the caller as the native exception types.
+        // Null arguments, name clashes and permission failures are translated here; remote faults
+        // reach the caller as the native exception types.
         com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion _object = wrappedInterface.createDiscussion(projectNative, nameNative, descriptionNative);
         // A null from the service comes back as null instead of a wrapper around nothing.
         IDiscussion restOfFunction() { return _object == null ? null : new DiscussionWrapper(_object); }
@@ -63,6 +63,10 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
         IDiscussion retVal = restOfFunction();
         return retVal;
       }
+      catch (com.dalrilia.remote.prc.collaboration.XPNameAlreadyInUseException e){
+        throw new NameAlreadyInUseException(e.GetMessage()); }
+      catch (com.dalrilia.remote.prc.collaboration.XPPermissionDeniedException e){
+        throw new PermissionDeniedException(e.GetMessage()); }
       catch (com.dalrilia.openfoundation.util.XPNullPointerException e){
         throw new System.NullReferenceException(e.GetMessage()); }
     }
