@@ -57,6 +57,15 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate {
 			catch(XPIllegalStateException pise) {
 				throw new InvalidOperationException(pise.GetMessage());
 			}
+			catch(XPContentSecurityException pcse) {
+				throw new Dalrilia.Remote.PRC.Content.ContentSecurityException(pcse.GetMessage());
+			}
+			catch(XPContentException pce) {
+				throw new Dalrilia.Remote.PRC.Content.ContentException(pce.GetMessage());
+			}
+			catch(XPRemoteException pre) {
+				throw new SoapException(pre.GetMessage(), SoapException.ServerFaultCode);
+			}
 		}
 
 		public Dalrilia.Remote.PRC.Content.DataEntryTemplate.IDataEntryTemplate GetDataEntryTemplate(string uuid)
