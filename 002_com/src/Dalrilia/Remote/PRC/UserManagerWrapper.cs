@@ -70,11 +70,25 @@ namespace Dalrilia.Remote.PRC
 		/// <returns>returns the current user's ID	</returns>
 		public int GetCurrentUserID()
 		{	
-			// No try block here, so any exception from the remote call, including a missing
-			// current user, reaches the caller untranslated.
-			System.Int32 tempVal = wrappedInterface.getCurrentUserID();
-			System.Int32 tempVal2 = tempVal;
-			return tempVal2;			
+			try
+			{
+				// Exceptions from the remote call, including a missing current user, are
+				// translated as in the other methods.
+				System.Int32 tempVal = wrappedInterface.getCurrentUserID();
+				System.Int32 tempVal2 = tempVal;
+				return tempVal2;
+			}
+			catch (XPMalformedURLException ex)
+			{
+				throw new HttpException(((XPException)ex).GetMessage());
+			}
+			catch( XPRemoteException re ) 
+			{
+				if(re.isPortalException())
+					throw new PortalException((System.Exception)re.GetInnerException());
+				else
+					throw (SoapException)re.GetInnerException();
+			}
 		}
 		
 		/// <summary>
