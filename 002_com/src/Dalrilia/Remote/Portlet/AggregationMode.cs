@@ -51,7 +51,7 @@ namespace Dalrilia.Remote.Portlet
 		public static AggregationMode Multiple =new AggregationMode(XPAggregationMode.Multiple); 
  
 		/// Returns the unique String value for this mode. 
-		public string ToString() 
+		public override string ToString() 
 		{ 
 			return mode.ToString(); 
 		} 

@@ -76,7 +76,7 @@ namespace Quavovik.Dratenix.Proxy
 		/// <summary>
 		/// Internal use only.
 		/// </summary>
-		public string ToString()
+		public override string ToString()
 		{
 			return aggrType.ToString();
 		}
