@@ -124,13 +124,15 @@ namespace Dalrilia.Remote.Util
 		/// <param name="value">The specific value within the pair to be removed</param>
 		public void Remove(String key, String value)
 		{
-			// Exact key only. A single string is removed whatever the value argument holds, even
-			// when it does not match.
+			// Exact key only. A single string is removed only when it equals the value argument.
 			Object o = map[key];
 			if (o != null)
 			{
 				if (o is String)
-					map.Remove(key);
+				{
+					if (((String) o).Equals(value))
+						map.Remove(key);
+				}
 				else if (o is String[])
 				{
 					String[] values = (String[]) o;
