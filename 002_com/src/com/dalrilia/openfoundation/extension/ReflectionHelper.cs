@@ -12,6 +12,8 @@ namespace com.dalrilia.openfoundation.@extension
         /// <summary> Returns a string of all readable fields.</summary>
         public static String ReadObjectFields(Object obj, String[] methodPrefixes)
         {
+            if (obj == null)
+                return "null";
             Type c = obj.GetType();
             // Primitive and text values end the recursion and print as TypeName:value.
             if (obj is String || obj is bool || obj is int || obj is byte || obj is char || obj is long || obj is short || obj is float || obj is double || obj is DateTime)
@@ -21,9 +23,8 @@ namespace com.dalrilia.openfoundation.@extension
             else
             {
                 StringBuilder sb = new StringBuilder(c.Name);
-                // Passing only BindingFlags.Public, without Instance or Static, matches no fields,
-                // so this loop adds nothing.
-                FieldInfo[] fields = c.GetFields(BindingFlags.Public);
+                // Public instance and static fields are read.
+                FieldInfo[] fields = c.GetFields(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public);
                 for (int i = 0; i < fields.Length; i++)
                 {
                     // A field of the object's own type is skipped to stop direct self recursion;
