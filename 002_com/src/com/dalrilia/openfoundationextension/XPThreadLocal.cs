@@ -13,11 +13,9 @@ namespace com.dalrilia.openfoundationextension
     public class XPThreadLocal
     {
         /// <summary>
-        /// ThreadStatic applies only to static fields; on this instance field the attribute has no
-        /// effect, so the value is shared by all threads that use the same object.
+        /// Holds a separate value for each thread that uses this object.
         /// </summary>
-        [ThreadStatic]
-        private Object var;
+        private readonly ThreadLocal<Object> var = new ThreadLocal<Object>();
 
         public XPThreadLocal()
         {
@@ -26,14 +24,14 @@ namespace com.dalrilia.openfoundationextension
         // Sets the current context.
         public void Set(Object o)
         {
-            var = o;
+            var.Value = o;
         }
 
         // Gets the current context. Implements the get method of the
         // ThreadLocal class.
         public Object Get()
         {
-            return var;
+            return var.Value;
         }
     }
 }
