@@ -316,9 +316,10 @@ namespace com.dalrilia.remote.auth.xp {
 						}
 
 						for(int i = 0; i < groups.Length; i++) {
-							// A child is checked only against groups already attached, so it can
-							// be queued twice before it is reached.
+							// A child is checked against groups already attached or queued, so it
+							// is queued only once.
 							if(!visitedSubGroups.ContainsKey(groups[i].getGroupUniqueName())) {
+								visitedSubGroups.PutElement(groups[i].getGroupUniqueName(), null);
 								subGroups.Add(groups[i].getGroupUniqueName());
 								subGroupHasMoreUsers.Add(true);
 								subGroupHasMoreGroups.Add(true);
@@ -338,12 +339,12 @@ namespace com.dalrilia.remote.auth.xp {
 			} else {
 				// Without flattening, the direct users come first, then the direct child groups as
 				// group records, each in batches.
-				if(!doneWithChildUsers) {
+				while(!doneWithChildUsers) {
 					XPChildUserList childUsers = loggingGetChildUsers(currentGroup);
 					doneWithChildUsers = childUsers.getDone();
 					XPChildUser[] users = childUsers.getChildUsers();
-					// If the batch is empty, retVal stays an empty array and falls through to the
-					// child group step.
+					// If the batch is empty, the same group is asked again until its users are
+					// done, then the child group step follows.
 					retVal = new String[users.Length];
 					for(int i = 0; i < users.Length; i++){
 						retVal[i] = users[i].ToString();
@@ -353,7 +354,7 @@ namespace com.dalrilia.remote.auth.xp {
 					}
 				}
 
-				if(doneWithChildUsers && !doneWithChildGroups) {
+				while(doneWithChildUsers && !doneWithChildGroups) {
 					XPChildGroupList childGroups = loggingGetChildGroups(currentGroup);
 					doneWithChildGroups = childGroups.getDone();
 					XPChildGroup[] groups = childGroups.getChildGroups();
@@ -567,11 +568,15 @@ namespace com.dalrilia.remote.auth.xp {
 		}
 		
 		/// <summary>
-		/// Appends a new flag pair instead of clearing the lists; on the first call with a new
-		/// group ID, any earlier entries stay ahead of the new ones.
+		/// Clears the lists and adds a new flag pair, so a new group ID starts from an empty
+		/// queue.
 		/// </summary>
 		private void resetGroups() {
 			moreToFetch = true;
+
+			subGroups = new XPArrayList();
+			subGroupHasMoreUsers = new XPArrayList();
+			subGroupHasMoreGroups = new XPArrayList();
 
 			doneWithChildGroups = false;
 			doneWithChildUsers = false;
