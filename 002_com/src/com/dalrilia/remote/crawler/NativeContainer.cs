@@ -146,7 +146,7 @@ namespace com.dalrilia.remote.crawler
 					ex.GetStackTrace(), ex.GetStatusCode());
 			}
 
-			// Unlike document metadata, a null container metadata becomes an empty set instead of
+			// As for document metadata, a null container metadata becomes an empty set instead of
 			// failing.
 			if (nativeObjs == null)
 			{

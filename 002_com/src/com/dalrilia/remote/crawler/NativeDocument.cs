@@ -97,8 +97,10 @@ namespace com.dalrilia.remote.crawler
 					ex.GetStackTrace(), ex.GetStatusCode());
 			}
 
-			// A null metadata from the connector throws NullReferenceException here, because it is
-			// not replaced as in NativeContainer.
+			// A null metadata from the connector is replaced with empty metadata, as in
+			// NativeContainer.
+			if (nativeObjs == null)
+				nativeObjs = new Dalrilia.Remote.Crawler.DocumentMetaData();
 			Dalrilia.Remote.Util.NamedValue[] nmObjs = nativeObjs.ToArray();
 			XPNamedValue[] xpObjs = new XPNamedValue[nmObjs.Length];
 			for (int i=0; i<xpObjs.Length; i++)
