@@ -53,7 +53,7 @@ namespace com.dalrilia.remote.portlet.xp
         }
 
 		//PORT-REM: string XpAlignment.ToString()
-        public virtual String ToString()
+        public override String ToString()
         {
             return this.id;
         }

@@ -26,7 +26,7 @@ namespace com.dalrilia.remote.sci.xp
 		/// Subclasses whose root has another name must override this, as the hidden control does
 		/// for "&lt;input".
 		/// </summary>
-		public virtual string ToString(){
+		public override string ToString(){
 			String xmlResult = (String)XPBuilder.GetDocumentString(m_document);
 			int pos = (int)XPStringUtility.IndexOf(xmlResult, "<control");
 			return (String) XPStringUtility.Substring(xmlResult,pos);

@@ -44,7 +44,7 @@ namespace com.dalrilia.remote.sci.xp
 		/// <summary>
 		/// Serializes from "&lt;return" on, dropping any XML declaration.
 		/// </summary>
-		public virtual string ToString(){
+		public override string ToString(){
 			String xmlResult = (String)XPBuilder.GetDocumentString(m_document);
 			int pos = (int)XPStringUtility.IndexOf(xmlResult, "<return");
 			return (String)XPStringUtility.Substring(xmlResult, pos);
