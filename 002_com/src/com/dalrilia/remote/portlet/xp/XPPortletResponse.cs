@@ -380,9 +380,9 @@ namespace com.dalrilia.remote.portlet.xp
                 settingsMgr.RemoveAdminSettings();
             else if(XPSettingType.Session.Equals(type))
             {
-                // The result is ignored, so removing session settings does not check the protocol
-                // version; only errors raised by the lookup itself can stop it.
-                isCSPVersionAtLeast(1.3);
+                // Session settings need CSP 1.3; older portals get XPProtocolNotSupportedException.
+                if (!isCSPVersionAtLeast(1.3))
+                    throw new XPProtocolNotSupportedException("CSP Protocol not supported");
                 settingsMgr.RemoveSessionSettings();
             }
             else if(XPSettingType.UserInfo.Equals(type))
@@ -525,9 +525,9 @@ namespace com.dalrilia.remote.portlet.xp
             }
             else if(XPSettingType.Session.Equals(type))
             {
-                // As in removeAllSettingValues, the version result is ignored and the removal goes
-                // ahead on any version.
-                isCSPVersionAtLeast(1.3);
+                // Session settings need CSP 1.3; older portals get XPProtocolNotSupportedException.
+                if (!isCSPVersionAtLeast(1.3))
+                    throw new XPProtocolNotSupportedException("CSP Protocol not supported");
                 value = settingsMgr.GetSessionSetting(name);
                 settingsMgr.RemoveSessionSetting(name);
             }
