@@ -562,8 +562,15 @@ namespace com.dalrilia.remote.portlet.xp
                 }
                 returnValue.Append("\n");
                 returnValue.Append("Character Set: ");
-                // This call has no catch, so a non-gatewayed request makes ToString itself throw.
-                returnValue.Append(getUserCharacterSet());
+                // A non-gatewayed request appends the exception message instead of the character set.
+                try
+                {
+                    returnValue.Append(getUserCharacterSet());
+                }
+                catch (XPNotGatewayedException e)
+                {
+                    returnValue.Append(e.Message);
+                }
                 returnValue.Append("\n");
 
                 returnValue.Append("User ID: ");
