@@ -43,6 +43,9 @@ namespace Backend.Tests.PRC
             Post(discussion, "Later");
 
             Assert.Equal("Plans", manager.GetDiscussion(discussion.ID).Name);
+            discussion.DefaultSecurity = false;
+            discussion.Store();
+            Assert.False(manager.GetDiscussion(discussion.ID).DefaultSecurity);
             Assert.Equal(new[] { "Plans" }, manager.QueryDiscussions(project, manager.CreateDiscussionFilter()).Select(d => d.Name));
             Assert.Equal(hello.ID, reply.ParentID);
             Assert.Equal(discussion.ID, reply.ContainingDiscussion.ID);

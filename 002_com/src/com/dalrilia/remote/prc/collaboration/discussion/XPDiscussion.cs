@@ -107,8 +107,8 @@ namespace com.dalrilia.remote.prc.collaboration.discussion
 		public XPDiscussion(XPRemoteSession session, int projectID)
 		{
 			this.containingProjectID = projectID;
-			// Objects rebuilt from server data also start with default security set, because
-			// assignFromProcedural does not copy the flag back.
+			// Objects rebuilt from server data also start with default security set, until
+			// assignFromProcedural copies the flag from the server.
 			this.defaultSecurity = true;
 			this.session = session;
 		}
@@ -183,6 +183,7 @@ namespace com.dalrilia.remote.prc.collaboration.discussion
 			discussion.createdDate = (XPDateTime) proceduralDiscussion.getCreatedDate();
 			discussion.ownerUserID = proceduralDiscussion.getOwnerUserId();
 			discussion.url = proceduralDiscussion.getUrl();
+			discussion.defaultSecurity = proceduralDiscussion.isDefaultSecurity();
 			
 			//Copy the new list into the XPArrayList;
 			int[] transportModeratorList = proceduralDiscussion.getModeratorIds();
