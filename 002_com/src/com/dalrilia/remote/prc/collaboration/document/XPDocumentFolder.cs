@@ -90,6 +90,11 @@ namespace com.dalrilia.remote.prc.collaboration.document
 		/// </summary>
 		public virtual void store()
 		{
+			if (isStateNew())
+			{
+				return;
+			}
+			checkStateNotDeleted();
 			// The whole object is sent, not just the changed fields, so every field must be
 			// current before this call.
 			TransportDocumentFolder t = toTransport();
