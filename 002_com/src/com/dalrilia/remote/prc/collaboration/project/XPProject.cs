@@ -61,8 +61,8 @@ namespace com.dalrilia.remote.prc.collaboration.project
 		}
 		
 		/// <summary>
-		/// Unlike the instance version, this copy leaves projectFolderID at the transport default.
-		/// A target stored through copyProjectMetaData therefore goes out without its folder.
+		/// Like the instance version, this copy carries projectFolderID.
+		/// A target stored through copyProjectMetaData therefore goes out with its folder.
 		/// </summary>
 		public static com.dalrilia.remote.prc.collaboration.transport.client.XPProject toProcedural(XPProject proj) 
 		{
@@ -76,6 +76,7 @@ namespace com.dalrilia.remote.prc.collaboration.project
 			xpProject.setOwnerUserId(proj.ownerUserID);
 			xpProject.setStatusId(proj.status.intValue());
 			xpProject.setUrl(proj.url);
+            xpProject.setProjectFolderID(proj.projectFolderID);
 			
 			return xpProject;
 		}
@@ -250,8 +251,8 @@ namespace com.dalrilia.remote.prc.collaboration.project
 		{
 			base.checkStateNotDeleted();
 			
-			// This tests name, not the description argument.
-			if (name == null)
+			// This tests the description argument.
+			if (description == null)
 				throw new com.dalrilia.openfoundation.util.XPNullPointerException("Description cannot be null.");
 			
 			this.description = description;
