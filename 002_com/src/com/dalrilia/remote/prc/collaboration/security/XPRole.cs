@@ -227,6 +227,9 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexUser >= 0)
 					addUserMemberIdsList.Remove(indexUser);
 				addUserMemberIdsList.Add(memberID);
+				int removeIndexUser;
+				while((removeIndexUser = removeUserMemberIdsList.IndexOf(memberID)) >= 0)
+					removeUserMemberIdsList.Remove(removeIndexUser);
 			}
 			else if(memberType == XPMemberType.GROUP)
 			{
@@ -234,6 +237,9 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexGroup >= 0)
 					addGroupMemberIdsList.Remove(indexGroup);
 				addGroupMemberIdsList.Add(memberID);
+				int removeIndexGroup;
+				while((removeIndexGroup = removeGroupMemberIdsList.IndexOf(memberID)) >= 0)
+					removeGroupMemberIdsList.Remove(removeIndexGroup);
 			}
 		}
 
@@ -252,6 +258,9 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexAdd >= 0)
 					addCommunityMemberIdsList.Remove(indexAdd);
 				addCommunityMemberIdsList.Add(communityID);
+				int removeIndex;
+				while((removeIndex = removeCommunityMemberIdsList.IndexOf(communityID)) >= 0)
+					removeCommunityMemberIdsList.Remove(removeIndex);
 			}
 			else if(memberType.Equals(XPCommunityMemberType.COMMUNITY_MANAGER))
 			{
@@ -259,6 +268,9 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexAdd >= 0)
 					addCommunityManagerIdsList.Remove(indexAdd);
 				addCommunityManagerIdsList.Add(communityID);
+				int removeIndex;
+				while((removeIndex = removeCommunityManagerIdsList.IndexOf(communityID)) >= 0)
+					removeCommunityManagerIdsList.Remove(removeIndex);
 			}
 			else if(memberType.Equals(XPCommunityMemberType.COMMUNITY_GUEST))
 			{
@@ -266,6 +278,9 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexAdd >= 0)
 					addCommunityGuestIdsList.Remove(indexAdd);
 				addCommunityGuestIdsList.Add(communityID);
+				int removeIndex;
+				while((removeIndex = removeCommunityGuestIdsList.IndexOf(communityID)) >= 0)
+					removeCommunityGuestIdsList.Remove(removeIndex);
 			}
 		}
 
