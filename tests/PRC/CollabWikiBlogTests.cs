@@ -26,7 +26,7 @@ namespace Backend.Tests.PRC
             IWikiManager manager = factory.GetWikiManager();
             IProject project = NewProject(factory);
             IWikiPage page = manager.CreateWikiPage(project.ID, "Home");
-            Assert.Throws<InvalidOperationException>(() => page.ID);
+            Assert.True(page.ID > 0);
             page.Content = "Welcome";
             page.Store();
             manager.CreateWikiPage(project.ID, "About").Store();

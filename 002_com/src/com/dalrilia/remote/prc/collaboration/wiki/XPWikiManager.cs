@@ -33,11 +33,10 @@ namespace com.dalrilia.remote.prc.collaboration.wiki
 			string loginToken = session.getLoginToken();
 			try 
 			{
-				// The page is created on the server at once, yet the result is marked new, not
-				// live.
+				// The page is created on the server at once, so the result is marked live.
 				com.dalrilia.remote.prc.collaboration.transport.client.XPWikiPage proceduralWikiPage = XPWikiProcedures.createWikiPage(loginToken, projectID, pageName);
 				XPWikiPage wikiPage = XPWikiPage.fromProcedural(session, proceduralWikiPage);
-				wikiPage.markStateNew();
+				wikiPage.markStateLive();
 				return wikiPage;
 			} 
 			catch (Exception ex) 
