@@ -29,6 +29,7 @@ namespace Backend.Tests.PRC
             Assert.True(page.ID > 0);
             page.Content = "Welcome";
             page.Store();
+            Assert.Equal("administrator", page.Author);
             manager.CreateWikiPage(project.ID, "About").Store();
 
             IWikiPage read = manager.GetWikiPage(project.ID, page.ID);

@@ -56,6 +56,7 @@ namespace com.dalrilia.remote.prc.collaboration.wiki
 				// markStateLive leaves this object unchanged.
 				markStateLive();
 				this.id = tedPage.id;
+				this.author = tedPage.author;
 				this.displayName = tedPage.displayName;
 				this.content = tedPage.content;
 				this.createdDate = tedPage.createdDate;
