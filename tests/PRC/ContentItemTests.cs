@@ -97,6 +97,7 @@ namespace Backend.Tests.PRC
             IBaseProperty picture = read.GetProperty("Picture");
             Assert.Equal(new object[] { "chart.png", 3, 2 }, new object[] { read.GetImageName(picture), read.GetImageWidth(picture), read.GetImageHeight(picture) });
             Assert.Equal(ImageBytes, Bytes(read.GetImagePropertyValue(picture)));
+            Assert.Equal(11, read.GetAllProperties().Length);
         }
 
         [Fact]

@@ -1249,9 +1249,9 @@ namespace com.dalrilia.remote.prc.content.item
 		/// </returns>
 		private IXPBaseProperty[] getPropertiesAsArray()
 		{
-			// The array size is the sum of both map sizes. Each key of both maps gets one slot,
-			// filled from propertyValueMap first and then from the file/image map.
-			int propArrSize = propertyValueMap.GetSize() + fileAndImagePropertyValueMap.GetSize();
+			// The array size is the size of propertyValueMap. Each distinct key gets one slot,
+			// filled from propertyValueMap first and then from file/image keys not already listed.
+			int propArrSize = propertyValueMap.GetSize();
 			IXPBaseProperty[] properties = new IXPBaseProperty[propArrSize];
 			int arrIndex = 0;
 
@@ -1267,8 +1267,11 @@ namespace com.dalrilia.remote.prc.content.item
 			while (fileImagePropValueEnum.MoveNext())
 			{
 				IXPDictionaryEntry de = fileImagePropValueEnum.GetCurrentDictionaryEntry();
-				properties[arrIndex] = (IXPBaseProperty) de.GetKey();
-				arrIndex++;
+				if (!propertyValueMap.ContainsKey((IXPBaseProperty) de.GetKey()))
+				{
+					properties[arrIndex] = (IXPBaseProperty) de.GetKey();
+					arrIndex++;
+				}
 			}
 
 			return properties;
