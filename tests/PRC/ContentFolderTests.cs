@@ -68,6 +68,9 @@ namespace Backend.Tests.PRC
             Assert.Equal(RoleTypes.Noaccess, read.GetEntry(51, MemberTypes.Group).GetRoleType());
             Assert.Equal(folder.UUID, read.GetBelongingFolder().UUID);
             Assert.Throws<ContentSecurityException>(() => read.GetEntry(200, MemberTypes.Group));
+            read.RemoveUserEntry(201);
+            read.RemoveGroupEntry(52);
+            Assert.Equal(3, read.GetEntries().Length);
         }
 
         [Fact]

@@ -92,8 +92,6 @@ namespace com.dalrilia.remote.prc.content.security
 			object key = userID;
 			if(aclHash.ContainsKey(key))
 				aclHash.RemoveElement(key);
-			else
-				throw new XPContentSecurityException("User " + userID + " could not be removed because it does not exist on the acl");
 		}
 
 		/// <seealso cref="IXPFolderACL#removeGroupEntry(int)"/>
@@ -105,8 +103,6 @@ namespace com.dalrilia.remote.prc.content.security
 			object key = -groupID;
 			if(aclHash.ContainsKey(key))
 				aclHash.RemoveElement(key);
-			else
-				throw new XPContentSecurityException("Group " + groupID + " could not be removed because it does not exist on the acl");
 		}
 
 		/// <seealso cref="IXPFolderACL#getBelongingFolder()"/>
