@@ -359,8 +359,8 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
             {
                 string message = extractFaultString(fault);
                 string code = fault.Code.Name;
-                // Only these four codes are typed for this operation. ContentSecurityException and
-                // IllegalStateException go to default and become XPTransportException.
+                // Only these five codes are typed for this operation. IllegalStateException goes
+                // to default and becomes XPTransportException.
                 switch(code)
                 {
                     
@@ -368,6 +368,11 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
                         XPNullPointerException ex1 = new XPNullPointerException(message);
                         instrumenter.onRemoteMethodCallDeclaredException("validateTemplateText", ex1);
                         throw ex1;
+                    
+                    case "Server.ContentSecurityException":
+                        XPContentSecurityException ex2 = new XPContentSecurityException(message);
+                        instrumenter.onRemoteMethodCallDeclaredException("validateTemplateText", ex2);
+                        throw ex2;
                     
                     case "Server.ContentException":
                         XPContentException ex3 = new XPContentException(message);
