@@ -77,7 +77,7 @@ namespace com.dalrilia.remote.prc.content.util {
 			checkStringLengthLessThanEqualsMax(toCheck, paramName);
 		}
 		
-		/// <summary>Creates an internal exception, without throwing it, if the object is null.
+		/// <summary>Throws an internal exception if the object is null.
 		/// 
 		/// </summary>
 		/// <param name="toCheck">object to check.
@@ -85,10 +85,10 @@ namespace com.dalrilia.remote.prc.content.util {
 		/// <param name="returnObjectName">name of object </param>
 		public static void checkReturnValueNotNull(System.Object toCheck, System.String returnObjectName)
 		{
-			// The exception is created but never thrown, so this method has no effect on the
+			// The exception is created and thrown, so a null value stops the
 			// caller.
 			if (toCheck == null)
-                XPProceduralExceptionTranslationPolicy.createInternalException(returnObjectName + " does not exist");
+                throw XPProceduralExceptionTranslationPolicy.createInternalException(returnObjectName + " does not exist");
 		}
 		
 		
