@@ -41,7 +41,9 @@ namespace Backend.Tests.Services
         [Fact]
         public void UnknownUserAnswersTheNoSuchUserCode()
         {
+            Assert.Equal("0", Attach("alice"));
             Assert.Equal("1", Attach("mallory"));
+            Assert.NotNull(Call("GetUserSignature").Element(HostSoap.Soap + "Fault"));
         }
     }
 }

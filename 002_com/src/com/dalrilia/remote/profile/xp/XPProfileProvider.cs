@@ -117,6 +117,7 @@ namespace com.dalrilia.remote.profile.xp {
                             // A missing user is an expected outcome, so it is not logged as an
                             // error.
                             if (xpse.GetStatusCode() == XPConstants.PWS_NO_SUCH_USER) {
+                                user = null;
                                 returnCode = XPConstants.PWS_NO_SUCH_USER;
                                 functionSuccess = true;
                                 return returnCode;
