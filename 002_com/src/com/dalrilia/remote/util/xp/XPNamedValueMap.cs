@@ -59,7 +59,7 @@ namespace com.dalrilia.remote.util.xp
 			Object[] keys = GetArray(0);
 
 			for (int i = 0; i < keys.Length; i++)
-				nvArray[i] = new XPNamedValue(keys[i].ToString(), GetElement(keys[i]).ToString());
+				nvArray[i] = new XPNamedValue(keys[i].ToString(), GetElement(keys[i]) == null ? null : GetElement(keys[i]).ToString());
 
 			return nvArray;
 		}
