@@ -62,10 +62,14 @@ namespace com.quavovik.dratenix.proxy.xp {
 			if (settingObj == null) {
 				settingObj = new XPSettingList(ctx);
 				logger = new XPLogger(typeof(XPSettingList), ctx);
-				loadStatus = settingObj.loadSettingConfigXML(strXMLFilePath);
-				// Must run after loading: it frees the temporary table of named chains and, on
-				// failure, clears the singleton so a later call can retry.
-				dispose(loadStatus);
+				loadStatus = false;
+				try {
+					loadStatus = settingObj.loadSettingConfigXML(strXMLFilePath);
+				} finally {
+					// Must run after loading: it frees the temporary table of named chains and, on
+					// failure, clears the singleton so a later call can retry.
+					dispose(loadStatus);
+				}
 			}
 			return loadStatus;
 		}
@@ -144,7 +148,7 @@ namespace com.quavovik.dratenix.proxy.xp {
 			} catch (XPParseException e) {
 				errorLog("Parsing Exception" + XPException.ExceptionToString(e));
 				// Parse errors are logged and rethrown wrapped; that exception comes back out of
-				// loadScopeSettingList before dispose runs.
+				// loadScopeSettingList after dispose runs.
 				throw XPException.GetInstance("Parsing exception:", e);
 			} catch (XPException ex) {
 				errorLog("Setting COnfig Error" + XPException.ExceptionToString(ex));
