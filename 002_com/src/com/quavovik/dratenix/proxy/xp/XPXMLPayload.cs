@@ -72,7 +72,6 @@ namespace com.quavovik.dratenix.proxy.xp
             int len = 0;
             int ptr = 0;
             int chunksCount = contentLength / CHUNK_SIZE;
-            int leftoverChunkSize = contentLength % CHUNK_SIZE;
 
             XPArrayList arr = new XPArrayList();
             byte[] chunk;
@@ -86,10 +85,20 @@ namespace com.quavovik.dratenix.proxy.xp
                 }
                 else
                 {
-                    chunk = new byte[leftoverChunkSize];
+                    chunk = new byte[Math.Min(CHUNK_SIZE, contentLength - ptr)];
                 }
 
                 len = inputSt.Read(chunk);
+                if (len <= 0)
+                {
+                    break;
+                }
+                if (len < chunk.Length)
+                {
+                    byte[] part = new byte[len];
+                    XPArray.Copy(chunk, 0, part, 0, len);
+                    chunk = part;
+                }
                 ptr += len;
                 arr.Add(chunk);
             }
