@@ -206,20 +206,20 @@ namespace com.dalrilia.remote.prc.xp
 			 if (!XPObjectClass.Document.isValidID(documentID))
 				throw new XPIllegalArgumentException("Invalid card ID");
 			 
-			 int value_Renamed = timeInterval.getValue();
+			 int value = timeInterval.getValue();
 			 XPTimeIntervalUnit unit = timeInterval.getUnit();
 			 
 			 // The interval count must be in 1..999 whatever the unit, for example 5 with a days
 			 // unit is accepted and 1000 is rejected.
-			 if (value_Renamed <= 0 || value_Renamed > 999)
-			 	 throw new XPIllegalArgumentException("Invalid refresh interval " + value_Renamed + ". The refresh interval must be between 1 and 999.");
+			 if (value <= 0 || value > 999)
+			 	 throw new XPIllegalArgumentException("Invalid refresh interval " + value + ". The refresh interval must be between 1 and 999.");
 			 if (unit == null)
 				throw new XPNullPointerException("Refresh interval unit cannot be null.");
 			 
 			 // The unit is sent as its integer code, which the server reads as the scale of the
 			 // value.
 			 int scale = unit.intValue();
-			 GetDirectoryProcedures().SetRefreshRate(GetLoginToken(), documentID, value_Renamed, scale, doNotRefreshProperties);
+			 GetDirectoryProcedures().SetRefreshRate(GetLoginToken(), documentID, value, scale, doNotRefreshProperties);
 		}
 		
 		/// <seealso cref="IXPDocumentManager.setBrokenLinkDeletionTime(int,XPTimeInterval)">
@@ -229,17 +229,17 @@ namespace com.dalrilia.remote.prc.xp
 			 if (!XPObjectClass.Document.isValidID(documentID))
 				throw new XPIllegalArgumentException("Invalid card ID");
 			 
-			 int value_Renamed = timeInterval.getValue();
+			 int value = timeInterval.getValue();
 			 XPTimeIntervalUnit unit = timeInterval.getUnit();
 			 
 			 // The same 1..999 limit applies to the broken-link deletion interval.
-			 if (value_Renamed <= 0 || value_Renamed > 999)
-			 	 throw new XPIllegalArgumentException("Invalid refresh interval " + value_Renamed + ". The refresh interval must be between 1 and 999.");
+			 if (value <= 0 || value > 999)
+			 	 throw new XPIllegalArgumentException("Invalid refresh interval " + value + ". The refresh interval must be between 1 and 999.");
 			 if (unit == null)
 				throw new XPNullPointerException("Refresh interval unit cannot be null.");
 			 
 			 int scale = unit.intValue();
-			 GetDirectoryProcedures().SetBrokenLinkDeletionTime(GetLoginToken(), documentID, value_Renamed, scale);
+			 GetDirectoryProcedures().SetBrokenLinkDeletionTime(GetLoginToken(), documentID, value, scale);
 		}
 	}
 }

@@ -27,8 +27,8 @@ namespace com.dalrilia.remote.prc.xp
 			// an XPException.
 			try
 			{
-				System.Object value_Renamed = getValue(propertyID);
-				return (System.String) value_Renamed;
+				System.Object value = getValue(propertyID);
+				return (System.String) value;
 			}
 			catch (System.Exception e)
 			{
@@ -42,10 +42,10 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(propertyID);
+				System.Object value = getValue(propertyID);
 				// Integer values are stored boxed as XPInteger, so reading a value stored any
 				// other way fails the cast.
-				return ((XPInteger) value_Renamed).IntValue();
+				return ((XPInteger) value).IntValue();
 			}
 			catch (System.Exception e)
 			{
@@ -60,8 +60,8 @@ namespace com.dalrilia.remote.prc.xp
         {
             try
             {
-                System.Object value_Renamed = getValue(propertyID);
-                return ((com.dalrilia.openfoundation.extension.XPDouble)value_Renamed).DoubleValue();
+                System.Object value = getValue(propertyID);
+                return ((com.dalrilia.openfoundation.extension.XPDouble)value).DoubleValue();
             }
             catch (System.Exception e)
             {
@@ -75,8 +75,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(propertyID);
-				return (XPDateTime) value_Renamed;
+				System.Object value = getValue(propertyID);
+				return (XPDateTime) value;
 			}
 			catch (System.Exception e)
 			{
@@ -89,17 +89,17 @@ namespace com.dalrilia.remote.prc.xp
 		public virtual System.Object getValue(int propertyID)
 		{
 			// A missing property throws instead of returning null, so use hasValue to test first.
-			System.Object value_Renamed = propertyValues.GetElement(propertyID);
-			if (value_Renamed == null)
+			System.Object value = propertyValues.GetElement(propertyID);
+			if (value == null)
 				throw new XPNullPointerException("Property " + propertyID + " does not exist");
-			return value_Renamed;
+			return value;
 		}
 		
 		/// <seealso cref="IDocumentProperties.setValue(int,System.Object)">
 		/// </seealso>
-		public virtual void  setValue(int propertyID, System.Object value_Renamed)
+		public virtual void  setValue(int propertyID, System.Object value)
 		{
-			propertyValues.PutElement(propertyID, (System.Object) value_Renamed);
+			propertyValues.PutElement(propertyID, (System.Object) value);
 		}
 		
 		/// <seealso cref="IDocumentProperties.getIDs()">
@@ -128,32 +128,32 @@ namespace com.dalrilia.remote.prc.xp
 		
 		/// <seealso cref="IDocumentProperties.setStringValue(int,System.String)">
 		/// </seealso>
-		public virtual void  setStringValue(int propertyID, System.String value_Renamed)
+		public virtual void  setStringValue(int propertyID, System.String value)
 		{
-			setValue(propertyID, value_Renamed);
+			setValue(propertyID, value);
 		}
 		
 		/// <seealso cref="IDocumentProperties.setIntegerValue(int,int)">
 		/// </seealso>
-		public virtual void  setIntegerValue(int propertyID, int value_Renamed)
+		public virtual void  setIntegerValue(int propertyID, int value)
 		{
 			// Integers are wrapped in XPInteger so getIntegerValue can unwrap them.
-			setValue(propertyID, new XPInteger(value_Renamed));
+			setValue(propertyID, new XPInteger(value));
 		}
 		
 		/// <seealso cref="IDocumentProperties.setDateValue(int,XPDateTime)">
 		/// </seealso>
-		public virtual void  setDateValue(int propertyID, XPDateTime value_Renamed)
+		public virtual void  setDateValue(int propertyID, XPDateTime value)
 		{
-			setValue(propertyID, value_Renamed);
+			setValue(propertyID, value);
 		}
 		
         /// <seealso cref="IDocumentProperties.setDoubleValue(int,double)">
         /// </seealso>
-        public virtual void setDoubleValue(int propertyID, double value_Renamed)
+        public virtual void setDoubleValue(int propertyID, double value)
         {
             // Doubles are wrapped in XPDouble so getDoubleValue can unwrap them.
-            setValue(propertyID, new XPDouble(value_Renamed));
+            setValue(propertyID, new XPDouble(value));
         }
 		
 		/// <seealso cref="IDocumentProperties.remove(int)">

@@ -20,9 +20,9 @@ namespace com.dalrilia.remote.prc.xp
 			extendedDataValues = new XPHashtable();
 		}
 
-		virtual internal void  AddExtendedData(System.String name, System.Object value_Renamed)
+		virtual internal void  AddExtendedData(System.String name, System.Object value)
 		{
-			extendedDataValues.PutElement(name, value_Renamed);
+			extendedDataValues.PutElement(name, value);
 		}
 		
 		/// <seealso cref="IXPExtendedData.getStringValue(String)">
@@ -31,8 +31,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(name);
-				return (System.String) value_Renamed;
+				System.Object value = getValue(name);
+				return (System.String) value;
 			}
 			catch (System.Exception e)
 			{
@@ -46,9 +46,9 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(name);
+				System.Object value = getValue(name);
 				// Returns the XPInteger itself rather than an int, so a missing name gives null.
-				return (XPInteger) value_Renamed;
+				return (XPInteger) value;
 			}
 			catch (System.Exception e)
 			{
@@ -62,8 +62,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(name);
-				return (int[]) value_Renamed;
+				System.Object value = getValue(name);
+				return (int[]) value;
 			}
 			catch (System.Exception e)
 			{
@@ -77,8 +77,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(name);
-				return (XPDateTime) value_Renamed;
+				System.Object value = getValue(name);
+				return (XPDateTime) value;
 			}
 			catch (System.Exception e)
 			{
@@ -91,8 +91,8 @@ namespace com.dalrilia.remote.prc.xp
 		public virtual System.Object getValue(System.String name)
 		{
 			// Returns null for an unknown name and does not throw.
-			System.Object value_Renamed = extendedDataValues.GetElement(name);
-			return value_Renamed;
+			System.Object value = extendedDataValues.GetElement(name);
+			return value;
 		}
 		
 		/// <seealso cref="IXPExtendedData.getNames()">

@@ -25,8 +25,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(propertyID);
-				return (XPDateTime) value_Renamed;
+				System.Object value = getValue(propertyID);
+				return (XPDateTime) value;
 			}
 			catch (System.Exception e)
 			{
@@ -40,8 +40,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(propertyID);
-                return ((com.dalrilia.openfoundation.extension.XPDouble)value_Renamed).DoubleValue();
+				System.Object value = getValue(propertyID);
+                return ((com.dalrilia.openfoundation.extension.XPDouble)value).DoubleValue();
 			}
 			catch (System.Exception e)
 			{
@@ -71,8 +71,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(propertyID);
-				return ((XPInteger) value_Renamed).IntValue();
+				System.Object value = getValue(propertyID);
+				return ((XPInteger) value).IntValue();
 			}
 			catch (System.Exception e)
 			{
@@ -86,8 +86,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(propertyID);
-				return (System.String) value_Renamed;
+				System.Object value = getValue(propertyID);
+				return (System.String) value;
 			}
 			catch (System.Exception e)
 			{
@@ -100,10 +100,10 @@ namespace com.dalrilia.remote.prc.xp
 		public virtual System.Object getValue(int propertyID)
 		{
 			// A missing property throws; check hasValue first when a property is optional.
-			System.Object value_Renamed = propertyValues.GetElement(propertyID);
-			if (value_Renamed == null)
+			System.Object value = propertyValues.GetElement(propertyID);
+			if (value == null)
 				throw new XPNullPointerException("Property " + propertyID + " does not exist");
-			return value_Renamed;
+			return value;
 		}
 		
 		/// <seealso cref="IXPJobProperties.hasValue(int)">

@@ -139,8 +139,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(prop);
-				return (string) value_Renamed;
+				System.Object value = getValue(prop);
+				return (string) value;
 			}
 			catch (System.Exception cce)
 			{
@@ -152,8 +152,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(prop);
-				return (XPInteger) value_Renamed;
+				System.Object value = getValue(prop);
+				return (XPInteger) value;
 			}
 			catch (System.Exception cce)
 			{
@@ -165,8 +165,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(prop);
-				return (XPDateTime) value_Renamed;
+				System.Object value = getValue(prop);
+				return (XPDateTime) value;
 			}
 			catch (System.Exception cce)
 			{
@@ -178,8 +178,8 @@ namespace com.dalrilia.remote.prc.xp
 		{
 			try
 			{
-				System.Object value_Renamed = getValue(prop);
-				return (int[]) value_Renamed;
+				System.Object value = getValue(prop);
+				return (int[]) value;
 			}
 			catch (System.Exception cce)
 			{

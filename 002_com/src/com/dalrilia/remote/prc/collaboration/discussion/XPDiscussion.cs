@@ -194,11 +194,11 @@ namespace com.dalrilia.remote.prc.collaboration.discussion
 			{
 				for (int i = 0; i < transportModeratorList.Length; i++)
 				{
-					XPInteger id_Renamed = new XPInteger(transportModeratorList[i]);
+					XPInteger moderatorID = new XPInteger(transportModeratorList[i]);
 					// XPInteger is compared by value through Contains, so an ID that occurs twice
 					// in the array gives a single entry.
-					if (!discussion.moderators.Contains(id_Renamed))
-						discussion.moderators.Add(id_Renamed);
+					if (!discussion.moderators.Contains(moderatorID))
+						discussion.moderators.Add(moderatorID);
 				}
 			}
 			
@@ -348,8 +348,8 @@ namespace com.dalrilia.remote.prc.collaboration.discussion
 			checkStateNotDeleted();
 			if (userID <= 0)
 				throw new XPIllegalArgumentException("User ID must be positive.");
-			XPInteger id_Renamed = new XPInteger(userID);
-			int index = moderators.IndexOf(id_Renamed);
+			XPInteger moderatorID = new XPInteger(userID);
+			int index = moderators.IndexOf(moderatorID);
 			// Removing an ID that is not in the list does nothing.
 			if (index != - 1)
 				moderators.RemoveAt(index);
@@ -367,8 +367,8 @@ namespace com.dalrilia.remote.prc.collaboration.discussion
 			IXPEnumerator enumerator = moderators.GetEnumerator();
 			for (int i = 0; enumerator.MoveNext(); i++)
 			{
-				XPInteger id_Renamed = (XPInteger) enumerator.GetCurrent();
-				result[i] = id_Renamed.IntValue();
+				XPInteger moderatorID = (XPInteger) enumerator.GetCurrent();
+				result[i] = moderatorID.IntValue();
 			}
 			return result;
 		}

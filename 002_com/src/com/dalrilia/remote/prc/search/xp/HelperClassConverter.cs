@@ -85,8 +85,8 @@ namespace com.dalrilia.remote.prc.search.xp
 			int[] output = new int[input.Length];
 			for (int i = 0; i < input.Length; i++)
 			{
-				XPObjectClass class_Renamed = input[i];
-				output[i] = class_Renamed.toInteger();
+				XPObjectClass objectClass = input[i];
+				output[i] = objectClass.toInteger();
 			}
 			return output;
 		}

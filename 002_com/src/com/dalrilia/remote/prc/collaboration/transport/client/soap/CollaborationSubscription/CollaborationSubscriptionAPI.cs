@@ -674,10 +674,10 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
                 Attachment output = null;
                 System.String name = input.getName();
                 System.String mimeType = input.getContentType();
-                System.IO.Stream in_Renamed = input.retrieveInputStream().GetUnderlyingObject();
+                System.IO.Stream stream = input.retrieveInputStream().GetUnderlyingObject();
                 // The stream is handed over, not copied, so it must stay open until the attachment
                 // has been sent.
-                output = new DimeAttachment(mimeType, TypeFormat.MediaType, in_Renamed);
+                output = new DimeAttachment(mimeType, TypeFormat.MediaType, stream);
 
                 return output;
             }
