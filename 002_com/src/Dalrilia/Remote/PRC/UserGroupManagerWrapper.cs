@@ -57,8 +57,7 @@ namespace Dalrilia.Remote.PRC
 				// The arrays are handed on as they are, not copied, so changes the caller makes to
 				// them later are not isolated from the call.
 				System.Int32 tempVal = wrappedInterface.createGroup( nameTemp, descriptionTemp, adminFolderIDTemp, memberUserIDsTemp, memberGroupIDsTemp );
-				System.Int32 tempVal2 = tempVal;
-				return tempVal2;
+				return tempVal;
 			}
 			catch (XPIllegalArgumentException ex) 
 			{

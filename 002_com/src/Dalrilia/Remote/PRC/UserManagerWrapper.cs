@@ -47,8 +47,7 @@ namespace Dalrilia.Remote.PRC
 				// A malformed URL becomes an HttpException, because the call reaches the portal
 				// over HTTP.
 				int[] tempVal = wrappedInterface.getCurrentUserGroups();
-				int[] tempVal2 = tempVal;
-				return tempVal2;
+				return tempVal;
 			}
 			catch (XPMalformedURLException ex)
 			{
@@ -75,8 +74,7 @@ namespace Dalrilia.Remote.PRC
 				// Exceptions from the remote call, including a missing current user, are
 				// translated as in the other methods.
 				System.Int32 tempVal = wrappedInterface.getCurrentUserID();
-				System.Int32 tempVal2 = tempVal;
-				return tempVal2;
+				return tempVal;
 			}
 			catch (XPMalformedURLException ex)
 			{
@@ -105,8 +103,7 @@ namespace Dalrilia.Remote.PRC
 				// The URI text is passed on unchanged; checking its format is left to the remote
 				// side, which reports a malformed one as a URL exception.
 				bool tempVal = wrappedInterface.checkCurrentUserActivityRight( activityRightURITemp );
-				bool tempVal2 = tempVal;
-				return tempVal2;
+				return tempVal;
 			}
 			catch (XPMalformedURLException ex)
 			{

@@ -36,8 +36,7 @@ namespace Dalrilia.Remote.PRC
 		{
 			// The link is returned as the remote side gives it, with no URL parsing or checking.
 			System.String tempVal = wrappedInterface.getLink();
-			System.String tempVal2 = tempVal;
-			return tempVal2;
+			return tempVal;
 		}
 
 		/// <summary>

@@ -70,8 +70,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				// plays no part in the lookup. A null timezone throws here on the .NET side,
 				// before the underlying call is made.
 				XPTimeZone timezone_Inner_ = XPTimeZone.GetTimeZone(timezone.StandardName);
-				string documentHistoryComment_Inner_ = documentHistoryComment; 
-				wrappedInterface.copyProjectContent(sourceProject_Inner_, targetProject_Inner_, dateShiftType_Inner_, timezone_Inner_, documentHistoryComment_Inner_);
+				wrappedInterface.copyProjectContent(sourceProject_Inner_, targetProject_Inner_, dateShiftType_Inner_, timezone_Inner_, documentHistoryComment);
 				return;
 			}
 			catch (XPNullPointerException xpNullPointerException)
@@ -182,9 +181,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 			// reaches the caller untranslated.
 			try
 			{
-				string name_Inner_ = name;
-				string description_Inner_ = description;
-				IXPProject outputValue = wrappedInterface.createProject(name_Inner_, description_Inner_);
+				IXPProject outputValue = wrappedInterface.createProject(name, description);
 				IProject Net_outputValue = (outputValue == null) ? null : new ProjectWrapper(outputValue);
 				return Net_outputValue;
 			}
@@ -214,8 +211,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 		{
 			try
 			{
-				int communityID_Inner_ = communityID;
-				IXPProject outputValue = wrappedInterface.getCommunityProject(communityID_Inner_);
+				IXPProject outputValue = wrappedInterface.getCommunityProject(communityID);
 				IProject Net_outputValue = (outputValue == null) ? null : new ProjectWrapper(outputValue);
 				return Net_outputValue;
 			}
@@ -266,8 +262,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 		{
 			try
 			{
-				int projectID_Inner_ = projectID;
-				IXPProject outputValue = wrappedInterface.getProject(projectID_Inner_);
+				IXPProject outputValue = wrappedInterface.getProject(projectID);
 				IProject Net_outputValue = (outputValue == null) ? null : new ProjectWrapper(outputValue);
 				return Net_outputValue;
 			}
@@ -296,8 +291,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				IXPProject project_Inner_ = (project == null) ? null : (IXPProject) ((ProjectWrapper) project).getUnderlyingObject(); 
 				// The returned array is handed back as-is, without a copy.
 				int[] outputValue = wrappedInterface.getSubscribedUserIDs(project_Inner_);
-				int[] Net_outputValue = outputValue;
-				return Net_outputValue;
+				return outputValue;
 			}
 			catch (XPIllegalStateException xpIllegalStateException)
 			{
@@ -406,9 +400,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 			{
 				IXPProject project_Inner_ = (project == null) ? null : (IXPProject) ((ProjectWrapper) project).getUnderlyingObject(); 
 				// The user ID array is passed by reference, not copied.
-				int[] userIDs_Inner_ = userIDs;
-				bool notifyForAllCreation_Inner_ = notifyForAllCreation;
-				wrappedInterface.subscribeUsers(project_Inner_, userIDs_Inner_, notifyForAllCreation_Inner_);
+				wrappedInterface.subscribeUsers(project_Inner_, userIDs, notifyForAllCreation);
 				return;
 			}
 			catch (XPIllegalStateException xpIllegalStateException)
@@ -472,10 +464,9 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 			try
 			{
 				IXPProject project_Inner_ = (project == null) ? null : (IXPProject) ((ProjectWrapper) project).getUnderlyingObject(); 
-				int[] userIDs_Inner_ = userIDs;
 				// Unlike SubscribeUsers, there is no multiple-object clause here, so per-user
 				// failures surface in whatever form the underlying exception takes.
-				wrappedInterface.unsubscribeUsers(project_Inner_, userIDs_Inner_);
+				wrappedInterface.unsubscribeUsers(project_Inner_, userIDs);
 				return;
 			}
 			catch (XPIllegalStateException xpIllegalStateException)

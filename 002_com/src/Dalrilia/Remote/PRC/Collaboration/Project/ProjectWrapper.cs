@@ -76,8 +76,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				try
 				{
 					string outputValue = wrappedInterface.getDescription();
-					string Net_outputValue = outputValue;
-					return Net_outputValue;
+					return outputValue;
 				}
 				catch (XPIllegalStateException xpIllegalStateException)
 				{
@@ -90,8 +89,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				{
 					// A null description is rejected by the underlying object, which this setter
 					// reports as a NullReferenceException.
-					string value_Inner_ = value;
-					wrappedInterface.setDescription(value_Inner_);
+					wrappedInterface.setDescription(value);
 					return;
 				}
 				catch (XPIllegalStateException xpIllegalStateException)
@@ -116,8 +114,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				try
 				{
 					string outputValue = wrappedInterface.getDetailsURL();
-					string Net_outputValue = outputValue;
-					return Net_outputValue;
+					return outputValue;
 				}
 				catch (XPIllegalStateException xpIllegalStateException)
 				{
@@ -137,8 +134,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				try
 				{
 					int outputValue = wrappedInterface.getID();
-					int Net_outputValue = outputValue;
-					return Net_outputValue;
+					return outputValue;
 				}
 				catch (XPIllegalStateException xpIllegalStateException)
 				{
@@ -179,8 +175,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				try
 				{
 					string outputValue = wrappedInterface.getName();
-					string Net_outputValue = outputValue;
-					return Net_outputValue;
+					return outputValue;
 				}
 				catch (XPIllegalStateException xpIllegalStateException)
 				{
@@ -191,8 +186,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 			{
 				try
 				{
-					string value_Inner_ = value;
-					wrappedInterface.setName(value_Inner_);
+					wrappedInterface.setName(value);
 					return;
 				}
 				catch (XPIllegalStateException xpIllegalStateException)
@@ -217,8 +211,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				try
 				{
 					int outputValue = wrappedInterface.getOwnerUserID();
-					int Net_outputValue = outputValue;
-					return Net_outputValue;
+					return outputValue;
 				}
 				catch (XPIllegalStateException xpIllegalStateException)
 				{
@@ -239,13 +232,11 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				// This accessor has no exception translation, unlike the other properties, so
 				// underlying errors pass through untranslated.
 				int outputValue = wrappedInterface.getProjectFolderID();
-				int Net_outputValue = outputValue;
-				return Net_outputValue;
+				return outputValue;
 			}
 			set
 			{
-				int value_Inner_ = value;
-				wrappedInterface.setProjectFolderID(value_Inner_);
+				wrappedInterface.setProjectFolderID(value);
 			}
 		}
 
@@ -362,8 +353,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 			try
 			{
 				bool outputValue = wrappedInterface.hasCreatedDate();
-				bool Net_outputValue = outputValue;
-				return Net_outputValue;
+				return outputValue;
 			}
 			catch (XPIllegalStateException xpIllegalStateException)
 			{
@@ -381,8 +371,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 			try
 			{
 				bool outputValue = wrappedInterface.hasLastModifiedDate();
-				bool Net_outputValue = outputValue;
-				return Net_outputValue;
+				return outputValue;
 			}
 			catch (XPIllegalStateException xpIllegalStateException)
 			{
@@ -398,8 +387,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 			try
 			{
 				bool outputValue = wrappedInterface.hasStartDate();
-				bool Net_outputValue = outputValue;
-				return Net_outputValue;
+				return outputValue;
 			}
 			catch (XPIllegalStateException xpIllegalStateException)
 			{
@@ -420,8 +408,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 				// The permission enum must share its integer values with XPProjectPermission.
 				XPProjectPermission permission_Inner_ = XPProjectPermission.parse((int) permission);
 				bool outputValue = wrappedInterface.isActionAllowed(permission_Inner_);
-				bool Net_outputValue = outputValue;
-				return Net_outputValue;
+				return outputValue;
 			}
 			catch (XPNullPointerException xpNullPointerException)
 			{

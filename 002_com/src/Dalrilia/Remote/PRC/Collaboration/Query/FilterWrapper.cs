@@ -43,16 +43,14 @@ namespace Dalrilia.Remote.PRC.Collaboration.Query
 				// The getter has no translation. Only the setter maps an invalid maximum to
 				// ArgumentException.
 				int outputValue = wrappedInterface.getMaximumResults();
-				int Net_outputValue = outputValue;
-				return Net_outputValue;
+				return outputValue;
 			}
 			set
 			{
 
 				try
 				{
-					int value_Inner_ = value;
-					wrappedInterface.setMaximumResults(value_Inner_);
+					wrappedInterface.setMaximumResults(value);
 					return;
 				}
 				catch (XPIllegalArgumentException xpIllegalArgumentException)
@@ -71,16 +69,14 @@ namespace Dalrilia.Remote.PRC.Collaboration.Query
 			{
 
 				bool outputValue = wrappedInterface.isRestoreSecurity(); 
-				bool Net_outputValue = outputValue; 
-				return Net_outputValue; 
+				return outputValue; 
 			}
 			set
 			{
 
 				// This is passed straight through with no exception handling, so any failure here
 				// reaches the caller in its original form.
-				bool value_Inner_ = value;
-				wrappedInterface.setRestoreSecurity(value_Inner_);
+				wrappedInterface.setRestoreSecurity(value);
 			}
 		}
 

@@ -351,9 +351,8 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
                 String[] retval0 = this._stub.validateTemplateText(param0, param1, param2);
                 // string and String are the same type, so this assignment copies the reference
                 // without converting.
-                string[] retval = retval0;
                 instrumenter.onAfterRemoteMethodCall("validateTemplateText", false, retval0);
-                return retval;
+                return retval0;
             }
             catch (SoapException fault)
             {
