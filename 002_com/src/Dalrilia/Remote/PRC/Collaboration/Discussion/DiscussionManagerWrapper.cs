@@ -56,12 +56,9 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
         String descriptionNative = description;
         // Null arguments, name clashes and permission failures are translated here; remote faults
         // reach the caller as the native exception types.
-        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion _object = wrappedInterface.createDiscussion(projectNative, nameNative, descriptionNative);
+        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion result = wrappedInterface.createDiscussion(projectNative, nameNative, descriptionNative);
         // A null from the service comes back as null instead of a wrapper around nothing.
-        IDiscussion restOfFunction() { return _object == null ? null : new DiscussionWrapper(_object); }
-
-        IDiscussion retVal = restOfFunction();
-        return retVal;
+        return result == null ? null : new DiscussionWrapper(result);
       }
       catch (com.dalrilia.remote.prc.collaboration.XPNameAlreadyInUseException e){
         throw new NameAlreadyInUseException(e.GetMessage()); }
@@ -88,11 +85,8 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
     {
       // This call has no try block, so any exception from the service reaches the caller
       // untranslated.
-      com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionFilter _object = wrappedInterface.createDiscussionFilter();
-      IDiscussionFilter restOfFunction() { return _object == null ? null : new DiscussionFilterWrapper(_object); }
-
-      IDiscussionFilter retVal = restOfFunction();
-      return retVal;
+      com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionFilter result = wrappedInterface.createDiscussionFilter();
+      return result == null ? null : new DiscussionFilterWrapper(result);
     }
 
     /// <summary>
@@ -110,11 +104,8 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
     /// <exception cref="System.Net.WebException">Thrown when the Web service is not running</exception>
     public IDiscussionMessageFilter CreateDiscussionMessageFilter()
     {
-      com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessageFilter _object = wrappedInterface.createDiscussionMessageFilter();
-      IDiscussionMessageFilter restOfFunction() { return _object == null ? null : new DiscussionMessageFilterWrapper(_object); }
-
-      IDiscussionMessageFilter retVal = restOfFunction();
-      return retVal;
+      com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessageFilter result = wrappedInterface.createDiscussionMessageFilter();
+      return result == null ? null : new DiscussionMessageFilterWrapper(result);
     }
 
     /// <summary>
@@ -130,11 +121,8 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
       {
         // The cast from int to int does nothing; the id is passed through unchanged.
         int discussionIDNative = (int) discussionID;
-        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion _object = wrappedInterface.getDiscussion(discussionIDNative);
-        IDiscussion restOfFunction() { return _object == null ? null : new DiscussionWrapper(_object); }
-
-        IDiscussion retVal = restOfFunction();
-        return retVal;
+        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion result = wrappedInterface.getDiscussion(discussionIDNative);
+        return result == null ? null : new DiscussionWrapper(result);
       }
       catch(com.dalrilia.remote.prc.collaboration.XPCollaborationException e) {
         throw new CollaborationException(e.GetMessage());}
@@ -157,11 +145,8 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
       try
       {
         int messageIDNative = (int) messageID;
-        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessage _object = wrappedInterface.getDiscussionMessage(messageIDNative);
-        IDiscussionMessage restOfFunction() { return _object == null ? null : new DiscussionMessageWrapper(_object); }
-
-        IDiscussionMessage retVal = restOfFunction();
-        return retVal;
+        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessage result = wrappedInterface.getDiscussionMessage(messageIDNative);
+        return result == null ? null : new DiscussionMessageWrapper(result);
       }
       catch(com.dalrilia.remote.prc.collaboration.XPCollaborationException e) {
         throw new CollaborationException(e.GetMessage());}
@@ -221,11 +206,8 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
         // any other IDiscussion implementation throws InvalidCastException.
         com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion discussionNative = discussion == null ? null : (com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion)((DiscussionWrapper)discussion).getUnderlyingObject();
         // The id array from the service is returned as it is, with no copy and no null check.
-        int[] _object = wrappedInterface.getSubscribedUserIDs(discussionNative);
-        int[] restOfFunction() { return _object; }
-
-        int[] retVal = restOfFunction();
-        return retVal;
+        int[] result = wrappedInterface.getSubscribedUserIDs(discussionNative);
+        return result;
       }
       catch(com.dalrilia.remote.prc.collaboration.XPCollaborationException e) {
         throw new CollaborationException(e.GetMessage());}
@@ -259,12 +241,12 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
         // A null filter is passed on as null, so the service applies its own default filtering.
         com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessageFilter filterNative = messageFilter == null ? null : (com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessageFilter)((DiscussionMessageFilterWrapper)messageFilter).getUnderlyingObject();
       
-        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessage[] _object = wrappedInterface.queryDiscussionMessages(discussionNative, filterNative);
+        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessage[] result = wrappedInterface.queryDiscussionMessages(discussionNative, filterNative);
         // Each native message is wrapped in a new object, so two queries for the same message give
         // two different wrapper instances.
-        IDiscussionMessage[] retVal = new IDiscussionMessage[_object.Length];
-        for (int i = 0; i < _object.Length; i++) {
-          retVal[i] = _object[i] == null ? null : new DiscussionMessageWrapper(_object[i]);
+        IDiscussionMessage[] retVal = new IDiscussionMessage[result.Length];
+        for (int i = 0; i < result.Length; i++) {
+          retVal[i] = result[i] == null ? null : new DiscussionMessageWrapper(result[i]);
         }
         return retVal;
       }
@@ -301,10 +283,10 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
       
         com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionFilter discussionfilterNative = discussionfilter == null ? null : (com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionFilter)((DiscussionFilterWrapper)discussionfilter).getUnderlyingObject();
       
-        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion[] _object = wrappedInterface.queryDiscussions(projectNative, discussionfilterNative);
-        IDiscussion[] retVal = new IDiscussion[_object.Length];
-        for (int i = 0; i < _object.Length; i++){
-          retVal[i] = _object[i] == null ? null : new DiscussionWrapper(_object[i]);
+        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion[] result = wrappedInterface.queryDiscussions(projectNative, discussionfilterNative);
+        IDiscussion[] retVal = new IDiscussion[result.Length];
+        for (int i = 0; i < result.Length; i++){
+          retVal[i] = result[i] == null ? null : new DiscussionWrapper(result[i]);
         }
         return retVal;
       }
@@ -433,10 +415,10 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
       
         com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessageFilter filterNative = filter == null ? null : (com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessageFilter)((DiscussionMessageFilterWrapper)filter).getUnderlyingObject();
       
-        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessage[] _object = wrappedInterface.queryDiscussionMessages(projectNative, filterNative);
-        IDiscussionMessage[] retVal = new IDiscussionMessage[_object.Length];
-        for (int i = 0; i < _object.Length; i++) {
-          retVal[i] = _object[i] == null ? null : new DiscussionMessageWrapper(_object[i]);
+        com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessage[] result = wrappedInterface.queryDiscussionMessages(projectNative, filterNative);
+        IDiscussionMessage[] retVal = new IDiscussionMessage[result.Length];
+        for (int i = 0; i < result.Length; i++) {
+          retVal[i] = result[i] == null ? null : new DiscussionMessageWrapper(result[i]);
         }
         return retVal;
       }
