@@ -51,20 +51,20 @@ namespace com.dalrilia.remote.prc.collaboration.wiki
 			{
 				// The server's reply, not this object, is the source for the fields copied below.
 				com.dalrilia.remote.prc.collaboration.transport.client.XPWikiPage storedPage = procedural.storeWikiPage(procLoginToken, this.toProcedural());
-				XPWikiPage tedPage = XPWikiPage.fromProcedural(session, storedPage);
+				XPWikiPage storedWikiPage = XPWikiPage.fromProcedural(session, storedPage);
 				// The page is marked live before any field is copied, so a failure in
 				// markStateLive leaves this object unchanged.
 				markStateLive();
-				this.id = tedPage.id;
-				this.author = tedPage.author;
-				this.displayName = tedPage.displayName;
-				this.content = tedPage.content;
-				this.createdDate = tedPage.createdDate;
-				this.lastModifiedBy = tedPage.lastModifiedBy;
-				this.lastModifiedDate = tedPage.lastModifiedDate;
-				this.numberOfViews = tedPage.numberOfViews;
-				this.revision = tedPage.revision;
-				tedPage.markStateLive();
+				this.id = storedWikiPage.id;
+				this.author = storedWikiPage.author;
+				this.displayName = storedWikiPage.displayName;
+				this.content = storedWikiPage.content;
+				this.createdDate = storedWikiPage.createdDate;
+				this.lastModifiedBy = storedWikiPage.lastModifiedBy;
+				this.lastModifiedDate = storedWikiPage.lastModifiedDate;
+				this.numberOfViews = storedWikiPage.numberOfViews;
+				this.revision = storedWikiPage.revision;
+				storedWikiPage.markStateLive();
 
 			}
 			catch (Exception e)
