@@ -574,9 +574,9 @@ namespace com.dalrilia.remote.auth.xp {
 		private void resetGroups() {
 			moreToFetch = true;
 
-			subGroups = new XPArrayList();
-			subGroupHasMoreUsers = new XPArrayList();
-			subGroupHasMoreGroups = new XPArrayList();
+			subGroups.Clear();
+			subGroupHasMoreUsers.Clear();
+			subGroupHasMoreGroups.Clear();
 
 			doneWithChildGroups = false;
 			doneWithChildUsers = false;

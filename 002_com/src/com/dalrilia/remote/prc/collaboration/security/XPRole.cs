@@ -209,6 +209,17 @@ namespace com.dalrilia.remote.prc.collaboration.security
 		}
 
 		/// <summary>
+		/// Takes every entry of the id out of a pending add or remove list, so that one save
+		/// never both adds and removes it.
+		/// </summary>
+		private static void removeAll(XPIntArrayList list, int id)
+		{
+			int index;
+			while((index = list.IndexOf(id)) >= 0)
+				list.Remove(index);
+		}
+
+		/// <summary>
 		/// The id must be positive. Zero and negative ids are refused before any list is touched.
 		/// </summary>
 		public virtual void addMember(int memberID, XPMemberType memberType)
@@ -227,9 +238,7 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexUser >= 0)
 					addUserMemberIdsList.Remove(indexUser);
 				addUserMemberIdsList.Add(memberID);
-				int removeIndexUser;
-				while((removeIndexUser = removeUserMemberIdsList.IndexOf(memberID)) >= 0)
-					removeUserMemberIdsList.Remove(removeIndexUser);
+				removeAll(removeUserMemberIdsList, memberID);
 			}
 			else if(memberType == XPMemberType.GROUP)
 			{
@@ -237,9 +246,7 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexGroup >= 0)
 					addGroupMemberIdsList.Remove(indexGroup);
 				addGroupMemberIdsList.Add(memberID);
-				int removeIndexGroup;
-				while((removeIndexGroup = removeGroupMemberIdsList.IndexOf(memberID)) >= 0)
-					removeGroupMemberIdsList.Remove(removeIndexGroup);
+				removeAll(removeGroupMemberIdsList, memberID);
 			}
 		}
 
@@ -258,9 +265,7 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexAdd >= 0)
 					addCommunityMemberIdsList.Remove(indexAdd);
 				addCommunityMemberIdsList.Add(communityID);
-				int removeIndex;
-				while((removeIndex = removeCommunityMemberIdsList.IndexOf(communityID)) >= 0)
-					removeCommunityMemberIdsList.Remove(removeIndex);
+				removeAll(removeCommunityMemberIdsList, communityID);
 			}
 			else if(memberType.Equals(XPCommunityMemberType.COMMUNITY_MANAGER))
 			{
@@ -268,9 +273,7 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexAdd >= 0)
 					addCommunityManagerIdsList.Remove(indexAdd);
 				addCommunityManagerIdsList.Add(communityID);
-				int removeIndex;
-				while((removeIndex = removeCommunityManagerIdsList.IndexOf(communityID)) >= 0)
-					removeCommunityManagerIdsList.Remove(removeIndex);
+				removeAll(removeCommunityManagerIdsList, communityID);
 			}
 			else if(memberType.Equals(XPCommunityMemberType.COMMUNITY_GUEST))
 			{
@@ -278,9 +281,7 @@ namespace com.dalrilia.remote.prc.collaboration.security
 				if(indexAdd >= 0)
 					addCommunityGuestIdsList.Remove(indexAdd);
 				addCommunityGuestIdsList.Add(communityID);
-				int removeIndex;
-				while((removeIndex = removeCommunityGuestIdsList.IndexOf(communityID)) >= 0)
-					removeCommunityGuestIdsList.Remove(removeIndex);
+				removeAll(removeCommunityGuestIdsList, communityID);
 			}
 		}
 
