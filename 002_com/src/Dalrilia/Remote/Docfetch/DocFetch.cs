@@ -128,7 +128,7 @@ namespace Dalrilia.Remote.Docfetch
 			else
 			{
 				ObjectHandle handle = Activator.CreateInstance(assyName, implName);
-				object _wrapped = (object) handle.Unwrap();
+				object _wrapped = handle.Unwrap();
 
 				IDocFetchProvider providerObj = (IDocFetchProvider) _wrapped;
 

@@ -63,7 +63,7 @@ namespace Dalrilia.Remote.PRC
 			{
 				// Only the message is kept, so the wrapper exposes a plain ArgumentException
 				// instead of the internal exception type.
-				throw new ArgumentException(((XPException) ex).GetMessage());
+				throw new ArgumentException(ex.GetMessage());
 			}
 			catch( XPRemoteException re ) 
 			{
@@ -127,7 +127,7 @@ namespace Dalrilia.Remote.PRC
 			}
 			catch (XPIllegalArgumentException ex)
 			{
-				throw new ArgumentException(((XPException)ex).GetMessage());
+				throw new ArgumentException(ex.GetMessage());
 			} 
 			
 		}
@@ -157,7 +157,7 @@ namespace Dalrilia.Remote.PRC
 			}
 			catch (XPIllegalArgumentException ex)
 			{
-				throw new ArgumentException(((XPException)ex).GetMessage());
+				throw new ArgumentException(ex.GetMessage());
 			}
 		}
 		
@@ -187,7 +187,7 @@ namespace Dalrilia.Remote.PRC
 			}
 			catch (XPIllegalArgumentException ex)
 			{
-				throw new ArgumentException(((XPException)ex).GetMessage());
+				throw new ArgumentException(ex.GetMessage());
 			} 
 			
 		}
@@ -217,7 +217,7 @@ namespace Dalrilia.Remote.PRC
 			}
 			catch (XPIllegalArgumentException ex)
 			{
-				throw new ArgumentException(((XPException)ex).GetMessage());
+				throw new ArgumentException(ex.GetMessage());
 			} 
 		}
 		

@@ -51,7 +51,7 @@ namespace Dalrilia.Remote.PRC
 			}
 			catch (XPMalformedURLException ex)
 			{
-				throw new HttpException( ((XPException) ex).GetMessage() );
+				throw new HttpException(ex.GetMessage() );
 			}
 			catch( XPRemoteException re ) 
 			{
@@ -78,7 +78,7 @@ namespace Dalrilia.Remote.PRC
 			}
 			catch (XPMalformedURLException ex)
 			{
-				throw new HttpException(((XPException)ex).GetMessage());
+				throw new HttpException(ex.GetMessage());
 			}
 			catch( XPRemoteException re ) 
 			{
@@ -107,7 +107,7 @@ namespace Dalrilia.Remote.PRC
 			}
 			catch (XPMalformedURLException ex)
 			{
-				throw new HttpException(((XPException)ex).GetMessage());
+				throw new HttpException(ex.GetMessage());
 			} 
 			catch( XPRemoteException re ) 
 			{
@@ -137,7 +137,7 @@ namespace Dalrilia.Remote.PRC
 			}
 			catch (XPMalformedURLException ex)
 			{
-				throw new HttpException(((XPException)ex).GetMessage());
+				throw new HttpException(ex.GetMessage());
 			}
 			catch( XPRemoteException re ) 
 			{

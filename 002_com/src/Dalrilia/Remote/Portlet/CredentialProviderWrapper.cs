@@ -27,13 +27,13 @@ namespace Dalrilia.Remote.Portlet
 
 		public String GetUsername() 
 		{ 
-			String result = (String) wrappedInterface.getUsername();
+			String result = wrappedInterface.getUsername();
 			return result;
 		} 
 
     public string GetPassword() 
     { 
-			String result = (String) wrappedInterface.getPassword();
+			String result = wrappedInterface.getPassword();
 			return result;
 		} 
 
@@ -44,19 +44,19 @@ namespace Dalrilia.Remote.Portlet
 		/// </summary>
 		public void SetCredentialSettingType(SettingType type)
 		{
-			XPSettingType decoratedArg = (XPSettingType) type.getUnderlyingObject();
+			XPSettingType decoratedArg = type.getUnderlyingObject();
 			wrappedInterface.setCredentialSettingType(decoratedArg);
 		} 
 
     public void SetUsernameParameterName(string paramName)
     {
-			String decoratedArg = (String) paramName;
+			String decoratedArg = paramName;
 			wrappedInterface.setUsernameParameterName(decoratedArg);
     }
 
     public void SetPasswordParameterName(string paramName)
     {
-			String decoratedArg = (String) paramName;
+			String decoratedArg = paramName;
 			wrappedInterface.setPasswordParameterName(decoratedArg);
     }
 
@@ -65,13 +65,13 @@ namespace Dalrilia.Remote.Portlet
 		/// </summary>
 		public void SetCredentialEncryptionType(EncryptionType type)
 		{
-			XPEncryptionType decoratedArg = (XPEncryptionType) type.getUnderlyingObject();
+			XPEncryptionType decoratedArg = type.getUnderlyingObject();
 			wrappedInterface.setCredentialEncryptionType(decoratedArg);
 		} 
 
     public void SetPrivateKey(string key)
     {
-			String decoratedArg = (String) key;
+			String decoratedArg = key;
 			wrappedInterface.setPrivateKey(decoratedArg);
 		} 
 
@@ -81,7 +81,7 @@ namespace Dalrilia.Remote.Portlet
 		/// </summary>
 		public CredentialSource GetCredentialSource()
 		{
-			XPCredentialSource result = (XPCredentialSource) wrappedInterface.getCredentialSource();
+			XPCredentialSource result = wrappedInterface.getCredentialSource();
 			CredentialSource csource = CredentialSource.getCredentialSource(result);
 			return csource;
 		}

@@ -27,7 +27,7 @@ namespace Dalrilia.Remote.Portlet
 
 	  public void SetUsername(string username)
 		{
-			String decoratedArg = (String) username;
+			String decoratedArg = username;
 			wrappedInterface.setUsername(decoratedArg);
 		} 
 
@@ -37,7 +37,7 @@ namespace Dalrilia.Remote.Portlet
     /// </summary>
     public void SetPassword(string plaintextPassword)
     {
-			String decoratedArg = (String) plaintextPassword;
+			String decoratedArg = plaintextPassword;
 			wrappedInterface.setPassword(decoratedArg);
     }
 
@@ -46,19 +46,19 @@ namespace Dalrilia.Remote.Portlet
 	  /// </summary>
 	  public void SetCredentialSettingType(SettingType type)
 		{
-			XPSettingType decoratedArg = (XPSettingType) type.getUnderlyingObject();
+			XPSettingType decoratedArg = type.getUnderlyingObject();
 			wrappedInterface.setCredentialSettingType(decoratedArg);
 		} 
 
     public void SetUsernameParameterName(string paramName)
     {
-			String decoratedArg = (String) paramName;
+			String decoratedArg = paramName;
 			wrappedInterface.setUsernameParameterName(decoratedArg);
     }
 
     public void SetPasswordParameterName(string paramName)
     {
-			String decoratedArg = (String) paramName;
+			String decoratedArg = paramName;
 			wrappedInterface.setPasswordParameterName(decoratedArg);
     }
 
@@ -68,12 +68,12 @@ namespace Dalrilia.Remote.Portlet
 	  /// </summary>
 	  public void SetCredentialEncryptionType(EncryptionType type)
 		{
-			XPEncryptionType decoratedArg = (XPEncryptionType) type.getUnderlyingObject();
+			XPEncryptionType decoratedArg = type.getUnderlyingObject();
 			wrappedInterface.setCredentialEncryptionType(decoratedArg);
 		} 
     public void SetPrivateKey(string key)
     {
-			String decoratedArg = (String) key;
+			String decoratedArg = key;
 			wrappedInterface.setPrivateKey(decoratedArg);
     }
 		///  toString 

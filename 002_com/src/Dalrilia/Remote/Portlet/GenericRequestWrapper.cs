@@ -33,7 +33,7 @@ namespace Dalrilia.Remote.Portlet
 			// callers need not reference the XP assembly.
 			try
 			{
-				String result = (String) wrappedInterface.getLoginToken();
+				String result = wrappedInterface.getLoginToken();
 				return result;
 			}
 			catch (XPNotGatewayedException ngex) 

@@ -69,7 +69,7 @@ namespace Dalrilia.Remote.PRC.Search {
         for (int i = 0; i < properties.Length; i++) {
           // A null element throws NullReferenceException; the service itself enforces at least one
           // field.
-          XPField xpField = ((Result.Field)properties[i]).getUnderlyingObject();
+          XPField xpField = properties[i].getUnderlyingObject();
           xpFields[i] = xpField;
         }
         wrappedInterface.setFieldsToReturn(xpFields);

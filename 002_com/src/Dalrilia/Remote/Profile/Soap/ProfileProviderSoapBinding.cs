@@ -73,11 +73,11 @@ namespace Dalrilia.Remote.Profile.Soap {
                 // Provider assembly and class come from appSettings; both must be non-empty or
                 // nothing is created.
                 String implClassName =
-                    (String) ConfigurationSettings.AppSettings["ProfileProviderImpl"];
+                    ConfigurationSettings.AppSettings["ProfileProviderImpl"];
                 String implAssembly =
-                    (String) ConfigurationSettings.AppSettings["ProfileProviderAssembly"];
+                    ConfigurationSettings.AppSettings["ProfileProviderAssembly"];
                 String testFlag =
-                    (String) ConfigurationSettings.AppSettings["ProfileProviderTest"];
+                    ConfigurationSettings.AppSettings["ProfileProviderTest"];
 
                 Object implement = null;
 
@@ -89,7 +89,7 @@ namespace Dalrilia.Remote.Profile.Soap {
                     try {
                         // Creates the object in the named assembly by type name; Unwrap yields the
                         // local instance.
-                        ObjectHandle oh = (ObjectHandle) Activator.CreateInstance(implAssembly,implClassName);
+                        ObjectHandle oh = Activator.CreateInstance(implAssembly,implClassName);
                         implement = oh.Unwrap();
                     } catch (FileNotFoundException e) {
                         GetLogger().Fatal("{0} assembly was not found. Unable to instantiate IProfileProvider implementation. Message: {1}", implAssembly, e.Message);

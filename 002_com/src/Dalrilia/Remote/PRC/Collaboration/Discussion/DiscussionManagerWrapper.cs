@@ -120,7 +120,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
       try
       {
         // The cast from int to int does nothing; the id is passed through unchanged.
-        int discussionIDNative = (int) discussionID;
+        int discussionIDNative = discussionID;
         com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussion result = wrappedInterface.getDiscussion(discussionIDNative);
         return result == null ? null : new DiscussionWrapper(result);
       }
@@ -144,7 +144,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
     {
       try
       {
-        int messageIDNative = (int) messageID;
+        int messageIDNative = messageID;
         com.dalrilia.remote.prc.collaboration.discussion.IXPDiscussionMessage result = wrappedInterface.getDiscussionMessage(messageIDNative);
         return result == null ? null : new DiscussionMessageWrapper(result);
       }
@@ -169,7 +169,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
     {
       try
       {
-        int messageIDNative = (int) messageID;
+        int messageIDNative = messageID;
         // The result is not checked for null before its Length is read, so a null array from the
         // service throws NullReferenceException outside the translated cases. An empty array gives
         // an empty result.
@@ -507,7 +507,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Discussion
       {
         try
         {
-          int valueNative = (int) value;
+          int valueNative = value;
           // The service validates the value; an out-of-range value comes back as
           // ArgumentException.
           wrappedInterface.setMaximumResults(valueNative);

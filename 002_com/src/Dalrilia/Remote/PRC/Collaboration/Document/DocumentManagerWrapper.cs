@@ -142,7 +142,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 				{
 					System.Exception tempException;
 					com.dalrilia.openfoundation.util.XPException tempExp;
-					tempExp = ex.getCauseException(((System.Int32) tempIntArray[i]));
+					tempExp = ex.getCauseException(tempIntArray[i]);
 					// The first matching test wins. If any of these server types derives from
 					// another in the list, the more specific test must stay above it. Any cause
 					// not listed here becomes a plain CollaborationException.
@@ -158,7 +158,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 						tempException = new PermissionDeniedException(tempExp.GetMessage());
 					else
 						tempException = new CollaborationException(tempExp.GetMessage());
-					mex.AddException(((System.Int32) tempIntArray[i]), tempException);
+					mex.AddException(tempIntArray[i], tempException);
 				}
 				// The batch failure is reported as one exception only after every id has been
 				// translated.
@@ -232,8 +232,8 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			{
 				// The Int32 casts here are identity conversions, so the id reaches the server
 				// exactly as given.
-				System.Int32 id = (System.Int32) documentID;
-				IXPDocument tempObj = wrappedInterface.getDocument((int) id);
+				System.Int32 id = documentID;
+				IXPDocument tempObj = wrappedInterface.getDocument(id);
 				IDocument tempRetObj;
 				// A server null, such as when no document matches, is returned as null rather than
 				// wrapped.
@@ -257,8 +257,8 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		{
 			try
 			{
-				System.Int32 id = (System.Int32) folderID;
-				IXPDocumentFolder tempObj = wrappedInterface.getDocumentFolder((int) id);
+				System.Int32 id = folderID;
+				IXPDocumentFolder tempObj = wrappedInterface.getDocumentFolder(id);
 				IDocumentFolder tempRetObj;
 				// A server null is returned as null rather than wrapped.
 				tempRetObj = (tempObj == null)?null:new DocumentFolderWrapper(tempObj);
@@ -568,7 +568,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 				{
 					System.Exception tempException;
 					com.dalrilia.openfoundation.util.XPException tempExp;
-					tempExp = ex.getCauseException(((System.Int32) tempIntArray[i]));
+					tempExp = ex.getCauseException(tempIntArray[i]);
 					// The first matching test wins, and unlisted causes become
 					// CollaborationException.
 					if (tempExp is com.dalrilia.openfoundation.util.XPIllegalStateException)
@@ -583,7 +583,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 						tempException = new PermissionDeniedException(tempExp.GetMessage());
 					else
 						tempException = new CollaborationException(tempExp.GetMessage());
-					mex.AddException(((System.Int32) tempIntArray[i]), tempException);
+					mex.AddException(tempIntArray[i], tempException);
 				}
 				throw mex;
 			}
@@ -724,7 +724,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 				{
 					System.Exception tempException;
 					com.dalrilia.openfoundation.util.XPException tempExp;
-					tempExp = ex.getCauseException(((System.Int32) tempIntArray[i]));
+					tempExp = ex.getCauseException(tempIntArray[i]);
 					// The first matching test wins, and unlisted causes become
 					// CollaborationException.
 					if (tempExp is com.dalrilia.openfoundation.util.XPIllegalStateException)
@@ -739,7 +739,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 						tempException = new PermissionDeniedException(tempExp.GetMessage());
 					else
 						tempException = new CollaborationException(tempExp.GetMessage());
-					mex.AddException(((System.Int32) tempIntArray[i]), tempException);
+					mex.AddException(tempIntArray[i], tempException);
 				}
 				throw mex;
 			}

@@ -32,7 +32,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 				// XP2NativeConverter turns the XPDateTime into a System.DateTime; the cast assumes
 				// the converter gives a DateTime for this input type.
 				System.DateTime ret1 = (System.DateTime)com.dalrilia.openfoundation.@extension.XP2NativeConverter.Convert(ret0);
-				return (System.DateTime) ret1;
+				return ret1;
 			}			
 		}
 
@@ -40,7 +40,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public string Comments {
 			get {
 				string ret0 = wrappedInterface.getComments();
-				string result = (string)ret0;
+				string result = ret0;
 				return result;
 			}			
 		}
@@ -49,7 +49,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public int DocumentId {
 			get {
 				int ret0 = wrappedInterface.getDocumentId();
-				int result = (int)ret0;
+				int result = ret0;
 				return result;
 			}			
 		}
@@ -59,7 +59,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				// Kept as long end to end so that large content sizes are not cut short.
 				long ret0 = wrappedInterface.getNumberBytes();
-				long result = (long)ret0;
+				long result = ret0;
 				return result;
 			}			
 		}
@@ -68,7 +68,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public int UserId {
 			get {
 				int ret0 = wrappedInterface.getUserId();
-				int result = (int)ret0;
+				int result = ret0;
 				return result;
 			}			
 		}
@@ -77,7 +77,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public string UserName {
 			get {
 				string ret0 = wrappedInterface.getUserName();
-				string result = (string)ret0;
+				string result = ret0;
 				return result;
 			}			
 		}
@@ -86,7 +86,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public string VersionDisplayString {
 			get {
 				string ret0 = wrappedInterface.getVersionDisplayString();
-				string result = (string)ret0;
+				string result = ret0;
 				return result;
 			}			
 		}
@@ -95,7 +95,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public int VersionNumber {
 			get {
 				int ret0 = wrappedInterface.getVersionNumber();
-				int result = (int)ret0;
+				int result = ret0;
 				return result;
 			}			
 		}

@@ -37,7 +37,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					string ret0 = wrappedInterface.getAuthor();
-					string result = (string)ret0;
+					string result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -46,7 +46,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			set {
 				try {
 					string param = value;
-					wrappedInterface.setAuthor((string)param);
+					wrappedInterface.setAuthor(param);
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				} catch (com.dalrilia.openfoundation.util.XPNullPointerException ex) {
@@ -63,7 +63,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					bool ret0 = wrappedInterface.isCheckedOut();
-					bool result = (bool)ret0;
+					bool result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -81,7 +81,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 				try {
 					com.dalrilia.openfoundation.util.XPDateTime ret0 = wrappedInterface.getCheckedOutDate();
 					System.DateTime ret1 = (System.DateTime)com.dalrilia.openfoundation.@extension.XP2NativeConverter.Convert(ret0);
-					return (System.DateTime) ret1;
+					return ret1;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				}
@@ -94,7 +94,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 					com.dalrilia.remote.prc.collaboration.document.IXPDocumentFolder ret0 = wrappedInterface.getContainingFolder();
 					// A null folder from the server stays null instead of being wrapped.
 					IDocumentFolder ret1 = (ret0 == null) ? null : new DocumentFolderWrapper(ret0);
-					return (IDocumentFolder) ret1;
+					return ret1;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				} catch (com.dalrilia.remote.prc.collaboration.XPCollaborationException ex) {
@@ -112,7 +112,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 				try {
 					com.dalrilia.remote.prc.collaboration.project.IXPProject ret0 = wrappedInterface.getContainingProject();
 					Dalrilia.Remote.PRC.Collaboration.Project.IProject ret1 = (ret0 == null) ? null : new Dalrilia.Remote.PRC.Collaboration.Project.ProjectWrapper(ret0);
-					return (Dalrilia.Remote.PRC.Collaboration.Project.IProject) ret1;
+					return ret1;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				} catch (com.dalrilia.remote.prc.collaboration.XPCollaborationException ex) {
@@ -128,7 +128,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					string ret0 = wrappedInterface.getContentType();
-					string result = (string)ret0;
+					string result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -137,7 +137,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			set {
 				try {
 					string param = value;
-					wrappedInterface.setContentType((string)param);
+					wrappedInterface.setContentType(param);
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				} catch (com.dalrilia.openfoundation.util.XPNullPointerException ex) {
@@ -151,7 +151,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					string ret0 = wrappedInterface.getContentURL();
-					string result = (string)ret0;
+					string result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -168,7 +168,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 				try {
 					com.dalrilia.openfoundation.util.XPDateTime ret0 = wrappedInterface.getCreatedDate();
 					System.DateTime ret1 = (System.DateTime)com.dalrilia.openfoundation.@extension.XP2NativeConverter.Convert(ret0);
-					return (System.DateTime) ret1;
+					return ret1;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				}
@@ -181,7 +181,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					bool ret0 = wrappedInterface.isDefaultSecurity();
-					bool result = (bool)ret0;
+					bool result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -190,7 +190,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			set {
 				try {
 					bool param = value;
-					wrappedInterface.setDefaultSecurity((bool)param);
+					wrappedInterface.setDefaultSecurity(param);
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				}
@@ -202,7 +202,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					string ret0 = wrappedInterface.getDescription();
-					string result = (string)ret0;
+					string result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -211,7 +211,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			set {
 				try {
 					string param = value;
-					wrappedInterface.setDescription((string)param);
+					wrappedInterface.setDescription(param);
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				} catch (com.dalrilia.openfoundation.util.XPNullPointerException ex) {
@@ -225,7 +225,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					string ret0 = wrappedInterface.getDetailsURL();
-					string result = (string)ret0;
+					string result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -238,7 +238,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					int ret0 = wrappedInterface.getID();
-					int result = (int)ret0;
+					int result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -255,7 +255,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 				try {
 					com.dalrilia.openfoundation.util.XPDateTime ret0 = wrappedInterface.getLastModifiedDate();
 					System.DateTime ret1 = (System.DateTime)com.dalrilia.openfoundation.@extension.XP2NativeConverter.Convert(ret0);
-					return (System.DateTime) ret1;
+					return ret1;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				}
@@ -267,7 +267,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					string ret0 = wrappedInterface.getName();
-					string result = (string)ret0;
+					string result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -276,7 +276,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			set {
 				try {
 					string param = value;
-					wrappedInterface.setName((string)param);
+					wrappedInterface.setName(param);
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
 				} catch (com.dalrilia.openfoundation.util.XPNullPointerException ex) {
@@ -290,7 +290,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					int ret0 = wrappedInterface.getOwnerUserID();
-					int result = (int)ret0;
+					int result = ret0;
 					return result;
 				} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 					throw new System.InvalidOperationException(ex.GetMessage());
@@ -302,7 +302,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					int ret0 = wrappedInterface.getPublishedPortalDocumentID();
-					int result = (int)ret0;
+					int result = ret0;
 					return result;
 				} catch (com.dalrilia.remote.prc.collaboration.XPPermissionDeniedException ex) {
 					throw new PermissionDeniedException(ex.GetMessage());
@@ -320,7 +320,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			get {
 				try {
 					bool ret0 = wrappedInterface.isPublishedToPortal();
-					bool result = (bool)ret0;
+					bool result = ret0;
 					return result;
 				} catch (com.dalrilia.remote.prc.collaboration.XPPermissionDeniedException ex) {
 					throw new PermissionDeniedException(ex.GetMessage());
@@ -339,7 +339,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 				// RoleTypes and AccessLevels must keep integer values that match the server enums,
 				// since they are converted by number through parse.
 				com.dalrilia.remote.prc.collaboration.security.XPRoleType param = com.dalrilia.remote.prc.collaboration.security.XPRoleType.parse((int)roleType);
-				com.dalrilia.remote.prc.collaboration.security.XPAccessLevel ret0 = wrappedInterface.getAccessLevel((com.dalrilia.remote.prc.collaboration.security.XPRoleType)param);
+				com.dalrilia.remote.prc.collaboration.security.XPAccessLevel ret0 = wrappedInterface.getAccessLevel(param);
 				AccessLevels result = (AccessLevels) ret0.getNativeObject();
 				return result;
 			} catch (com.dalrilia.openfoundation.util.XPNullPointerException ex) {
@@ -355,12 +355,12 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		/// </summary>
 		public System.IO.Stream GetContentAsInputStream(int version) {
 			try {
-				int param = (int)version;
-				com.dalrilia.openfoundation.io.XPInputStream ret0 = wrappedInterface.getContentAsInputStream((int)param);
+				int param = version;
+				com.dalrilia.openfoundation.io.XPInputStream ret0 = wrappedInterface.getContentAsInputStream(param);
 				// The returned stream comes from the converter, and the caller owns it and must
 				// dispose of it.
 				System.IO.Stream ret1 = (System.IO.Stream)com.dalrilia.openfoundation.@extension.XP2NativeConverter.Convert(ret0);
-				return (System.IO.Stream) ret1;
+				return ret1;
 			} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 				throw new System.InvalidOperationException(ex.GetMessage());
 			} catch (com.dalrilia.openfoundation.util.XPClassNotFoundException ex) {
@@ -384,7 +384,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 					IObjectReference ret2 = (ret0[i0] == null) ? null : new ObjectReferenceWrapper(ret0[i0]);
 					ret1[i0] = ret2;
 				}
-				return (IObjectReference[]) ret1;
+				return ret1;
 			} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 				throw new System.InvalidOperationException(ex.GetMessage());
 			} catch (com.dalrilia.openfoundation.util.XPClassNotFoundException ex) {
@@ -402,9 +402,9 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		/// </summary>
 		public string GetPath(String pathSeparationString) {
 			try {
-				string param = (string)pathSeparationString;
-				string ret0 = wrappedInterface.getPath((string)param);
-				string result = (string)ret0;
+				string param = pathSeparationString;
+				string ret0 = wrappedInterface.getPath(param);
+				string result = ret0;
 				return result;
 			} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 				throw new System.InvalidOperationException(ex.GetMessage());
@@ -424,7 +424,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 					IDocumentVersion ret2 = (ret0[i0] == null) ? null : new DocumentVersionWrapper(ret0[i0]);
 					ret1[i0] = ret2;
 				}
-				return (IDocumentVersion[]) ret1;
+				return ret1;
 			} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 				throw new System.InvalidOperationException(ex.GetMessage());
 			} catch (com.dalrilia.openfoundation.util.XPClassNotFoundException ex) {
@@ -439,7 +439,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public bool HasCheckedOutDate() {
 			try {
 				bool ret0 = wrappedInterface.hasCheckedOutDate();
-				bool result = (bool)ret0;
+				bool result = ret0;
 				return result;
 			} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 				throw new System.InvalidOperationException(ex.GetMessage());
@@ -449,7 +449,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public bool HasCreatedDate() {
 			try {
 				bool ret0 = wrappedInterface.hasCreatedDate();
-				bool result = (bool)ret0;
+				bool result = ret0;
 				return result;
 			} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 				throw new System.InvalidOperationException(ex.GetMessage());
@@ -459,7 +459,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public bool HasLastModifiedDate() {
 			try {
 				bool ret0 = wrappedInterface.hasLastModifiedDate();
-				bool result = (bool)ret0;
+				bool result = ret0;
 				return result;
 			} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 				throw new System.InvalidOperationException(ex.GetMessage());
@@ -469,8 +469,8 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 		public bool IsActionAllowed(DocumentPermissions permission) {
 			try {
 				com.dalrilia.remote.prc.collaboration.document.XPDocumentPermission param = com.dalrilia.remote.prc.collaboration.document.XPDocumentPermission.parse((int)permission);
-				bool ret0 = wrappedInterface.isActionAllowed((com.dalrilia.remote.prc.collaboration.document.XPDocumentPermission)param);
-				bool result = (bool)ret0;
+				bool ret0 = wrappedInterface.isActionAllowed(param);
+				bool result = ret0;
 				return result;
 			} catch (com.dalrilia.openfoundation.util.XPNullPointerException ex) {
 				throw new System.NullReferenceException(ex.GetMessage());
@@ -491,7 +491,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			try {
 				com.dalrilia.remote.prc.collaboration.security.XPRoleType param = com.dalrilia.remote.prc.collaboration.security.XPRoleType.parse((int)roleType);
 				com.dalrilia.remote.prc.collaboration.security.XPAccessLevel param0 = com.dalrilia.remote.prc.collaboration.security.XPAccessLevel.parse((int)accessLevel);
-				wrappedInterface.setAccessLevel((com.dalrilia.remote.prc.collaboration.security.XPRoleType)param, (com.dalrilia.remote.prc.collaboration.security.XPAccessLevel)param0);
+				wrappedInterface.setAccessLevel(param, param0);
 			} catch (com.dalrilia.openfoundation.util.XPNullPointerException ex) {
 				throw new System.NullReferenceException(ex.GetMessage());
 			} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
@@ -503,7 +503,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Document
 			try {
 				com.dalrilia.openfoundation.io.XPInputStream ret0 = wrappedInterface.getContentAsInputStream();
 				System.IO.Stream ret1 = (System.IO.Stream)com.dalrilia.openfoundation.@extension.XP2NativeConverter.Convert(ret0);
-				return (System.IO.Stream) ret1;
+				return ret1;
 			} catch (com.dalrilia.openfoundation.util.XPIllegalStateException ex) {
 				throw new System.InvalidOperationException(ex.GetMessage());
 			} catch (com.dalrilia.openfoundation.util.XPClassNotFoundException ex) {

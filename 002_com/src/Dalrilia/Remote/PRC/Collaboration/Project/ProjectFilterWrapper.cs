@@ -35,7 +35,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 			set {
 				try {
 					com.dalrilia.remote.prc.collaboration.project.XPProjectFilterType param = com.dalrilia.remote.prc.collaboration.project.XPProjectFilterType.parse((int)value);
-					wrappedInterface.setFilterType((com.dalrilia.remote.prc.collaboration.project.XPProjectFilterType)param);
+					wrappedInterface.setFilterType(param);
 				} catch (com.dalrilia.openfoundation.util.XPNullPointerException ex) {
 					throw new System.NullReferenceException(ex.GetMessage());
 				}
@@ -50,13 +50,13 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 		{
 			get {
 				int ret0 = wrappedInterface.getMaximumResults();
-				int result = (int)ret0;
+				int result = ret0;
 				return result;
 			}			
 			set {
 				try {
 					int param = value;
-					wrappedInterface.setMaximumResults((int)param);
+					wrappedInterface.setMaximumResults(param);
 				} catch (com.dalrilia.openfoundation.util.XPIllegalArgumentException ex) {
 					throw new System.ArgumentException(ex.GetMessage());
 				}
@@ -67,12 +67,12 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 		{
 			get {
 				string ret0 = wrappedInterface.getNameSearchText();
-				string result = (string)ret0;
+				string result = ret0;
 				return result;
 			}			
 			set {
 				string param = value;
-				wrappedInterface.setNameSearchText((string)param);
+				wrappedInterface.setNameSearchText(param);
 			}
 		}
 
@@ -87,7 +87,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 					ProjectQueryOrder ret2 = ProjectQueryOrder.CreateNativeQueryOrder(ret0[i0]);
 					ret1[i0] = ret2;
 				}
-				return (ProjectQueryOrder[]) ret1;
+				return ret1;
 			}			
 			set {
 				try {
@@ -100,7 +100,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 						com.dalrilia.remote.prc.collaboration.project.XPProjectQueryOrder ret0 = (com.dalrilia.remote.prc.collaboration.project.XPProjectQueryOrder)value[i0].GetUnderlyingObject();
 						param[i0] = ret0;
 					}
-					wrappedInterface.setQueryOrders((com.dalrilia.remote.prc.collaboration.project.XPProjectQueryOrder[])param);
+					wrappedInterface.setQueryOrders(param);
 				} catch (com.dalrilia.openfoundation.util.XPNullPointerException ex) {
 					throw new System.NullReferenceException(ex.GetMessage());
 				} catch (com.dalrilia.openfoundation.util.XPIllegalArgumentException ex) {
@@ -113,12 +113,12 @@ namespace Dalrilia.Remote.PRC.Collaboration.Project
 		{
 			get {
 				bool ret0 = wrappedInterface.isRestoreSecurity();
-				bool result = (bool)ret0;
+				bool result = ret0;
 				return result;
 			}			
 			set {
 				bool param = value;
-				wrappedInterface.setRestoreSecurity((bool)param);
+				wrappedInterface.setRestoreSecurity(param);
 			}
 		}
 

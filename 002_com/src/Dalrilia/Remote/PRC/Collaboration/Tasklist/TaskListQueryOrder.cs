@@ -37,7 +37,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist
 			{
 				// Converts the back-end attribute back to the enum through its native value, which
 				// must map onto a defined TaskListAttributes member.
-				return (TaskListAttributes)((com.dalrilia.remote.prc.collaboration.tasklist.XPTaskListAttribute)underlyingObject.getAttribute()).getNativeObject();
+				return (TaskListAttributes)underlyingObject.getAttribute().getNativeObject();
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist
 		internal static TaskListQueryOrder CreateNativeQueryOrder(object xpQueryOrder)
 		{
 			com.dalrilia.remote.prc.collaboration.tasklist.XPTaskListQueryOrder queryOrder = (com.dalrilia.remote.prc.collaboration.tasklist.XPTaskListQueryOrder)xpQueryOrder;
-			TaskListQueryOrder taskListQueryOrder = new TaskListQueryOrder((TaskListAttributes)((com.dalrilia.remote.prc.collaboration.tasklist.XPTaskListAttribute)queryOrder.getAttribute()).getNativeObject(), queryOrder.isAscending());
+			TaskListQueryOrder taskListQueryOrder = new TaskListQueryOrder((TaskListAttributes)queryOrder.getAttribute().getNativeObject(), queryOrder.isAscending());
 			return taskListQueryOrder;
 		}
 

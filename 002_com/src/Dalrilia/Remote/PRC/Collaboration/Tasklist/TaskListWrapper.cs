@@ -297,7 +297,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist
 				for (int i=0; i < nativeRet.Length; i++)
 				{
 					IObjectReference _ret = null;
-					com.dalrilia.remote.prc.collaboration.IXPObjectReference _retVal = (com.dalrilia.remote.prc.collaboration.IXPObjectReference)(nativeRet[i]);
+					com.dalrilia.remote.prc.collaboration.IXPObjectReference _retVal = nativeRet[i];
 					if (_retVal != null) _ret = new ObjectReferenceWrapper(_retVal);
 					ret[i] = _ret;
 				}

@@ -145,7 +145,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 					string xpdescription = value;
 
 					// The soap call.
-					this.wrappedInterface.setDescription( (System.String) xpdescription );
+					this.wrappedInterface.setDescription(xpdescription);
 				}
 				catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 					throw new System.InvalidOperationException( exception.GetMessage() );
@@ -194,7 +194,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 					com.dalrilia.openfoundation.util.XPDateTime xpendTime = new com.dalrilia.openfoundation.util.XPDateTime( value );
 
 					// The soap call.
-					this.wrappedInterface.setEndTime( (com.dalrilia.openfoundation.util.XPDateTime) xpendTime );
+					this.wrappedInterface.setEndTime(xpendTime);
 				}
 				catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 					throw new System.InvalidOperationException( exception.GetMessage() );
@@ -248,7 +248,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 					int xpintStatus = value;
 
 					// The soap call.
-					this.wrappedInterface.setIntStatus( (System.Int32) xpintStatus );
+					this.wrappedInterface.setIntStatus(xpintStatus);
 				}
 				catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 					throw new System.InvalidOperationException( exception.GetMessage() );
@@ -318,7 +318,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 					string xpname = value;
 
 					// The soap call.
-					this.wrappedInterface.setName( (System.String) xpname );
+					this.wrappedInterface.setName(xpname);
 				}
 				catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 					throw new System.InvalidOperationException( exception.GetMessage() );
@@ -354,7 +354,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 					string xpnotes = value;
 
 					// The soap call.
-					this.wrappedInterface.setNotes( (System.String) xpnotes );
+					this.wrappedInterface.setNotes(xpnotes);
 				}
 				catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 					throw new System.InvalidOperationException( exception.GetMessage() );
@@ -405,7 +405,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 					com.dalrilia.remote.prc.collaboration.tasklist.XPTaskRisk xprisk = com.dalrilia.remote.prc.collaboration.tasklist.XPTaskRisk.parse( (int) value );
 
 					// The soap call.
-					this.wrappedInterface.setRisk( (com.dalrilia.remote.prc.collaboration.tasklist.XPTaskRisk) xprisk );
+					this.wrappedInterface.setRisk(xprisk);
 				}
 				catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 					throw new System.InvalidOperationException( exception.GetMessage() );
@@ -436,7 +436,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 					com.dalrilia.openfoundation.util.XPDateTime xpstartTime = new com.dalrilia.openfoundation.util.XPDateTime( value );
 
 					// The soap call.
-					this.wrappedInterface.setStartTime( (com.dalrilia.openfoundation.util.XPDateTime) xpstartTime );
+					this.wrappedInterface.setStartTime(xpstartTime);
 				}
 				catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 					throw new System.InvalidOperationException( exception.GetMessage() );
@@ -475,7 +475,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 					com.dalrilia.remote.prc.collaboration.tasklist.XPTaskStatus xpstatus = com.dalrilia.remote.prc.collaboration.tasklist.XPTaskStatus.parse( (int) value );
 
 					// The soap call.
-					this.wrappedInterface.setStatus( (com.dalrilia.remote.prc.collaboration.tasklist.XPTaskStatus) xpstatus );
+					this.wrappedInterface.setStatus(xpstatus);
 				}
 				catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 					throw new System.InvalidOperationException( exception.GetMessage() );
@@ -518,7 +518,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 				int xpuserID = userID;
 
 				// The soap call.
-				this.wrappedInterface.addAssignedUser( (System.Int32) xpuserID );
+				this.wrappedInterface.addAssignedUser(xpuserID);
 			}
 			catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 				throw new System.InvalidOperationException( exception.GetMessage() );
@@ -532,7 +532,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 				com.dalrilia.remote.prc.collaboration.tasklist.IXPTask xpsourceTask = ( sourceTask == null ? null : (com.dalrilia.remote.prc.collaboration.tasklist.IXPTask) ((Dalrilia.Remote.PRC.Collaboration.Tasklist.TaskWrapper) sourceTask).getUnderlyingObject() );
 
 				// The soap call.
-				this.wrappedInterface.addDependentTask( (com.dalrilia.remote.prc.collaboration.tasklist.IXPTask) xpsourceTask );
+				this.wrappedInterface.addDependentTask(xpsourceTask);
 			}
 			catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 				throw new System.InvalidOperationException( exception.GetMessage() );
@@ -561,7 +561,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 				com.dalrilia.openfoundation.util.XPDateTime xpendTime = new com.dalrilia.openfoundation.util.XPDateTime( endTime );
 
 				// The soap call.
-				com.dalrilia.remote.prc.collaboration.tasklist.IXPTask xpreturn = this.wrappedInterface.createSubTask( (System.String) xpname, (System.String) xpdescription, (com.dalrilia.openfoundation.util.XPDateTime) xpstartTime, (com.dalrilia.openfoundation.util.XPDateTime) xpendTime );
+				com.dalrilia.remote.prc.collaboration.tasklist.IXPTask xpreturn = this.wrappedInterface.createSubTask(xpname, xpdescription, xpstartTime, xpendTime);
 
 				// Code to prepare and process return value after the soap call.
 				Dalrilia.Remote.PRC.Collaboration.Tasklist.ITask ret = ( xpreturn == null ? null : new Dalrilia.Remote.PRC.Collaboration.Tasklist.TaskWrapper( xpreturn ) );
@@ -709,7 +709,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 				int xpuserID = userID;
 
 				// The soap call.
-				this.wrappedInterface.removeAssignedUser( (System.Int32) xpuserID );
+				this.wrappedInterface.removeAssignedUser(xpuserID);
 			}
 			catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 				throw new System.InvalidOperationException( exception.GetMessage() );
@@ -723,7 +723,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Tasklist {
 				com.dalrilia.remote.prc.collaboration.tasklist.IXPTask xpsourceTask = ( sourceTask == null ? null : (com.dalrilia.remote.prc.collaboration.tasklist.IXPTask) ((Dalrilia.Remote.PRC.Collaboration.Tasklist.TaskWrapper) sourceTask).getUnderlyingObject() );
 
 				// The soap call.
-				this.wrappedInterface.removeDependentTask( (com.dalrilia.remote.prc.collaboration.tasklist.IXPTask) xpsourceTask );
+				this.wrappedInterface.removeDependentTask(xpsourceTask);
 			}
 			catch ( com.dalrilia.openfoundation.util.XPIllegalStateException exception ) {
 				throw new System.InvalidOperationException( exception.GetMessage() );

@@ -42,7 +42,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Wiki {
 				string xppageName = pageName;
 
 				// The soap call.
-				com.dalrilia.remote.prc.collaboration.wiki.IXPWikiPage xpreturn = this.wrappedInterface.createWikiPage( (System.Int32) xpprojectID, (System.String) xppageName );
+				com.dalrilia.remote.prc.collaboration.wiki.IXPWikiPage xpreturn = this.wrappedInterface.createWikiPage(xpprojectID, xppageName);
 
 				// Code to prepare and process return value after the soap call.
 				Dalrilia.Remote.PRC.Collaboration.Wiki.IWikiPage ret = ( xpreturn == null ? null : new Dalrilia.Remote.PRC.Collaboration.Wiki.WikiPageWrapper( xpreturn ) );
@@ -69,7 +69,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Wiki {
 				int xpprojectID = projectID;
 
 				// The soap call.
-				com.dalrilia.remote.prc.collaboration.wiki.IXPWikiPage[] xpreturn = this.wrappedInterface.getAllWikiPages( (System.Int32) xpprojectID );
+				com.dalrilia.remote.prc.collaboration.wiki.IXPWikiPage[] xpreturn = this.wrappedInterface.getAllWikiPages(xpprojectID);
 
 				// Code to prepare and process return value after the soap call.
 				Dalrilia.Remote.PRC.Collaboration.Wiki.IWikiPage[] ret = new Dalrilia.Remote.PRC.Collaboration.Wiki.IWikiPage[xpreturn.Length];
@@ -101,7 +101,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Wiki {
 				int xpwikiPageID = wikiPageID;
 
 				// The soap call.
-				com.dalrilia.remote.prc.collaboration.wiki.IXPWikiPage xpreturn = this.wrappedInterface.getWikiPage( (System.Int32) xpprojectID, (System.Int32) xpwikiPageID );
+				com.dalrilia.remote.prc.collaboration.wiki.IXPWikiPage xpreturn = this.wrappedInterface.getWikiPage(xpprojectID, xpwikiPageID);
 
 				// Code to prepare and process return value after the soap call.
 				Dalrilia.Remote.PRC.Collaboration.Wiki.IWikiPage ret = ( xpreturn == null ? null : new Dalrilia.Remote.PRC.Collaboration.Wiki.WikiPageWrapper( xpreturn ) );
@@ -125,7 +125,7 @@ namespace Dalrilia.Remote.PRC.Collaboration.Wiki {
 				com.dalrilia.remote.prc.collaboration.wiki.IXPWikiPage xpwikiPage = ( wikiPage == null ? null : (com.dalrilia.remote.prc.collaboration.wiki.IXPWikiPage) ((Dalrilia.Remote.PRC.Collaboration.Wiki.WikiPageWrapper) wikiPage).getUnderlyingObject() );
 
 				// The soap call.
-				this.wrappedInterface.removeWikiPage( (com.dalrilia.remote.prc.collaboration.wiki.IXPWikiPage) xpwikiPage );
+				this.wrappedInterface.removeWikiPage(xpwikiPage);
 			}
 			catch ( com.dalrilia.remote.prc.collaboration.XPCollaborationException exception ) {
 				throw new CollaborationException( exception.GetMessage() );

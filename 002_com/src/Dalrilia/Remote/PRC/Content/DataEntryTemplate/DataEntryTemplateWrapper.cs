@@ -57,7 +57,7 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 				}
 				catch (util.XPIllegalStateException xx)
 				{
-					throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+					throw new System.InvalidOperationException(xx.GetMessage());
 				}
 			}
 
@@ -72,15 +72,15 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 				}
 				catch (util.XPIllegalStateException xx)
 				{
-					throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+					throw new System.InvalidOperationException(xx.GetMessage());
 				}
 				catch (util.XPIllegalArgumentException xx)
 				{
-					throw new System.ArgumentException(((util.XPException)xx).GetMessage());
+					throw new System.ArgumentException(xx.GetMessage());
 				}
 				catch (util.XPNullPointerException xx)
 				{
-					throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+					throw new System.NullReferenceException(xx.GetMessage());
 				}
 			}
 		}
@@ -101,7 +101,7 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 				}
 				catch (util.XPIllegalStateException xx)
 				{
-					throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+					throw new System.InvalidOperationException(xx.GetMessage());
 				}
 			}
 		}
@@ -120,7 +120,7 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (content::XPNameAlreadyInUseException alreadyInUseException)
 			{
@@ -128,7 +128,7 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 		}
 
@@ -146,11 +146,11 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 		}
 
@@ -165,11 +165,11 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 		}
 		/// <summary>
@@ -247,7 +247,7 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 		}
 		/// <summary>
@@ -267,7 +267,7 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{
@@ -300,7 +300,7 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{
@@ -364,11 +364,11 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 		}
 		/// <summary>
@@ -385,15 +385,15 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (util.XPIllegalArgumentException xx)
 			{
-				throw new System.ArgumentException(((util.XPException)xx).GetMessage());
+				throw new System.ArgumentException(xx.GetMessage());
 			}
 		}
 		/// <summary>
@@ -418,7 +418,7 @@ namespace Dalrilia.Remote.PRC.Content.DataEntryTemplate
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (content::XPContentException contentException)
 			{

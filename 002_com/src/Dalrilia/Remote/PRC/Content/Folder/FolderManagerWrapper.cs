@@ -50,11 +50,11 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{
@@ -94,15 +94,15 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (util.XPIllegalArgumentException xx)
 			{
-				throw new System.ArgumentException(((util.XPException)xx).GetMessage());
+				throw new System.ArgumentException(xx.GetMessage());
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 		}
 
@@ -127,11 +127,11 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (util.XPIllegalArgumentException xx)
 			{
-				throw new System.ArgumentException(((util.XPException)xx).GetMessage());
+				throw new System.ArgumentException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{
@@ -168,11 +168,11 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (util.XPIllegalArgumentException xx)
 			{
-				throw new System.ArgumentException(((util.XPException)xx).GetMessage());
+				throw new System.ArgumentException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{
@@ -204,7 +204,7 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{
@@ -245,11 +245,11 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{
@@ -283,11 +283,11 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{
@@ -318,7 +318,7 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPNullPointerException xx)
 			{
-				throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+				throw new System.NullReferenceException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{

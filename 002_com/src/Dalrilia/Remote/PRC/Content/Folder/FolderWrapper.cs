@@ -51,7 +51,7 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 				}
 				catch (util.XPIllegalStateException xx)
 				{
-					throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+					throw new System.InvalidOperationException(xx.GetMessage());
 				}
 			}
 
@@ -68,15 +68,15 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 				}
 				catch (util.XPIllegalStateException xx)
 				{
-					throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+					throw new System.InvalidOperationException(xx.GetMessage());
 				}
 				catch (util.XPIllegalArgumentException xx)
 				{
-					throw new System.ArgumentException(((util.XPException)xx).GetMessage());
+					throw new System.ArgumentException(xx.GetMessage());
 				}
 				catch (util.XPNullPointerException xx)
 				{
-					throw new System.NullReferenceException(((util.XPException)xx).GetMessage());
+					throw new System.NullReferenceException(xx.GetMessage());
 				}
 			}
 		}
@@ -97,7 +97,7 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 				}
 				catch (util.XPIllegalStateException xx)
 				{
-					throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+					throw new System.InvalidOperationException(xx.GetMessage());
 				}
 			}
 		}
@@ -118,7 +118,7 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 				}
 				catch (util.XPIllegalStateException xx)
 				{
-					throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+					throw new System.InvalidOperationException(xx.GetMessage());
 				}
 			}
 		}
@@ -137,11 +137,11 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (util.XPIllegalArgumentException xx)
 			{
-				throw new System.ArgumentException(((util.XPException)xx).GetMessage());
+				throw new System.ArgumentException(xx.GetMessage());
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 		}
 
@@ -198,7 +198,7 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (content::XPContentSecurityException securityException)
 			{
@@ -229,11 +229,11 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (util.XPIllegalArgumentException xx)
 			{
-				throw new System.ArgumentException(((util.XPException)xx).GetMessage());
+				throw new System.ArgumentException(xx.GetMessage());
 			}
 		}
 
@@ -259,7 +259,7 @@ namespace Dalrilia.Remote.PRC.Content.Folder
 			}
 			catch (util.XPIllegalStateException xx)
 			{
-				throw new System.InvalidOperationException(((util.XPException)xx).GetMessage());
+				throw new System.InvalidOperationException(xx.GetMessage());
 			}
 			catch (content::XPContentException contentException)
 			{

@@ -874,7 +874,7 @@ namespace Dalrilia.Remote.PRC.Content.Item
 				IContentItem[] result1 = new IContentItem[unwrappedResult.Length];
 				for (int idx = 0; idx < unwrappedResult.Length; idx++)
 				{
-					IContentItem local = unwrappedResult[idx] == null ? null: new ContentItemWrapper ((com.dalrilia.remote.prc.content.item.IXPContentItem)unwrappedResult[idx]) ;
+					IContentItem local = unwrappedResult[idx] == null ? null: new ContentItemWrapper (unwrappedResult[idx]) ;
 					result1[idx] = local;
 				}
 				return  result1 ;

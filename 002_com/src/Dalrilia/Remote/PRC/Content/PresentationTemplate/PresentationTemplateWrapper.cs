@@ -56,7 +56,7 @@ namespace Dalrilia.Remote.PRC.Content.PresentationTemplate
 				IXPPresentationTemplate result = wrappedInterface.createPresentationTemplate(xpcontainingFolder,xpname,xptemplateText);
 				// A new wrapper is created on each call, so two lookups of the same template give
 				// distinct objects and reference equality between them does not hold.
-				IPresentationTemplate __return = result == null ? null : new PresentationTemplateWrapper((IXPPresentationTemplate) result);
+				IPresentationTemplate __return = result == null ? null : new PresentationTemplateWrapper(result);
 				return __return;
 			}
 			catch (com.dalrilia.openfoundation.util.XPNullPointerException e1){
@@ -79,7 +79,7 @@ namespace Dalrilia.Remote.PRC.Content.PresentationTemplate
 				System.String xpUUID = UUID;
 
 				IXPPresentationTemplate result = wrappedInterface.getPresentationTemplate(xpUUID);
-				IPresentationTemplate __return = result == null ? null : new PresentationTemplateWrapper((IXPPresentationTemplate) result);
+				IPresentationTemplate __return = result == null ? null : new PresentationTemplateWrapper(result);
 				return __return;
 			}
 			catch (com.dalrilia.openfoundation.util.XPNullPointerException e1){
@@ -121,7 +121,7 @@ namespace Dalrilia.Remote.PRC.Content.PresentationTemplate
 				{
 					// Null entries stay null at the same index. For example, a library result of
 					// [t1, null, t3] becomes [wrapper(t1), null, wrapper(t3)].
-					IPresentationTemplate __return = result1[index] == null ? null : new PresentationTemplateWrapper((IXPPresentationTemplate) result1 [index]);
+					IPresentationTemplate __return = result1[index] == null ? null : new PresentationTemplateWrapper(result1[index]);
 					cs_result1[index] = __return;
 				}
 				return cs_result1;
@@ -563,7 +563,7 @@ namespace Dalrilia.Remote.PRC.Content.PresentationTemplate
 				IXPDataEntryTemplate result = wrappedInterface.getAttachedDataEntryTemplate();
 				// A template with no attached data entry template yields null, not an empty
 				// wrapper.
-				Dalrilia.Remote.PRC.Content.DataEntryTemplate.IDataEntryTemplate __return = result == null ? null : new Dalrilia.Remote.PRC.Content.DataEntryTemplate.DataEntryTemplateWrapper((IXPDataEntryTemplate) result);
+				Dalrilia.Remote.PRC.Content.DataEntryTemplate.IDataEntryTemplate __return = result == null ? null : new Dalrilia.Remote.PRC.Content.DataEntryTemplate.DataEntryTemplateWrapper(result);
 				return __return;
 			}
 			catch(XPIllegalStateException e1)
@@ -590,7 +590,7 @@ namespace Dalrilia.Remote.PRC.Content.PresentationTemplate
 				IXPFolder result = wrappedInterface.getContainingFolder();
 				// As with the attached template, a null folder from the library is returned as
 				// null.
-				Dalrilia.Remote.PRC.Content.Folder.IFolder __return = result == null ? null : new Dalrilia.Remote.PRC.Content.Folder.FolderWrapper((IXPFolder) result);
+				Dalrilia.Remote.PRC.Content.Folder.IFolder __return = result == null ? null : new Dalrilia.Remote.PRC.Content.Folder.FolderWrapper(result);
 				return __return;
 			}
 			catch(XPIllegalStateException e1)
@@ -719,7 +719,7 @@ namespace Dalrilia.Remote.PRC.Content.PresentationTemplate
 				System.String xptemplateText = templateText;
 
 				IXPPresentationTemplate result = wrappedInterface.createPresentationTemplate(xpcontainingFolder,xpname,xptemplateText);
-				IPresentationTemplate __return = result == null ? null : new PresentationTemplateWrapper((IXPPresentationTemplate) result);
+				IPresentationTemplate __return = result == null ? null : new PresentationTemplateWrapper(result);
 				return __return;
 			}
 			catch (com.dalrilia.openfoundation.util.XPNullPointerException e1){
@@ -773,7 +773,7 @@ namespace Dalrilia.Remote.PRC.Content.PresentationTemplate
 				System.String xpUUID = UUID;
 
 				IXPPresentationTemplate result = wrappedInterface.getPresentationTemplate(xpUUID);
-				IPresentationTemplate __return = result == null ? null : new PresentationTemplateWrapper((IXPPresentationTemplate) result);
+				IPresentationTemplate __return = result == null ? null : new PresentationTemplateWrapper(result);
 				return __return;
 			}
 			catch (com.dalrilia.openfoundation.util.XPNullPointerException e1){
@@ -807,7 +807,7 @@ namespace Dalrilia.Remote.PRC.Content.PresentationTemplate
 				IPresentationTemplate[]  cs_result1 = new IPresentationTemplate [result1.Length];
 				for (int index = 0; index < result1.Length; index ++)
 				{
-					IPresentationTemplate __return = result1[index] == null ? null : new PresentationTemplateWrapper((IXPPresentationTemplate) result1 [index]);
+					IPresentationTemplate __return = result1[index] == null ? null : new PresentationTemplateWrapper(result1[index]);
 					cs_result1[index] = __return;
 				}
 				return cs_result1;
