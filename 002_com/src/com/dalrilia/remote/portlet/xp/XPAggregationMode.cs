@@ -41,7 +41,7 @@ namespace com.dalrilia.remote.portlet.xp
 		{
             for (int count=0; count < aggregationModes.Length; count++)
 				if (aggregationModes[count].getID().Equals(id))
-					return (XPAggregationMode)aggregationModes[count];
+					return aggregationModes[count];
 			return null;
 		}
 

@@ -40,7 +40,7 @@ namespace com.dalrilia.remote.portlet.xp
         {
             for(int count = 0; count < alignments.Length; count ++)
             {
-                if( alignments[count].GetID().Equals(id)) return (XPAlignment)alignments[count];
+                if( alignments[count].GetID().Equals(id)) return alignments[count];
             }
 
             return null;

@@ -41,7 +41,7 @@ namespace com.dalrilia.remote.portlet.xp
 			for(int count=0; count<accessLevels.Length; count++)
 			{
 				if(accessLevels[count].getCode() == code)
-					return (XPCommunityAccessLevel)accessLevels[count];
+					return accessLevels[count];
 			}
 
 			return null;

@@ -176,7 +176,7 @@ namespace com.dalrilia.remote.portlet.xp
             com.dalrilia.openfoundation.extension.Base64Decoder decoder = new com.dalrilia.openfoundation.extension.Base64Decoder();
             // The value must be Base64 text. Decoding and decrypting run outside the try block, so
             // their failures are not wrapped or logged here.
-            byte[] cryptedValue = (byte[])decoder.decode(eValueString);
+            byte[] cryptedValue = decoder.decode(eValueString);
             // now decrypt using crypto
             byte[] clearValue = crypto.transform(cryptedValue);
             // turn the cleartext into a string

@@ -22,8 +22,8 @@ namespace com.dalrilia.remote.prc.collaboration{
         /// </summary>
         public static XPCollaborationObjectType parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPCollaborationObjectType)properties[i]).code == propID)
-                    return (XPCollaborationObjectType)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPCollaborationObjectType xpEnum, Object nativeEnum) {

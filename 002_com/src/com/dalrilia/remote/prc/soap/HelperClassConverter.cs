@@ -279,7 +279,7 @@ namespace com.dalrilia.remote.prc.soap
 		[return: System.Xml.Serialization.SoapElementAttribute("startJobReturn")]
 		public int startJob(string sLoginToken, int nJobID) {
 			string methodName="startJob";
-			object[] result = Invoke((string)methodName, new object[] {
+			object[] result = Invoke(methodName, new object[] {
 																		  sLoginToken,
 																		  nJobID});
 			// The first element of the result holds the value from the "startJobReturn" element.
@@ -292,7 +292,7 @@ namespace com.dalrilia.remote.prc.soap
 			object[] parameters = new object[] {
 												   sLoginToken,
 												   nJobID};
-			return BeginInvoke((string) methodName, parameters, callback, asyncState);
+			return BeginInvoke(methodName, parameters, callback, asyncState);
 		}
 
 		public int EndstartJob(System.IAsyncResult asyncResult) {
@@ -304,7 +304,7 @@ namespace com.dalrilia.remote.prc.soap
 		[return: System.Xml.Serialization.SoapElementAttribute("queryJobPropertiesReturn")]
 		public QueryResult queryJobProperties(string sLoginToken, int nJobID) {
 			string methodName="queryJobProperties";
-			object[] result = Invoke((string)methodName, new object[] {
+			object[] result = Invoke(methodName, new object[] {
 																		  sLoginToken,
 																		  nJobID});
 			return ((QueryResult)(result[0]));
@@ -316,7 +316,7 @@ namespace com.dalrilia.remote.prc.soap
 			object[] parameters = new object[] {
 												   sLoginToken,
 												   nJobID};
-			return BeginInvoke((string) methodName, parameters, callback, asyncState);
+			return BeginInvoke(methodName, parameters, callback, asyncState);
 		}
 
 		public QueryResult EndqueryJobProperties(System.IAsyncResult asyncResult) {
@@ -448,7 +448,7 @@ namespace com.dalrilia.remote.prc.soap
 		public QueryResult queryMyPages(string strLoginToken, int nUserID) {
 			string methodName="queryMyPages";
 			
-			object[] result = Invoke((string)methodName, new object[] {
+			object[] result = Invoke(methodName, new object[] {
 																		  strLoginToken,
 																		  nUserID});
 			return ((QueryResult)(result[0]));

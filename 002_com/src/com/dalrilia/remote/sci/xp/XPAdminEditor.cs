@@ -18,7 +18,7 @@ namespace com.dalrilia.remote.sci.xp
 		/// </summary>
 		public XPAdminEditor(IXPOOAdminEditor adminImpl)
 		{
-			impl = (IXPOOAdminEditor) adminImpl;
+			impl = adminImpl;
 		}
 		/// <summary>
 		/// Wraps any other object in an AdminEditor adapter.
@@ -38,7 +38,7 @@ namespace com.dalrilia.remote.sci.xp
 			for (int i=0; i < count; i++)
 			{
 				IXPOOAdminPage pg = pageImpls[i];
-				sciPgs[i] = (XPXuiPage) new XPXuiPage(pg.GetTitle(),
+				sciPgs[i] = new XPXuiPage(pg.GetTitle(),
 					pg.GetInstructions(),
 					pg.GetHelpURI(),
 					pg.GetImageURI());

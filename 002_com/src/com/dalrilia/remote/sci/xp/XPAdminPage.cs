@@ -13,7 +13,7 @@ namespace com.dalrilia.remote.sci.xp
 
 		public XPAdminPage(IXPOOAdminPage pageImpl)
 		{
-			impl = (IXPOOAdminPage) pageImpl;
+			impl = pageImpl;
 		}
 
         public XPAdminPage(Object pageImpl)

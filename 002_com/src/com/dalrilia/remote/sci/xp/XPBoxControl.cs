@@ -19,7 +19,7 @@ namespace com.dalrilia.remote.sci.xp
 		public virtual void SetSize(int size){
 			XPElement root = (XPElement) m_document.GetDocumentElement();
 			XPElement sizeElement = (XPElement) m_document.CreateElement("box");
-			sizeElement.SetAttribute("size",(string)"" + size);
+			sizeElement.SetAttribute("size", "" + size);
 			root.AppendChild((XPNode) sizeElement);
 		}
 	}

@@ -14,7 +14,7 @@ namespace com.dalrilia.remote.sci.xp
 		
 		protected XPControl()
 		{
-			m_document = (XPDocument)new XPDocument();
+			m_document = new XPDocument();
 		}
 
 		public virtual XPNode GetRootNode(){

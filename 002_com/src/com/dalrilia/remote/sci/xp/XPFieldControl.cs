@@ -22,8 +22,8 @@ namespace com.dalrilia.remote.sci.xp
 		public XPFieldControl(string fieldName, string label, string controlType) : base()
 		{
 			XPElement controlElement = (XPElement) m_document.CreateElement("control");
-			controlElement.SetAttribute("name",(string) fieldName);
-			controlElement.SetAttribute("type",(string) controlType);
+			controlElement.SetAttribute("name", fieldName);
+			controlElement.SetAttribute("type", controlType);
 
 			XPElement elem = (XPElement) m_document.CreateElement("text");
 			XPNode textNode = (XPNode) m_document.CreateTextNode((string) label);
@@ -35,7 +35,7 @@ namespace com.dalrilia.remote.sci.xp
 
 		public virtual void SetStorageType(XPTypeStorage typeStorage){
 			XPElement control = (XPElement) m_document.GetDocumentElement();
-			control.SetAttribute("storage",(string) typeStorage.getCode());
+			control.SetAttribute("storage", typeStorage.getCode());
 		}
 
 		/// <summary>
@@ -46,7 +46,7 @@ namespace com.dalrilia.remote.sci.xp
 			XPElement control = (XPElement) m_document.GetDocumentElement();
 			XPNodeList nodeList = control.GetElementsByTagName("text");
 			XPElement textElement = (XPElement) nodeList.Item((int)0);
-			textElement.SetAttribute("style",(string) typeStyle.getCode());
+			textElement.SetAttribute("style", typeStyle.getCode());
 		}
 
 		/// <summary>

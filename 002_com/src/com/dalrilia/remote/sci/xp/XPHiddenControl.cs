@@ -16,7 +16,7 @@ namespace com.dalrilia.remote.sci.xp
 			controlElement.SetAttribute("xmlns","http://www.w3.org/1999/xhtml");
 			String typeName;
 			// Any storage other than integer is named as a string.
-			if (storage.Equals((XPTypeStorage)XPTypeStorage.STORAGE_INTEGER))
+			if (storage.Equals(XPTypeStorage.STORAGE_INTEGER))
 				typeName = "XUI_INTEGER_";
 			else
 				typeName = "XUI_STRING_";

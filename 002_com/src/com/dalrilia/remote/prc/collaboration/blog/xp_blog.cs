@@ -393,8 +393,8 @@ namespace com.dalrilia.remote.prc.collaboration.blog
       try
       {
         com.dalrilia.remote.prc.collaboration.transport.client.XPBlogEntry[] entries = prc
-            .getBlogEntries(token, projectID, blogID, 
-            (object)startDate, (object)endDate);
+            .getBlogEntries(token, projectID, blogID,
+            startDate, endDate);
         int len = entries.Length;
         blogEntries = new XPBlogEntry[len];
         for (int i = 0; i < len; i++)

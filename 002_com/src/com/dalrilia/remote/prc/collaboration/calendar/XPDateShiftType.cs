@@ -27,7 +27,7 @@ namespace com.dalrilia.remote.prc.collaboration.calendar
             if (properties[i].code == propID)
                return properties[i];
 
-         return (XPDateShiftType )null;
+         return null;
       }
 
       public static void mapXPToNative(XPDateShiftType xpEnum, object nativeEnum)

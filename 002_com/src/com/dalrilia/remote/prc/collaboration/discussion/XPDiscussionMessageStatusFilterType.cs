@@ -27,7 +27,7 @@ namespace com.dalrilia.remote.prc.collaboration.discussion
             if (properties[i].code == propID)
                return properties[i];
 
-         return (XPDiscussionMessageStatusFilterType )null;
+         return null;
       }
 
       public static void mapXPToNative(XPDiscussionMessageStatusFilterType xpEnum, object nativeEnum)

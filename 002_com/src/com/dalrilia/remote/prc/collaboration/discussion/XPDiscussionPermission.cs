@@ -27,7 +27,7 @@ namespace com.dalrilia.remote.prc.collaboration.discussion
             if (properties[i].code == propID)
                return properties[i];
 
-         return (XPDiscussionPermission )null;
+         return null;
       }
 
       public static void mapXPToNative(XPDiscussionPermission xpEnum, object nativeEnum)

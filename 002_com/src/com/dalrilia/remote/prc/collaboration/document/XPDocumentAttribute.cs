@@ -27,7 +27,7 @@ namespace com.dalrilia.remote.prc.collaboration.document
             if (properties[i].code == propID)
                return properties[i];
 
-         return (XPDocumentAttribute )null;
+         return null;
       }
 
       public static void mapXPToNative(XPDocumentAttribute xpEnum, object nativeEnum)

@@ -27,7 +27,7 @@ namespace com.dalrilia.remote.prc.collaboration.document
             if (properties[i].code == propID)
                return properties[i];
 
-         return (XPDocumentPermission )null;
+         return null;
       }
 
       public static void mapXPToNative(XPDocumentPermission xpEnum, object nativeEnum)

@@ -27,7 +27,7 @@ namespace com.dalrilia.remote.prc.collaboration.project
             if (properties[i].code == propID)
                return properties[i];
 
-         return (XPProjectFilterType )null;
+         return null;
       }
 
       public static void mapXPToNative(XPProjectFilterType xpEnum, object nativeEnum)

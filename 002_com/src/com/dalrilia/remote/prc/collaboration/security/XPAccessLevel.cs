@@ -27,7 +27,7 @@ namespace com.dalrilia.remote.prc.collaboration.security
             if (properties[i].code == propID)
                return properties[i];
 
-         return (XPAccessLevel )null;
+         return null;
       }
 
       public static void mapXPToNative(XPAccessLevel xpEnum, object nativeEnum)

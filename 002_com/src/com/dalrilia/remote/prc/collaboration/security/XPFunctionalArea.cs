@@ -24,8 +24,8 @@ namespace com.dalrilia.remote.prc.collaboration.security{
         /// </summary>
         public static XPFunctionalArea parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPFunctionalArea)properties[i]).code == propID)
-                    return (XPFunctionalArea)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPFunctionalArea xpEnum, Object nativeEnum) {

@@ -23,8 +23,8 @@ namespace com.dalrilia.remote.prc.collaboration.security{
         /// </summary>
         public static XPMemberQueryType parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPMemberQueryType)properties[i]).code == propID)
-                    return (XPMemberQueryType)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPMemberQueryType xpEnum, Object nativeEnum) {

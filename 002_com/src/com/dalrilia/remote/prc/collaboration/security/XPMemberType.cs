@@ -21,8 +21,8 @@ namespace com.dalrilia.remote.prc.collaboration.security{
         /// </summary>
         public static XPMemberType parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPMemberType)properties[i]).code == propID)
-                    return (XPMemberType)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPMemberType xpEnum, Object nativeEnum) {

@@ -18,8 +18,8 @@ namespace com.dalrilia.remote.prc.collaboration.security{
         }
         public static XPRoleType parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPRoleType)properties[i]).code == propID)
-                    return (XPRoleType)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPRoleType xpEnum, Object nativeEnum) {

@@ -21,8 +21,8 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist{
         /// </summary>
         public static XPTaskAssignedToFilterType parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPTaskAssignedToFilterType)properties[i]).code == propID)
-                    return (XPTaskAssignedToFilterType)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPTaskAssignedToFilterType xpEnum, Object nativeEnum) {

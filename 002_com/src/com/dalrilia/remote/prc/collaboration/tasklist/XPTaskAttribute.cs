@@ -21,8 +21,8 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist{
         /// </summary>
         public static XPTaskAttribute parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPTaskAttribute)properties[i]).code == propID)
-                    return (XPTaskAttribute)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPTaskAttribute xpEnum, Object nativeEnum) {

@@ -22,8 +22,8 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist{
         /// </summary>
         public static XPTaskCompletionFilterType parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPTaskCompletionFilterType)properties[i]).code == propID)
-                    return (XPTaskCompletionFilterType)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         /// <summary>

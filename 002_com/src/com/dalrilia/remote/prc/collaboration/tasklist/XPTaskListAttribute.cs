@@ -22,8 +22,8 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist{
         /// </summary>
         public static XPTaskListAttribute parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPTaskListAttribute)properties[i]).code == propID)
-                    return (XPTaskListAttribute)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPTaskListAttribute xpEnum, Object nativeEnum) {

@@ -22,8 +22,8 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist{
         /// </summary>
         public static XPTaskListCompletionFilterType parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPTaskListCompletionFilterType)properties[i]).code == propID)
-                    return (XPTaskListCompletionFilterType)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPTaskListCompletionFilterType xpEnum, Object nativeEnum) {

@@ -22,8 +22,8 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist{
         /// </summary>
         public static XPTaskListPermission parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPTaskListPermission)properties[i]).code == propID)
-                    return (XPTaskListPermission)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPTaskListPermission xpEnum, Object nativeEnum) {

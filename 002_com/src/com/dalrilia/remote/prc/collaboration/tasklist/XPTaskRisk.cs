@@ -21,8 +21,8 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist{
         /// </summary>
         public static XPTaskRisk parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPTaskRisk)properties[i]).code == propID)
-                    return (XPTaskRisk)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPTaskRisk xpEnum, Object nativeEnum) {

@@ -22,8 +22,8 @@ namespace com.dalrilia.remote.prc.collaboration.tasklist{
         /// </summary>
         public static XPTaskStatus parse(int propID) {
             for(int i = 0; i<properties.Length; i++)
-                if(((XPTaskStatus)properties[i]).code == propID)
-                    return (XPTaskStatus)properties[i];
+                if(properties[i].code == propID)
+                    return properties[i];
             return null;
         }
         public static void mapXPToNative(XPTaskStatus xpEnum, Object nativeEnum) {

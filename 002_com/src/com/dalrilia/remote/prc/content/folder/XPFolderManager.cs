@@ -21,8 +21,8 @@ namespace com.dalrilia.remote.prc.content.folder
 
   public virtual IXPFolder createFolder(IXPFolder parentFolder, string name)
   {
-   XPArgumentValidator.checkNotNull((object)parentFolder, "parent folder");
-   XPArgumentValidator.checkNotNull((object)parentFolder.getUUID(), "parent folder UUID");
+   XPArgumentValidator.checkNotNull(parentFolder, "parent folder");
+   XPArgumentValidator.checkNotNull(parentFolder.getUUID(), "parent folder UUID");
    XPArgumentValidator.checkValidStringParam(name, "name");
 
    // No remote call is made here. The folder exists only locally, in the new state, under the
@@ -31,7 +31,7 @@ namespace com.dalrilia.remote.prc.content.folder
    xPFolder.setName(name);
    xPFolder.markStateNew();
 
-   return (IXPFolder) xPFolder;
+   return xPFolder;
   }
 
   public virtual IXPFolder getRootFolder()
@@ -42,7 +42,7 @@ namespace com.dalrilia.remote.prc.content.folder
     // The transport folder is a different type from the local XPFolder, so it has to be wrapped
     // with the session before it is returned.
     com.dalrilia.remote.prc.content.transport.client.XPFolder xPFolder = xPContentFolderProcedures.getRootFolder(this.session.getLoginToken());
-    return (IXPFolder) XPFolder.fromTransport(this.session, xPFolder);
+    return XPFolder.fromTransport(this.session, xPFolder);
    }
    catch (Exception e)
    {
@@ -54,8 +54,8 @@ namespace com.dalrilia.remote.prc.content.folder
 
   public virtual IXPFolder[] getSubfolders(IXPFolder folder)
   {
-   XPArgumentValidator.checkNotNull((object)folder, "folder");
-   XPArgumentValidator.checkNotNull((object)folder.getUUID(), "folder UUID");
+   XPArgumentValidator.checkNotNull(folder, "folder");
+   XPArgumentValidator.checkNotNull(folder.getUUID(), "folder UUID");
    ((IXPPersistent)folder).checkStateLive();
    IXPContentFolderProcedures xPContentFolderProcedures = this.session.getContentFolderProcedures();
    // This is returned only when the remote call and the conversion both succeed; a failure throws
@@ -75,7 +75,7 @@ namespace com.dalrilia.remote.prc.content.folder
 
   public virtual void removeFolder(IXPFolder folder)
   {
-   XPArgumentValidator.checkNotNull((object)folder, "folder");
+   XPArgumentValidator.checkNotNull(folder, "folder");
    // Only a live folder exists remotely, so only then is the remote delete called. A folder in any
    // other state, such as one created here but never saved, is simply marked deleted locally.
    if (((IXPPersistent)folder).isStateLive())
@@ -110,7 +110,7 @@ namespace com.dalrilia.remote.prc.content.folder
      xPFolder = xPContentFolderProcedures.getFolder(this.session.getLoginToken(), uuidOrPath);
     else
      xPFolder = xPContentFolderProcedures.getFolderByPath(this.session.getLoginToken(), uuidOrPath);
-    return (IXPFolder) XPFolder.fromTransport(this.session, xPFolder);
+    return XPFolder.fromTransport(this.session, xPFolder);
    }
    catch (Exception e)
    {
@@ -132,11 +132,11 @@ namespace com.dalrilia.remote.prc.content.folder
   }
   public virtual void copyFolder(IXPFolder sourceFolder, IXPFolder destinationFolder)
   {
-   XPArgumentValidator.checkNotNull((object)sourceFolder, "source folder");
-   XPArgumentValidator.checkNotNull((object)sourceFolder.getUUID(), "source folder UUID");
+   XPArgumentValidator.checkNotNull(sourceFolder, "source folder");
+   XPArgumentValidator.checkNotNull(sourceFolder.getUUID(), "source folder UUID");
    ((IXPPersistent) sourceFolder).checkStateLive();
-   XPArgumentValidator.checkNotNull((object) destinationFolder, "destination folder");
-   XPArgumentValidator.checkNotNull((object)destinationFolder.getUUID(), "destination folder UUID");
+   XPArgumentValidator.checkNotNull(destinationFolder, "destination folder");
+   XPArgumentValidator.checkNotNull(destinationFolder.getUUID(), "destination folder UUID");
    ((IXPPersistent)destinationFolder).checkStateLive();
 
    // Copying a folder onto itself is refused on the client, before any remote call is made.
@@ -158,11 +158,11 @@ namespace com.dalrilia.remote.prc.content.folder
 
   public virtual void moveFolder(IXPFolder sourceFolder, IXPFolder destinationParentFolder)
   {
-   XPArgumentValidator.checkNotNull((object) sourceFolder, "source folder");
-   XPArgumentValidator.checkNotNull((object)sourceFolder.getUUID(), "source folder UUID");
+   XPArgumentValidator.checkNotNull(sourceFolder, "source folder");
+   XPArgumentValidator.checkNotNull(sourceFolder.getUUID(), "source folder UUID");
    ((IXPPersistent) sourceFolder).checkStateLive();
-   XPArgumentValidator.checkNotNull((object) destinationParentFolder, "destination parent folder");
-   XPArgumentValidator.checkNotNull((object)destinationParentFolder.getUUID(), "destination parent folder UUID");
+   XPArgumentValidator.checkNotNull(destinationParentFolder, "destination parent folder");
+   XPArgumentValidator.checkNotNull(destinationParentFolder.getUUID(), "destination parent folder UUID");
    ((IXPPersistent) destinationParentFolder).checkStateLive();
 
    IXPContentFolderProcedures xPContentFolderProcedures = this.session.getContentFolderProcedures();

@@ -40,21 +40,21 @@ namespace com.dalrilia.remote.prc.search.xp
 		{
 			if (!field.isSearchable())
 				throw new XPIllegalArgumentException("Field " + field.getActualName() + " is not searchable.");
-			setStatement(field, op, (System.Int32)value);
+			setStatement(field, op, value);
 		}
 
 		public virtual void  addStatement(XPField field, XPOperator op, float value)
 		{
 			if (!field.isSearchable())
 				throw new XPIllegalArgumentException("Field " + field.getActualName() + " is not searchable.");
-			setStatement(field, op, (System.Single)value);
+			setStatement(field, op, value);
 		}
 
 		public virtual void  addStatement(XPField field, XPOperator op, bool value)
 		{
 			if (!field.isSearchable())
 				throw new XPIllegalArgumentException("Field " + field.getActualName() + " is not searchable.");
-			setStatement(field, op, (System.Boolean)value);
+			setStatement(field, op, value);
 		}
 
 		public virtual void  addStatement(XPField field, XPOperator op, XPDateTime value)

@@ -32,14 +32,14 @@ namespace com.dalrilia.remote.migration.transport.server.soap.MigrationWebServic
 				System.Int32[] xpin1 = in1;
 				System.Int32[] xpin2 = in2;
 				com.dalrilia.remote.migration.XPMigrationWebServiceCore xpcore = com.dalrilia.remote.migration.XPMigrationWebServiceCore.getInstance();
-				String result = (String)xpcore.exportPackage(xpin0, xpin1, xpin2);
+				String result = xpcore.exportPackage(xpin0, xpin1, xpin2);
 				return result;
 			}
 			catch (com.dalrilia.remote.migration.transport.server.XPServiceException e)
 			{
 				// The cast to Exception is there only to read Message. Clients can tell declared
 				// service failures apart from other errors by this fault code.
-				SoapException soapException = new SoapException(((Exception)e).Message, new XmlQualifiedName("Server.ServiceException"));
+				SoapException soapException = new SoapException(e.Message, new XmlQualifiedName("Server.ServiceException"));
 				throw soapException;
 			}
 			catch(Exception ex)
@@ -65,14 +65,14 @@ namespace com.dalrilia.remote.migration.transport.server.soap.MigrationWebServic
 				com.dalrilia.remote.migration.transport.server.XPNamedValue[] xpin0 = com.dalrilia.remote.migration.transport.server.soap.MigrationWebService.DTOConverter.namedValueArrayToXPNamedValueArray(in0);
 				String xpin1 = in1;
 				com.dalrilia.remote.migration.XPMigrationWebServiceCore xpcore = com.dalrilia.remote.migration.XPMigrationWebServiceCore.getInstance();
-				System.Int32 result = (System.Int32)xpcore.importPackage(xpin0, xpin1);
+				System.Int32 result = xpcore.importPackage(xpin0, xpin1);
 				return result;
 			}
 			catch (com.dalrilia.remote.migration.transport.server.XPServiceException e)
 			{
 				// Keep the same fault codes as exportPackage so that clients handle both
 				// operations alike.
-				SoapException soapException = new SoapException(((Exception)e).Message, new XmlQualifiedName("Server.ServiceException"));
+				SoapException soapException = new SoapException(e.Message, new XmlQualifiedName("Server.ServiceException"));
 				throw soapException;
 			}
 			catch(Exception ex)
@@ -92,7 +92,7 @@ namespace com.dalrilia.remote.migration.transport.server.soap.MigrationWebServic
 			try 
 			{
 				com.dalrilia.remote.migration.XPMigrationWebServiceCore xpcore = com.dalrilia.remote.migration.XPMigrationWebServiceCore.getInstance();
-				System.Int32 result = (System.Int32)xpcore.getStatus();
+				System.Int32 result = xpcore.getStatus();
 				return result;
 			}
 			catch(Exception ex)

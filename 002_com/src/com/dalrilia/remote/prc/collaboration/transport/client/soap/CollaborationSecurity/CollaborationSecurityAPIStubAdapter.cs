@@ -28,7 +28,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         public CollaborationSecurityAPIStubAdapter(System.Uri endpointURL) {
             _endPoint = endpointURL;
             _stub = new com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.CollaborationSecurityAPI();
-            ((System.Web.Services.Protocols.WebClientProtocol)(_stub)).@Url = endpointURL.ToString();
+            _stub.@Url = endpointURL.ToString();
         }
 
         /// <summary>

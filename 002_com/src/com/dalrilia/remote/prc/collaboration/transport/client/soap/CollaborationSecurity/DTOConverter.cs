@@ -28,7 +28,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// </summary>
         public static com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role xpRoleToRole(com.dalrilia.remote.prc.collaboration.transport.client.XPRole input) {
             // Both operands test the same null reference.
-            if(input == null || input == (com.dalrilia.remote.prc.collaboration.transport.client.XPRole)null )
+            if(input == null || input == null)
                 return null;
 
             com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role output = new com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role();
@@ -62,7 +62,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// to both converters, or it is silently dropped in one direction.
         /// </summary>
         public static com.dalrilia.remote.prc.collaboration.transport.client.XPRole roleToXPRole(com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role input) {
-            if (input == null || input == (com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role)null)
+            if (input == null || input == null)
                 return null;
 
             com.dalrilia.remote.prc.collaboration.transport.client.XPRole output = new com.dalrilia.remote.prc.collaboration.transport.client.XPRole();
@@ -95,7 +95,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// Preserves length and order. Null elements stay null, and a null array returns null.
         /// </summary>
         public static com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[] xpRoleArrayToRoleArray(com.dalrilia.remote.prc.collaboration.transport.client.XPRole[] input) {
-            if (input == null || input == (com.dalrilia.remote.prc.collaboration.transport.client.XPRole[])null)
+            if (input == null || input == null)
                 return null;
 
             com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[] output = new com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[ input.Length ];
@@ -113,7 +113,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// Preserves length and order. Null elements stay null, and a null array returns null.
         /// </summary>
         public static com.dalrilia.remote.prc.collaboration.transport.client.XPRole[] roleArrayToXPRoleArray(com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[] input) {
-            if (input == null || input == (com.dalrilia.remote.prc.collaboration.transport.client.soap.CollaborationSecurity.Role[])null)
+            if (input == null || input == null)
                 return null;
 
             com.dalrilia.remote.prc.collaboration.transport.client.XPRole[] output = new com.dalrilia.remote.prc.collaboration.transport.client.XPRole[ input.Length ];
@@ -137,7 +137,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// container's name is read but never placed on the attachment.
         /// </summary>
         public static Attachment xpBinaryContainerToBinaryContainer(XPBinaryContainer input) {
-            if ((XPBinaryContainer) null == input)
+            if (null == input)
                 return null;
 
             Attachment output = null;
@@ -155,7 +155,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         /// copied.
         /// </summary>
         public static XPBinaryContainer binaryContainerToXPBinaryContainer(Attachment input) {
-            if ((Attachment) null == input)
+            if (null == input)
                 return null;
 
             XPBinaryContainer output = null;

@@ -952,7 +952,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
         
             // The message is read through the System.Exception cast so the plain Message text is
             // used as the starting point.
-            string message = ((System.Exception)fault).Message;
+            string message = fault.Message;
             string strippedMessage = message;
             // Example: "System.Web.Services.Protocols.SoapException: Task not found\n   at
             // com.dalrilia.remote.Foo.bar()" becomes "Task not found". The prefix is removed only

@@ -46,22 +46,22 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     			
 		    	/* END INSTRUMENT */
     			
-    			WikiPage _returnValue0 = (WikiPage)(_stub.createWikiPage(paramLoginToken, paramProjectID, paramPageName));
+    			WikiPage _returnValue0 = _stub.createWikiPage(paramLoginToken, paramProjectID, paramPageName);
 				// Conversion runs before the after-hook. If it throws, the call is reported as a
 				// transport exception even though the server already completed the operation, and
 				// onAfterRemoteMethodCall is never invoked.
-				XPWikiPage _returnValue1 = (XPWikiPage)(DTOConverter.wikiPageToXPWikiPage(_returnValue0));
+				XPWikiPage _returnValue1 = DTOConverter.wikiPageToXPWikiPage(_returnValue0);
 
     			/* BEGIN INSTRUMENT */
     			instrumentation.onAfterRemoteMethodCall("createWikiPage", false,  _returnValue0);
 		   		/* END INSTRUMENT */
-    			return (XPWikiPage)(_returnValue1);
+    			return _returnValue1;
     		}
     		 catch (System.Web.Services.Protocols.SoapException fault) {
     		 	string faultString = extractFaultString(fault);
           		// fault.Code is an XmlQualifiedName. Only its local Name is compared, so a code in
           		// any namespace with a matching name maps the same way.
-          		string faultCode = ((System.Xml.XmlQualifiedName)fault.Code).Name;
+          		string faultCode = fault.Code.Name;
           		// string.IsInterned returns the interned instance, or null when the code was never
           		// interned. A null value matches no case and falls to default, so an unknown code
           		// still becomes a transport error. The case literals are interned by the compiler,
@@ -91,7 +91,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 		    				// Undeclared back-end faults use a separate hook from the declared
 		    				// ones, so they can be told apart from the exceptions the interface
 		    				// declares.
-		    				instrumentation.onRemoteMethodCallUndeclaredException("createWikiPage", (com.dalrilia.remote.rat.XPUndeclaredBackEndException) exception );
+		    				instrumentation.onRemoteMethodCallUndeclaredException("createWikiPage", exception);
 		    				throw exception;
           				}
           			default:
@@ -118,7 +118,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 			    	// Conversion happens before the before-hook. If xpWikiPageToWikiPage throws,
 			    	// no onBeforeRemoteMethodCall is logged and the failure surfaces as an
 			    	// XPTransportException.
-			    	WikiPage paramWikiPage = (WikiPage)(DTOConverter.xpWikiPageToWikiPage(wikiPage));
+			    	WikiPage paramWikiPage = DTOConverter.xpWikiPageToWikiPage(wikiPage);
 
     			/* BEGIN INSTRUMENT */
     			string[] paramNames0 = {"loginToken", "wikiPage"};
@@ -129,19 +129,19 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     			
 		    	/* END INSTRUMENT */
     			
-    			WikiPage _returnValue0 = (WikiPage)(_stub.storeWikiPage(paramLoginToken, paramWikiPage));
+    			WikiPage _returnValue0 = _stub.storeWikiPage(paramLoginToken, paramWikiPage);
 				// Same conversion order as createWikiPage. If conversion fails after a successful
 				// save, the caller sees a transport error.
-				XPWikiPage _returnValue1 = (XPWikiPage)(DTOConverter.wikiPageToXPWikiPage(_returnValue0));
+				XPWikiPage _returnValue1 = DTOConverter.wikiPageToXPWikiPage(_returnValue0);
 
     			/* BEGIN INSTRUMENT */
     			instrumentation.onAfterRemoteMethodCall("storeWikiPage", false,  _returnValue0);
 		   		/* END INSTRUMENT */
-    			return (XPWikiPage)(_returnValue1);
+    			return _returnValue1;
     		}
     		 catch (System.Web.Services.Protocols.SoapException fault) {
     		 	string faultString = extractFaultString(fault);
-          		string faultCode = ((System.Xml.XmlQualifiedName)fault.Code).Name;
+          		string faultCode = fault.Code.Name;
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
@@ -164,7 +164,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           			case "Server.UndeclaredBackEndException":
           				{                 
 		    				com.dalrilia.remote.rat.XPUndeclaredBackEndException exception = new com.dalrilia.remote.rat.XPUndeclaredBackEndException(faultString);
-		    				instrumentation.onRemoteMethodCallUndeclaredException("storeWikiPage", (com.dalrilia.remote.rat.XPUndeclaredBackEndException) exception );
+		    				instrumentation.onRemoteMethodCallUndeclaredException("storeWikiPage", exception);
 		    				throw exception;
           				}
           			default:
@@ -209,7 +209,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     		}
     		 catch (System.Web.Services.Protocols.SoapException fault) {
     		 	string faultString = extractFaultString(fault);
-          		string faultCode = ((System.Xml.XmlQualifiedName)fault.Code).Name;
+          		string faultCode = fault.Code.Name;
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
@@ -232,7 +232,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           			case "Server.UndeclaredBackEndException":
           				{                 
 		    				com.dalrilia.remote.rat.XPUndeclaredBackEndException exception = new com.dalrilia.remote.rat.XPUndeclaredBackEndException(faultString);
-		    				instrumentation.onRemoteMethodCallUndeclaredException("deleteWikiPage", (com.dalrilia.remote.rat.XPUndeclaredBackEndException) exception );
+		    				instrumentation.onRemoteMethodCallUndeclaredException("deleteWikiPage", exception);
 		    				throw exception;
           				}
           			default:
@@ -267,18 +267,18 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     			
 		    	/* END INSTRUMENT */
     			
-    			WikiPage[] _returnValue0 = (WikiPage[])(_stub.getAllWikiPages(paramLoginToken, paramProjectID));
+    			WikiPage[] _returnValue0 = _stub.getAllWikiPages(paramLoginToken, paramProjectID);
 				// The raw WikiPage array, not the converted one, is what the after-hook sees.
-				XPWikiPage[] _returnValue1 = (XPWikiPage[])(DTOConverter.wikiPageArrayToXPWikiPageArray(_returnValue0));
+				XPWikiPage[] _returnValue1 = DTOConverter.wikiPageArrayToXPWikiPageArray(_returnValue0);
 
     			/* BEGIN INSTRUMENT */
     			instrumentation.onAfterRemoteMethodCall("getAllWikiPages", false,  _returnValue0);
 		   		/* END INSTRUMENT */
-    			return (XPWikiPage[])(_returnValue1);
+    			return _returnValue1;
     		}
     		 catch (System.Web.Services.Protocols.SoapException fault) {
     		 	string faultString = extractFaultString(fault);
-          		string faultCode = ((System.Xml.XmlQualifiedName)fault.Code).Name;
+          		string faultCode = fault.Code.Name;
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
@@ -301,7 +301,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           			case "Server.UndeclaredBackEndException":
           				{                 
 		    				com.dalrilia.remote.rat.XPUndeclaredBackEndException exception = new com.dalrilia.remote.rat.XPUndeclaredBackEndException(faultString);
-		    				instrumentation.onRemoteMethodCallUndeclaredException("getAllWikiPages", (com.dalrilia.remote.rat.XPUndeclaredBackEndException) exception );
+		    				instrumentation.onRemoteMethodCallUndeclaredException("getAllWikiPages", exception);
 		    				throw exception;
           				}
           			default:
@@ -337,17 +337,17 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     			
 		    	/* END INSTRUMENT */
     			
-    			WikiPage _returnValue0 = (WikiPage)(_stub.getWikiPage(paramLoginToken, paramProjectID, paramWikiPageID));
-				XPWikiPage _returnValue1 = (XPWikiPage)(DTOConverter.wikiPageToXPWikiPage(_returnValue0));
+    			WikiPage _returnValue0 = _stub.getWikiPage(paramLoginToken, paramProjectID, paramWikiPageID);
+				XPWikiPage _returnValue1 = DTOConverter.wikiPageToXPWikiPage(_returnValue0);
 
     			/* BEGIN INSTRUMENT */
     			instrumentation.onAfterRemoteMethodCall("getWikiPage", false,  _returnValue0);
 		   		/* END INSTRUMENT */
-    			return (XPWikiPage)(_returnValue1);
+    			return _returnValue1;
     		}
     		 catch (System.Web.Services.Protocols.SoapException fault) {
     		 	string faultString = extractFaultString(fault);
-          		string faultCode = ((System.Xml.XmlQualifiedName)fault.Code).Name;
+          		string faultCode = fault.Code.Name;
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
@@ -370,7 +370,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           			case "Server.UndeclaredBackEndException":
           				{                 
 		    				com.dalrilia.remote.rat.XPUndeclaredBackEndException exception = new com.dalrilia.remote.rat.XPUndeclaredBackEndException(faultString);
-		    				instrumentation.onRemoteMethodCallUndeclaredException("getWikiPage", (com.dalrilia.remote.rat.XPUndeclaredBackEndException) exception );
+		    				instrumentation.onRemoteMethodCallUndeclaredException("getWikiPage", exception);
 		    				throw exception;
           				}
           			default:
@@ -406,18 +406,18 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     			
 		    	/* END INSTRUMENT */
     			
-    			ObjectReference[] _returnValue0 = (ObjectReference[])(_stub.getObjectReferences(paramLoginToken, paramProjectID, paramWikiPageID));
+    			ObjectReference[] _returnValue0 = _stub.getObjectReferences(paramLoginToken, paramProjectID, paramWikiPageID);
 				// The raw ObjectReference array is what the after-hook receives below.
-				XPObjectReference[] _returnValue1 = (XPObjectReference[])(DTOConverter.objectReferenceArrayToXPObjectReferenceArray(_returnValue0));
+				XPObjectReference[] _returnValue1 = DTOConverter.objectReferenceArrayToXPObjectReferenceArray(_returnValue0);
 
     			/* BEGIN INSTRUMENT */
     			instrumentation.onAfterRemoteMethodCall("getObjectReferences", false,  _returnValue0);
 		   		/* END INSTRUMENT */
-    			return (XPObjectReference[])(_returnValue1);
+    			return _returnValue1;
     		}
     		 catch (System.Web.Services.Protocols.SoapException fault) {
     		 	string faultString = extractFaultString(fault);
-          		string faultCode = ((System.Xml.XmlQualifiedName)fault.Code).Name;
+          		string faultCode = fault.Code.Name;
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
@@ -440,7 +440,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           			case "Server.UndeclaredBackEndException":
           				{                 
 		    				com.dalrilia.remote.rat.XPUndeclaredBackEndException exception = new com.dalrilia.remote.rat.XPUndeclaredBackEndException(faultString);
-		    				instrumentation.onRemoteMethodCallUndeclaredException("getObjectReferences", (com.dalrilia.remote.rat.XPUndeclaredBackEndException) exception );
+		    				instrumentation.onRemoteMethodCallUndeclaredException("getObjectReferences", exception);
 		    				throw exception;
           				}
           			default:
@@ -476,18 +476,18 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     			
 		    	/* END INSTRUMENT */
     			
-    			Annotation[] _returnValue0 = (Annotation[])(_stub.getAnnotations(paramLoginToken, paramProjectID, paramWikiPageID));
+    			Annotation[] _returnValue0 = _stub.getAnnotations(paramLoginToken, paramProjectID, paramWikiPageID);
 				// The raw Annotation array is what the after-hook receives below.
-				XPAnnotation[] _returnValue1 = (XPAnnotation[])(DTOConverter.annotationArrayToXPAnnotationArray(_returnValue0));
+				XPAnnotation[] _returnValue1 = DTOConverter.annotationArrayToXPAnnotationArray(_returnValue0);
 
     			/* BEGIN INSTRUMENT */
     			instrumentation.onAfterRemoteMethodCall("getAnnotations", false,  _returnValue0);
 		   		/* END INSTRUMENT */
-    			return (XPAnnotation[])(_returnValue1);
+    			return _returnValue1;
     		}
     		 catch (System.Web.Services.Protocols.SoapException fault) {
     		 	string faultString = extractFaultString(fault);
-          		string faultCode = ((System.Xml.XmlQualifiedName)fault.Code).Name;
+          		string faultCode = fault.Code.Name;
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
@@ -510,7 +510,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           			case "Server.UndeclaredBackEndException":
           				{                 
 		    				com.dalrilia.remote.rat.XPUndeclaredBackEndException exception = new com.dalrilia.remote.rat.XPUndeclaredBackEndException(faultString);
-		    				instrumentation.onRemoteMethodCallUndeclaredException("getAnnotations", (com.dalrilia.remote.rat.XPUndeclaredBackEndException) exception );
+		    				instrumentation.onRemoteMethodCallUndeclaredException("getAnnotations", exception);
 		    				throw exception;
           				}
           			default:
@@ -558,7 +558,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
     		}
     		 catch (System.Web.Services.Protocols.SoapException fault) {
     		 	string faultString = extractFaultString(fault);
-          		string faultCode = ((System.Xml.XmlQualifiedName)fault.Code).Name;
+          		string faultCode = fault.Code.Name;
           		switch(string.IsInterned(faultCode)) {
           			case "Server.IllegalArgumentException":
           				{                 
@@ -581,7 +581,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
           			case "Server.UndeclaredBackEndException":
           				{                 
 		    				com.dalrilia.remote.rat.XPUndeclaredBackEndException exception = new com.dalrilia.remote.rat.XPUndeclaredBackEndException(faultString);
-		    				instrumentation.onRemoteMethodCallUndeclaredException("addAnnotation", (com.dalrilia.remote.rat.XPUndeclaredBackEndException) exception );
+		    				instrumentation.onRemoteMethodCallUndeclaredException("addAnnotation", exception);
 		    				throw exception;
           				}
           			// Only addAnnotation maps this fault code. In the other methods the same code

@@ -323,7 +323,7 @@ namespace com.dalrilia.remote.prc.collaboration.transport.client.soap.Collaborat
 				string name = input.Id;
 				string contentType = input.ContentType;
 
-				System.IO.Stream inStream = (System.IO.Stream) input.Stream;
+				System.IO.Stream inStream = input.Stream;
 
 				// The attachment stream is wrapped, not read; the attachment must stay alive while
 				// the container is used.

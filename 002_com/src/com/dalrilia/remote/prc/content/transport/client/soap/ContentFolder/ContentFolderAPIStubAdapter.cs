@@ -30,7 +30,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentFolder
 		{
 			_endPoint = endpointURL;
 			_stub = new com.dalrilia.remote.prc.content.transport.client.soap.ContentFolder.ContentFolderAPI();
-			((System.Web.Services.Protocols.WebClientProtocol)_stub).Url = endpointURL.ToString();
+			_stub.Url = endpointURL.ToString();
 		}
 
 

@@ -41,7 +41,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
             // methods in this class therefore report to the same instrumentation instance that
             // getInstance returns for that key.
             com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instrumenter =
-                (IXPStubAdapterInstrumentation)(com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate"));
+                com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate");
 
             try
             {
@@ -132,7 +132,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
         public XPPresentationTemplate getPresentationTemplate(string loginToken, string presentationTemplateUUID)
         {
             com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instrumenter =
-                (IXPStubAdapterInstrumentation)(com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate"));
+                com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate");
 
             // The parameter setup sits outside the try, but it is only string copies and array
             // initializers, so nothing here should throw.
@@ -199,7 +199,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
         public XPPresentationTemplate[] getPresentationTemplates(string loginToken, string folderUUID)
         {
             com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instrumenter =
-                (IXPStubAdapterInstrumentation)(com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate"));
+                com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate");
 
             String param0 = loginToken;
             String param1 = folderUUID;
@@ -272,7 +272,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
         public void removePresentationTemplate(string loginToken, string presentationTemplateUUID)
         {
             com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instrumenter =
-                (IXPStubAdapterInstrumentation)(com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate"));
+                com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate");
 
             String param0 = loginToken;
             String param1 = presentationTemplateUUID;
@@ -338,7 +338,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
         public string[] validateTemplateText(string loginToken, string presentationTemplateUUID, string templateText)
         {
             com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instrumenter =
-                (IXPStubAdapterInstrumentation)(com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate"));
+                com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate");
 
             String param0 = loginToken;
             String param1 = presentationTemplateUUID;
@@ -407,7 +407,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
         public XPPresentationTemplate previewPresentationTemplate(string loginToken, string presentationTemplateUUID)
         {
             com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instrumenter =
-                (IXPStubAdapterInstrumentation)(com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate"));
+                com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate");
 
             String param0 = loginToken;
             String param1 = presentationTemplateUUID;
@@ -476,7 +476,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
         public XPPresentationTemplate publishPresentationTemplate(string loginToken, string presentationTemplateUUID)
         {
             com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instrumenter =
-                (IXPStubAdapterInstrumentation)(com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate"));
+                com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate");
 
             String param0 = loginToken;
             String param1 = presentationTemplateUUID;
@@ -545,7 +545,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
         public XPPresentationTemplate expirePresentationTemplate(string loginToken, string presentationTemplateUUID)
         {
             com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instrumenter =
-                (IXPStubAdapterInstrumentation)(com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate"));
+                com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate");
 
             String param0 = loginToken;
             String param1 = presentationTemplateUUID;
@@ -610,7 +610,7 @@ namespace com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentat
         public XPPresentationTemplate unexpirePresentationTemplate(string loginToken, string presentationTemplateUUID)
         {
             com.dalrilia.remote.rat.instrumentation.IXPStubAdapterInstrumentation instrumenter =
-                (IXPStubAdapterInstrumentation)(com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate"));
+                com.dalrilia.remote.prc.content.transport.client.instrumentation.XPContentStubAdapterInstrumentation.getInstance("com.dalrilia.remote.prc.content.transport.client.soap.ContentPresentationTemplate");
 
             String param0 = loginToken;
             String param1 = presentationTemplateUUID;
