@@ -36,8 +36,7 @@ namespace Backend.Tests.Host
                 if (page.Length == 0)
                     return all;
                 Assert.True(page.Length <= 2);
-                // RPC/encoded escapes each record once more (SingleXMLEncode).
-                all.AddRange(page.Select(r => (string)XElement.Parse(rpc ? XElement.Parse("<x>" + r + "</x>").Value : r).Attribute("UniqueName")));
+                all.AddRange(page.Select(r => (string)XElement.Parse(r).Attribute("UniqueName")));
             }
             return all;
         }

@@ -122,8 +122,8 @@ namespace Dalrilia.Remote.Auth.Soap {
 		public string[] GetGroups() {
 			try {
 				impl = GetImpl();
-				// Unlike the RPC binding, IDs are returned without XML escaping, because literal
-				// serialization escapes them itself.
+				// As in the RPC binding, IDs are returned without XML escaping, because the
+				// serializer escapes them itself.
 				return impl.GetGroups();
 			} catch (com.dalrilia.remote.xp.XPServiceException e) {
 				throw new System.Runtime.Remoting.RemotingException(e.Message);

@@ -75,11 +75,6 @@ namespace Dalrilia.Remote.Auth.SoapRpc {
 			try {
 				impl = GetImpl();
 				string [] retVal = impl.GetGroups();
-				// Each ID is escaped in place in the array returned by the provider. A null array
-				// from the provider is not guarded here.
-				for (int i=0; i<retVal.Length; i++) {
-					retVal[i] = SingleXMLEncode(retVal[i]);
-				}
 				return retVal;
 			} catch (com.dalrilia.remote.xp.XPServiceException e) {
 				throw new System.Runtime.Remoting.RemotingException(e.Message);
@@ -91,9 +86,6 @@ namespace Dalrilia.Remote.Auth.SoapRpc {
 			try {
 				impl = GetImpl();
 				string [] retVal = impl.GetUsers();
-				for (int i=0; i<retVal.Length; i++) {
-					retVal[i] = SingleXMLEncode(retVal[i]);
-				}
 				return retVal;
 			} catch (com.dalrilia.remote.xp.XPServiceException e) {
 				throw new System.Runtime.Remoting.RemotingException(e.Message);
@@ -106,9 +98,6 @@ namespace Dalrilia.Remote.Auth.SoapRpc {
 			try {
 				impl = GetImpl();
 				string [] retVal = impl.GetMembers(GroupID);
-				for (int i=0; i<retVal.Length; i++) {
-					retVal[i] = SingleXMLEncode(retVal[i]);
-				}
 				return retVal;
 			} catch (com.dalrilia.remote.xp.XPServiceException e) {
 				throw new System.Runtime.Remoting.RemotingException(e.Message);
@@ -138,7 +127,7 @@ namespace Dalrilia.Remote.Auth.SoapRpc {
 			}
 		}
 		/// <summary>
-		/// Escapes IDs for the RPC/encoded response. "&amp;" must be replaced first, otherwise the
+		/// Escapes the XML special characters of an ID. "&amp;" must be replaced first, otherwise the
 		/// "&amp;" introduced by the later entities would be escaped again. For example,
 		/// "a&lt;b&amp;c" becomes "a&amp;lt;b&amp;amp;c". A null input is returned as null.
 		/// </summary>
