@@ -431,7 +431,7 @@ namespace com.dalrilia.remote.prc.procedural.xp
         public const int CARD_CONTENTLANGUAGE = 0x00400000;
 
         /** The parent folder of this card */
-        public const int CARD_PARENTFOLDERID = 0x40000000;
+        public const int CARD_PARENTFOLDERID = 0x00100000;
 
         /** The popularity with the query for this card doc result set */
         public const int CARD_POPULARITY = 0x10000000;
