@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Dalrilia.Remote.PRC;
+using com.dalrilia.remote.prc.procedural.xp;
 using Xunit;
 
 namespace Backend.Tests.PRC
@@ -37,6 +38,9 @@ namespace Backend.Tests.PRC
             Assert.Equal("Yearly forecast", docs.QueryDocumentProperties(remoteID).GetStringValue(2));
 
             Assert.Equal(new[] { "forecast.pdf", "Sales news" }, Names(docs.CreateQuery(702).Execute()));
+            Assert.Equal(702, docs.CreateQuery(702).Execute().GetRow(0).GetParentFolderID());
+            // The last-access code reads back as last access, not as the parent folder.
+            Assert.Same(XPDocumentProperty.LastAccess, XPDocumentProperty.parse(DocumentProperty.LastAccess.intValue()));
             Assert.Equal(new[] { "Reports", "Marketing" }, Names(docs.QueryContainingFolders(remoteID)));
 
             IACL acl = docs.QueryACL(linkID);
@@ -67,7 +71,9 @@ namespace Backend.Tests.PRC
             IDocumentManager docs = Portal.Admin().GetDocumentManager();
             int id = docs.CreateWebLinkDocument(701, 101, "http://127.0.0.1/refreshed/").Save();
             docs.SetRefreshRate(id, new TimeInterval(999, TimeIntervalUnit.Day), false);
-            docs.SetBrokenLinkDeletionTime(id, new TimeInterval(1, TimeIntervalUnit.Week));
+            TimeInterval week = new TimeInterval(1, TimeIntervalUnit.Week);
+            docs.SetBrokenLinkDeletionTime(id, week);
+            Assert.Same(TimeIntervalUnit.Week, week.GetUnit());
             Assert.Throws<ArgumentException>(() => docs.SetRefreshRate(id, new TimeInterval(1000, TimeIntervalUnit.Day), false));
             docs.RemoveDocuments(new[] { id });
         }

@@ -51,7 +51,7 @@ namespace Dalrilia.Remote.PRC
 		{
 			// Maps back through the unit table; it works only for units whose instance has already
 			// been constructed.
-			return (TimeIntervalUnit) underlyingObject.getUnit().getNativeObject();
+			return TimeIntervalUnit.CreateNativeUnit(underlyingObject.getUnit());
 		}
 		public void SetUnit(TimeIntervalUnit unit)
 		{
@@ -98,9 +98,9 @@ namespace Dalrilia.Remote.PRC
 		internal static TimeInterval CreateNativeTimeInterval(object xpTimeInterval)
 		{
 			XPTimeInterval xpTI = (XPTimeInterval)xpTimeInterval;
-			// Always builds a new mutable interval, so converting the remote INFINITE this way
-			// would not give TimeInterval.INFINITE.
-			TimeInterval timeInterval = new TimeInterval(xpTI.getValue(), (TimeIntervalUnit) xpTI.getUnit().getNativeObject());
+			// Only the remote INFINITE has no unit; any other interval becomes a new mutable one.
+			if (xpTI.getUnit() == XPTimeIntervalUnit.UNSET) return INFINITE;
+			TimeInterval timeInterval = new TimeInterval(xpTI.getValue(), TimeIntervalUnit.CreateNativeUnit(xpTI.getUnit()));
 			return timeInterval;
 		}
 
