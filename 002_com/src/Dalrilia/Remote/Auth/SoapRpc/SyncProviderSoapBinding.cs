@@ -74,8 +74,7 @@ namespace Dalrilia.Remote.Auth.SoapRpc {
 		public string[] GetGroups() {
 			try {
 				impl = GetImpl();
-				string [] retVal = impl.GetGroups();
-				return retVal;
+				return impl.GetGroups();
 			} catch (com.dalrilia.remote.xp.XPServiceException e) {
 				throw new System.Runtime.Remoting.RemotingException(e.Message);
 			}
@@ -85,8 +84,7 @@ namespace Dalrilia.Remote.Auth.SoapRpc {
 		public string[] GetUsers() {
 			try {
 				impl = GetImpl();
-				string [] retVal = impl.GetUsers();
-				return retVal;
+				return impl.GetUsers();
 			} catch (com.dalrilia.remote.xp.XPServiceException e) {
 				throw new System.Runtime.Remoting.RemotingException(e.Message);
 			}
@@ -97,8 +95,7 @@ namespace Dalrilia.Remote.Auth.SoapRpc {
 		public string[] GetMembers(string GroupID) {
 			try {
 				impl = GetImpl();
-				string [] retVal = impl.GetMembers(GroupID);
-				return retVal;
+				return impl.GetMembers(GroupID);
 			} catch (com.dalrilia.remote.xp.XPServiceException e) {
 				throw new System.Runtime.Remoting.RemotingException(e.Message);
 			}
@@ -125,21 +122,6 @@ namespace Dalrilia.Remote.Auth.SoapRpc {
 			} catch (com.dalrilia.remote.xp.XPServiceException e) {
 				throw new System.Runtime.Remoting.RemotingException(e.Message);
 			}
-		}
-		/// <summary>
-		/// Escapes the XML special characters of an ID. "&amp;" must be replaced first, otherwise the
-		/// "&amp;" introduced by the later entities would be escaped again. For example,
-		/// "a&lt;b&amp;c" becomes "a&amp;lt;b&amp;amp;c". A null input is returned as null.
-		/// </summary>
-		private string SingleXMLEncode(string sIn) {
-			if (sIn != null) {
-				sIn = sIn.Replace("&", "&amp;");
-				sIn = sIn.Replace("<", "&lt;");
-				sIn = sIn.Replace(">", "&gt;");
-				sIn = sIn.Replace("\"\"", "&quot;&quot;");
-				sIn = sIn.Replace("'", "&apos;");
-			}
-			return sIn;
 		}
 		[System.Web.Services.WebMethodAttribute(EnableSession=true), System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:dalrilia-com:AWService.Shutdown", RequestNamespace="urn:dalrilia-com:AWService", ResponseNamespace="urn:dalrilia-com:AWService")] 
 		public void Shutdown() {
